@@ -7,22 +7,18 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using PS2017.license;
 using System.Web;
 using System.Media;
-using MetroSuite;
 using System.Threading;
 using System.Collections;
 using AddinExpress.MSO;
 using DataModel;
 using Redemption;
 using Microsoft.Office.Interop.Outlook;
-using LiteDB;
 using RestoreState;
 
 namespace AutoMate
 {
-    [Guid("FA99BB07-D676-4E99-B6E2-A9AA8BC6FFB0"), ProgId("Auto-Mate.AddinModule")]
     public partial class AddinModule : ADXAddinModule
     {
         /// <summary>
@@ -42,7 +38,6 @@ namespace AutoMate
         public const string EDITION = "Professional";
         public const string ACTPREFIX = "AP12";
 
-        enum AddinLicenseStatus { NotActivated, Registered, Trial, Expired, NotFound };
         /// <summary>
         /// Starts as NotActivated, so anything that reads the status before a license check has run
         /// sees the unactivated state.
@@ -294,10 +289,6 @@ namespace AutoMate
         private System.Windows.Forms.ImageList imlRibbon16;
         private ADXRibbonButton rbmCompactTrackReply;
         private ADXRibbonButton rmbRunAllRules;
-        /// <summary>
-        /// Designer-managed container. Components added to it are disposed together with it.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// PostMessage puts the message on the target window's queue and returns at once without

@@ -26,7 +26,6 @@ using Microsoft.SqlServer;
 using Microsoft.SqlServer.Server;
 using Microsoft.Office.Core;
 using System.Runtime.CompilerServices;
-using NotificationBar;
 using DragAndDropListView;
 using System.Collections.Generic;
 

@@ -5,9 +5,7 @@ namespace AutoMate
     using AddinExpress.MSO;
     using DataModel;
     using DevComponents.DotNetBar;
-    using MachineInfoLib;
     using Microsoft.Office.Interop.Outlook;
-    using Processor;
     using Redemption;
     using System;
     using System.Collections.Generic;
@@ -375,20 +373,6 @@ namespace AutoMate
         }
         #endregion
 
-        #region License Status types
-        /// <summary>
-        /// The stored license states. NotReq is 99 and sits apart from the 0 to 3 sequence.
-        /// </summary>
-        public enum AddinLicenseStatus
-        {
-            Trial = 0,
-            Registered = 1,
-            NFR = 2,
-            Time = 3,
-            NotReq = 99,
-        }
-
-        #endregion
 
         #region Timer processing
         /// <summary>

@@ -7,7 +7,6 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using System.Reflection;
 
 
-using ExecModels;
 
 using DataModel;
 
@@ -16,7 +15,6 @@ using System.Data;
 
 using System.Timers;
 
-using MSMAPI;
 
 
 namespace AutoMate
@@ -89,13 +87,6 @@ namespace AutoMate
 
             dm.Dispose();
         }
-
-        public enum AddinLicenseStatus : uint
-        {
-            licExpired=0,
-            licFullVersion=2,
-            licTrial=1
-        };
 
         public AddinLicenseStatus LicenseCheck()
         {

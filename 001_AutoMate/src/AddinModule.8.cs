@@ -15,6 +15,9 @@ namespace AutoMate
 			licExpired,
 			licTrial,
 			licActivated,
+			licFullVersion = licActivated,
+			NotActivated,
+			Demo,
 		}
 
 		public enum ClauseType

@@ -12,7 +12,6 @@ using System.Linq.Expressions;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using MachineInfo;
-using DLM_NET;
 using DevComponents.DotNetBar.Controls;
 
 using DataModel;

@@ -21,15 +21,12 @@ namespace AutoMate
 
     using AutoMate;
     using DataModel;
-    using Dialogs;
-    using Util;
 
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Rendering;
     using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.DotNetBar.SuperGrid.Style;
 
-    using Helper;
     #endregion
 
     public partial class DlgRuleProperties : OfficeForm

@@ -710,48 +710,4 @@ namespace AutoMate
 
 		}
 	}
-
-	/// <summary>
-	/// Combo item pairing the display text with a sample value shown in the preview and an integer
-	/// option code.
-	/// </summary>
-	public class CBWrapperOpt
-	{
-		#region Declarations
-		private string _displayText = string.Empty;
-		private string _displayValue = string.Empty;
-		private int _txtVal = 0;
-		#endregion
-
-		#region Constructors
-		public CBWrapperOpt(string displayText, string displayValue, int val)
-		{
-
-			_displayValue = displayValue;
-			_displayText = displayText;
-			_txtVal = val;
-		}
-
-		#endregion
-
-		#region Properties
-		public string DisplayText { set { _displayText = value; } get { return _displayText; } }
-		public string DisplayValue { set { _displayValue = value; } get { return _displayValue; } }
-		public int TextValue { set { _txtVal = value; } get { return _txtVal; } }
-		#endregion
-
-		#region Methods
-
-		public override string ToString()
-		{
-			return _displayText;
-		}
-
-		public static string GetSelectedValueOpt(ComboBox combobox)
-		{
-			return ((CBWrapperOpt)combobox.SelectedItem).DisplayValue;
-		}
-
-		#endregion
-	}
 }

@@ -7,11 +7,8 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Interop.Outlook;
 
 using Redemption;
-using AutoMate.Forms;
 using DataModel;
-using DataModel.DTO;
 using Console = System.Console;
-using Globals = AutoMate.Mapi.Globals;
 
 namespace AutoMate
 {

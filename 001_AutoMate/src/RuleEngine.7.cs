@@ -9,7 +9,6 @@ using Xceed.Compression;
 using Xceed.Compression.Formats;
 using Xceed.Zip;
 using Xceed.FileSystem;
-using LiteDB;
 
 using AddinExpress.MSO;
 using System.Linq;

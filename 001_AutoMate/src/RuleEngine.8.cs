@@ -3,19 +3,16 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using System.Diagnostics;
-using DocumentPermissionStatus = DLMCheck.DocumentPermissionStatus;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using MSWord = Microsoft.Office.Interop.Word;
 using System.Runtime.InteropServices;
 using System.Collections;
 using System.Data;
 using System.Net.Mail;
-using MessageClass = ClsMessageClass.MessageClass;
 using System.Security.Cryptography;
 using System.IO;
 
 using Redemption;
-using Exceptions;
 
 using AddinExpress.MSO;
 

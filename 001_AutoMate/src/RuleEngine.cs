@@ -63,35 +63,6 @@ namespace AutoMate
         private SpamFilter _filter;
         #endregion
 
-        #region Properties
-
-        public string EntryID
-        {
-            get { return _entryid; }
-            set { _entryid = value; }
-        }
-
-        public ScanFolderType ScanFolder
-        {
-            get { return _scanfolder; }
-            set { _scanfolder = value; }
-        }
-
-        public Outlook.MAPIFolder SourceFolder
-        {
-            get
-            {
-                return _srcFolder;
-            }
-
-            set
-            {
-                _srcFolder = value;
-            }
-        }
-
-
-        #endregion
 
         public RuleEngine(DataModel.Entities context)
         {

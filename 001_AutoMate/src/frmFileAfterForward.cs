@@ -1,4 +1,3 @@
-using AutoMate.Classes;
 using DevComponents.DotNetBar;
 using DataModel;
 using System;

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using AddinExpress.MSO;
-using AutoMate.Model;
 using DataModel;
 using FastReport;
 using DevComponents.DotNetBar;

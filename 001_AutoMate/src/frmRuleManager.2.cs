@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.Controls;
 using Quaroro.UI;
 using System.Linq;
 using System.Data.Entity;
-using AutoMate.RuleExtender;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.IO;
@@ -27,11 +26,6 @@ namespace AutoMate
     /// </summary>
     public partial class frmRuleManager : Office2007RibbonForm
     {
-        #region Private Variables
-
-        private int _sortcolumn;
-
-        #endregion
 
         #region Private Methods
 

@@ -1,4 +1,4 @@
-namespace BelveNex
+namespace AutoMate
 {
     partial class DlgFolderOptions
     {

@@ -5,7 +5,7 @@ using System.IO;
 using DevComponents.DotNetBar;
 using DataModel;
 
-namespace BelveNex
+namespace AutoMate
 {
     public partial class DlgFolderOptions : OfficeForm
     {

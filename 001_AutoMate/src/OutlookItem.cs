@@ -8,7 +8,7 @@ namespace AutoMate
     /// <summary>
     /// Provide a simple abstraction around a COM Outlook MailItem, PostItem or MeetingItem to be used by the AutoMate service
     /// </summary>
-    public class OutlookItem2 : IDisposable
+    public class OutlookItem : IDisposable
     {
         #region Declarations ...
 
@@ -61,7 +61,7 @@ namespace AutoMate
         /// If you need to add additional item types, please do so HERE
         /// </summary>
         /// <param name="item"></param>
-        public OutlookItem2(object item)
+        public OutlookItem(object item)
         {
             // The wrapper holds the caller's COM reference directly and does not add one, so
             // Dispose releases the caller's reference as well.
