@@ -169,6 +169,9 @@ namespace AutoMate
             reTypeSeletedMessage = 10,
             reTypeTrackReply = 11,
             reTypeFilterJunk = 12,
+            // Names DlgSyncFolders uses; it leaves the add-in's own Unsnooze rule out (reUndefined).
+            reMoveOnReceipt = reTypeAfterTime, reMoveOnSend = reTypeOnAdd, reMonitorFolder = reTypeOnAdd, reMoveOnSendOrReceive = reTypeIfNotPresent,
+            reCopyOnReceipt = reTypeDuplicateScan, reTypeOnReceipt = reTypeOnReceive, reUndefined = reTypeSnooze,
             reTypeReplyCheck = 100,
             reTypeSnooze = 99
         }

@@ -1,0 +1,10 @@
+namespace AutoMate
+{
+    /// <summary>
+    /// Condition.PropertyMatchType: 0 every condition must match, 1 any one of them.
+    /// </summary>
+    public enum BooleanLogicType
+    {
+        bmAnd = 0
+    }
+}

@@ -1,0 +1,10 @@
+namespace AutoMate
+{
+    /// <summary>
+    /// Rules.RuleRunMode, as RuleSettings.RunMode; 4 runs the rule every RunEveryTime hours.
+    /// </summary>
+    public enum SchedulerRunOptions
+    {
+        Hourly = 4
+    }
+}
