@@ -22,10 +22,8 @@ namespace Quaroro.UI
         private bool _groupsGUIs = true;
         private Image _toolStripImage;
 
-        // Index in Items before which the dragged items go (Items.Count = after the last one),
-        // -1 while no line is drawn, and the band the line was drawn in.
-        private int _insertIndex = -1;
-        private Rectangle _lineBounds = Rectangle.Empty;
+        // The insertion line: a thin child control laid over the rows while items are dragged.
+        private Control _line;
 
         [DefaultValue(true)]
         public bool AllowReorder
@@ -38,7 +36,12 @@ namespace Quaroro.UI
         public Color LineColor
         {
             get { return _lineColor; }
-            set { _lineColor = value; }
+            set
+            {
+                _lineColor = value;
+                if (_line != null)
+                    _line.BackColor = value;
+            }
         }
 
         // The settings of the optional "group by" bar. The add-in turns the bar off, so the
@@ -98,24 +101,25 @@ namespace Quaroro.UI
             e.Effect = DragDropEffects.Move;
             Rectangle line;
             ListViewItem target;
-            int index = InsertIndexAt(PointToClient(new Point(e.X, e.Y)), out line, out target);
-            if (index != _insertIndex || line != _lineBounds)
+            if (InsertIndexAt(PointToClient(new Point(e.X, e.Y)), out line, out target) < 0)
             {
-                EraseLine();
-                _insertIndex = index;
-                _lineBounds = line;
-                if (index >= 0)
-                {
-                    using (Graphics g = CreateGraphics())
-                    using (Brush b = new SolidBrush(_lineColor))
-                        g.FillRectangle(b, line);
-                }
+                HideLine();
+                return;
             }
+            if (_line == null)
+            {
+                _line = new Control();
+                _line.BackColor = _lineColor;
+                Controls.Add(_line);
+            }
+            _line.Bounds = line;
+            _line.Visible = true;
+            _line.BringToFront();
         }
 
         protected override void OnDragLeave(EventArgs e)
         {
-            EraseLine();
+            HideLine();
             base.OnDragLeave(e);
         }
 
@@ -125,7 +129,7 @@ namespace Quaroro.UI
             Rectangle line;
             ListViewItem target = null;
             int index = items == null ? -1 : InsertIndexAt(PointToClient(new Point(e.X, e.Y)), out line, out target);
-            EraseLine();
+            HideLine();
 
             if (index >= 0)
                 MoveItems(items, index, target.Group);
@@ -233,17 +237,10 @@ namespace Quaroro.UI
             return index;
         }
 
-        private void EraseLine()
+        private void HideLine()
         {
-            if (_insertIndex >= 0)
-            {
-                Rectangle r = _lineBounds;
-                r.Inflate(0, 2);
-                Invalidate(r);
-                Update();
-            }
-            _insertIndex = -1;
-            _lineBounds = Rectangle.Empty;
+            if (_line != null)
+                _line.Visible = false;
         }
     }
 }
