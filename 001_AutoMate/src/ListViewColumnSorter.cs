@@ -1,20 +1,28 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace AutoMate
 {
     /// <summary>
-    /// Sorts ListView items by the text in column SortColumn, in Order (None keeps the present
-    /// order). A column whose header Tag is "Numeric" or "Date" is compared by value; text that is
-    /// not a number or date there ("N/A") sorts before all values. Other columns compare as text,
-    /// ignoring case.
+    /// Sorts ListView items by the text in column SortColumn, in Order. A column whose header Tag
+    /// is "Numeric" or "Date" is compared by value; text that is not a number or date there
+    /// ("N/A") sorts before all values. Other columns compare as text, ignoring case.
+    /// Order None leaves the items in the order they were added or moved to. Mono's ListView
+    /// sorts again on every insert, with a sort that does not keep equal items in place, so
+    /// "all equal" is not enough: unsorted, items compare by the order in which the sorter first
+    /// saw them, and once the sorter knows its list, setting Order to None takes it off the list
+    /// (ListViewItemSorter) until a sort order is set again.
     /// </summary>
     public class ListViewColumnSorter : IComparer
     {
         private int _sortColumn = 0;
         private SortOrder _order = SortOrder.None;
+        private ListView _list;
+        private int _seen = 0;
+        private ConditionalWeakTable<ListViewItem, object> _firstSeen = new ConditionalWeakTable<ListViewItem, object>();
 
         public int SortColumn
         {
@@ -25,23 +33,35 @@ namespace AutoMate
         public SortOrder Order
         {
             get { return _order; }
-            set { _order = value; }
+            set
+            {
+                _order = value;
+                if (_list != null)
+                    _list.ListViewItemSorter = value == SortOrder.None ? null : this;
+            }
         }
 
         public int Compare(object x, object y)
         {
-            if (_order == SortOrder.None)
-                return 0;
-
             ListViewItem itemX = (ListViewItem)x;
             ListViewItem itemY = (ListViewItem)y;
+            _list = itemX.ListView ?? itemY.ListView ?? _list;
+
+            if (_order == SortOrder.None)
+            {
+                // Two new items are numbered in list order.
+                object seen;
+                if (!_firstSeen.TryGetValue(itemX, out seen) && !_firstSeen.TryGetValue(itemY, out seen) && itemY.Index < itemX.Index)
+                    FirstSeen(itemY);
+                return FirstSeen(itemX).CompareTo(FirstSeen(itemY));
+            }
+
             string textX = CellText(itemX);
             string textY = CellText(itemY);
 
             string kind = null;
-            ListView list = itemX.ListView ?? itemY.ListView;
-            if (list != null && _sortColumn < list.Columns.Count)
-                kind = list.Columns[_sortColumn].Tag as string;
+            if (_list != null && _sortColumn < _list.Columns.Count)
+                kind = _list.Columns[_sortColumn].Tag as string;
 
             int result;
             if (kind == "Numeric")
@@ -52,6 +72,11 @@ namespace AutoMate
                 result = string.Compare(textX, textY, true, CultureInfo.CurrentCulture);
 
             return _order == SortOrder.Descending ? -result : result;
+        }
+
+        private int FirstSeen(ListViewItem item)
+        {
+            return (int)_firstSeen.GetValue(item, i => _seen++);
         }
 
         private string CellText(ListViewItem item)
