@@ -21,6 +21,7 @@ namespace AutoMate
 
     using AutoMate;
     using DataModel;
+    using Rule = DataModel.Rule;
 
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Rendering;

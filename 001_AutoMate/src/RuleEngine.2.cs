@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DataModel;
+using Rule = DataModel.Rule;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
 using System.Reflection;

@@ -12,6 +12,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using Redemption;
 using DevComponents.DotNetBar;
 using DataModel;
+using Rule = DataModel.Rule;
 using Folder = Microsoft.Office.Interop.Outlook.Folder;
 using Recipient = Microsoft.Office.Interop.Outlook.Recipient;
 using System.Runtime.InteropServices;
