@@ -107,8 +107,7 @@ namespace DataModel
     }
 
     /// <summary>
-    /// Text a sender's address or name must contain, per rule: the rule's "ph:" phrases, and an
-    /// empty phrase (any sender) for rules whose From list is empty or that match by sender type.
+    /// Text a sender's address or name must contain, per rule: the rule's "ph:" phrases.
     /// </summary>
     [Table("FromAddressPhrases")]
     public partial class FromAddressPhras

@@ -574,15 +574,11 @@ SELECT t.RuleID, e.Address
 FROM RuleToAddressLists t
     JOIN AddressListEntries e ON e.AddressListID = t.AddressListID;
 
--- Text a sender's address or name must contain, per rule: its "ph:" phrases, and the empty
--- phrase (any sender) when its From list is empty or it matches by sender type.
+-- Text a sender's address or name must contain, per rule: its "ph:" phrases.
 CREATE VIEW IF NOT EXISTS FromAddressPhrases AS
-SELECT RuleID, Phrase
+SELECT DISTINCT RuleID, Phrase
 FROM RuleToPhrases
-UNION
-SELECT RuleID, '' AS Phrase
-FROM Conditions
-WHERE IFNULL(FromAddress, '') = '' OR FromType > 0;
+WHERE IFNULL(Phrase, '') <> '';
 
 -- Rows a new database starts with
 
