@@ -23,7 +23,8 @@ namespace DataModel
             ReplyAndMarkPriority = 2
         }
 
-        [Key, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Key]
+        public int ActionID { get; set; }
         public int RuleID { get; set; }
         public bool AlertAction { get; set; }
         public string AlertMessage { get; set; } = string.Empty;

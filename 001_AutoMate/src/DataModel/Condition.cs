@@ -22,7 +22,8 @@ namespace DataModel
             statusboth = 2
         }
 
-        [Key, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Key]
+        public int ConditionID { get; set; }
         public int RuleID { get; set; }
         public string AccountName { get; set; } = string.Empty;
         public bool AttachmentExactMatch { get; set; }

@@ -11,7 +11,8 @@ namespace DataModel
     [Table("RuleCounters")]
     public partial class RuleCounter
     {
-        [Key, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Key]
+        public int RuleCounterID { get; set; }
         public int RuleID { get; set; }
         public int Cntr1Action { get; set; }
         public int Cntr1Operator { get; set; }
@@ -36,7 +37,8 @@ namespace DataModel
     [Table("RuleStats")]
     public partial class RuleStat
     {
-        [Key, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Key]
+        public int RuleStatID { get; set; }
         public int RuleID { get; set; }
         public string LastActed { get; set; } = string.Empty;
         public string LastExecutionTime { get; set; } = string.Empty;
