@@ -624,10 +624,9 @@ INSERT OR IGNORE INTO MsgAges (MsgAgeID, Description, Days, Hours, Minutes) VALU
     (17, '5 days', 5, 0, 0),
     (100, 'After reading', 0, 0, 0);
 
--- Rule groups: 1 is where new rules go, 3 holds reply-tracking rules.
+-- Rule groups: 1 is where new rules go (the quick filing rules too), 3 holds reply-tracking rules.
 INSERT OR IGNORE INTO RuleGroups (RuleGroupID, RuleGroupName) VALUES
     (1, 'General'),
-    (2, 'Movers'),
     (3, 'Reply Tracking');
 
 -- Message classes a rule can be limited to (8 is what the meeting rule uses).
