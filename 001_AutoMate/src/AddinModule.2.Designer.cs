@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using AddinExpress.MSO;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Keyboard;
-using DevComponents.DotNetBar.Rendering;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using DataModel;
 

@@ -20,7 +20,6 @@ using System.IO;
 using Microsoft.Win32;
 using Redemption;
 using OutlookView = Microsoft.Office.Interop.Outlook.View;
-using FastReport.Utils;
 using System.Media;
 using Microsoft.SqlServer;
 using Microsoft.SqlServer.Server;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Outlook = Microsoft.Office.Interop.Outlook;
-using MSXL = Microsoft.Office.Interop.Excel;
 using AddinExpress.MSO;
 using DevComponents.DotNetBar;
 using System.Linq.Expressions;

@@ -8,7 +8,6 @@ using System.Media;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using SautinSoft.PdfVision;
 using System.Web.Services;
 using Xceed.FileSystem;
 

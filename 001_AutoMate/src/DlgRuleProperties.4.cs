@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Diagnostics;
-using DevComponents.AdvTree;
 using System.Reflection;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;

@@ -23,9 +23,7 @@ namespace AutoMate
     using DataModel;
 
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Rendering;
     using DevComponents.DotNetBar.SuperGrid;
-    using DevComponents.DotNetBar.SuperGrid.Style;
 
     #endregion
 

@@ -1,10 +1,8 @@
 #region Using Directives
 
 using DataModel;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using FastReport.Export.Mht;
 using MachineInfo;
 using Microsoft.Office.Interop.Outlook;
 using System;
@@ -16,7 +14,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Exception = System.Exception;
 using Folder = DataModel.Folder;
-using TextBox = RichTextBoxEx.TextBox;
 using Timer = System.Windows.Forms.Timer;
 
 #endregion Using Directives

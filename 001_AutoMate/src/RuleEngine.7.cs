@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections;
 using Xceed.Compression;
-using Xceed.Compression.Formats;
 using Xceed.Zip;
 using Xceed.FileSystem;
 

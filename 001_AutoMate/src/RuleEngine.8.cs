@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using MSWord = Microsoft.Office.Interop.Word;
 using System.Runtime.InteropServices;
 using System.Collections;
 using System.Data;

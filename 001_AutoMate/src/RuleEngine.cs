@@ -17,7 +17,6 @@ using Recipient = Microsoft.Office.Interop.Outlook.Recipient;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.Collections.Generic;
-using HtmlEditorControl;
 using System.Windows.Forms;
 
 namespace AutoMate
