@@ -250,8 +250,13 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A toolbar: its items in a row.</summary>
-    public class Bar : ItemControl
+    public class Bar : ItemControl, ISupportInitialize
     {
+        public Bar() { Strip.AutoScroll = false; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public eGrabHandleStyle GrabHandleStyle { get; set; }
         public bool IsMaximized { get; set; }
         public bool Stretch { get; set; }

@@ -59,8 +59,7 @@ namespace DevComponents.DotNetBar
             {
                 var view = item.CreateView();
                 if (view == null) continue;
-                if (view is ItemButton b && LargeButtons && b.Item is ButtonItem bi && bi.Image != null && bi.ImagePosition == eImagePosition.Top)
-                    b.TextImageRelation = TextImageRelation.ImageAboveText;
+                if (view is ItemButton b && LargeButtons) b.InRibbonBar = true;
                 if (view is ItemStrip s) s.LargeButtons = false;
                 Controls.Add(view);
             }
@@ -79,6 +78,14 @@ namespace DevComponents.DotNetBar
     {
         private static readonly ToolTip Tips = new ToolTip();
         public BaseItem Item { get; }
+        private bool _inRibbonBar;
+
+        /// <summary>In a ribbon bar a button with its image on top shows the image above the text.</summary>
+        public bool InRibbonBar
+        {
+            get { return _inRibbonBar; }
+            set { _inRibbonBar = value; UpdateFromItem(); }
+        }
 
         public ItemButton(BaseItem item)
         {
@@ -106,7 +113,11 @@ namespace DevComponents.DotNetBar
             var b = Item as ButtonItem;
             string text = TextMarkup.Plain(Item.Text);
             if (Item.HasVisibleSubItems && !(Item is ApplicationButton)) text += " \u25BE";
-            Text = text;
+            // An image button of the default style shows only its image, except in a ribbon bar.
+            bool large = _inRibbonBar && b != null && b.ImagePosition == eImagePosition.Top;
+            TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            bool imageOnly = b != null && b.Image != null && b.ButtonStyle == eButtonStyle.Default && !large && !(Item is SuperTabItem) && !(Item is RibbonTabItem);
+            Text = imageOnly ? "" : text;
             Name = Item.Name;
             Image = b?.Image;
             Enabled = Item.Enabled;
@@ -115,7 +126,18 @@ namespace DevComponents.DotNetBar
             FlatAppearance.BorderSize = on ? 1 : 0;
             BackColor = on ? Color.FromArgb(255, 226, 160) : Color.Transparent;
             if (b != null && !b.ForeColor.IsEmpty) ForeColor = b.ForeColor;
-            Tips.SetToolTip(this, Item.Tooltip);
+            Tips.SetToolTip(this, string.IsNullOrEmpty(Item.Tooltip) && imageOnly ? text : Item.Tooltip);
+        }
+
+        /// <summary>Room for the image and the text side by side, or the image above the text.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var text = string.IsNullOrEmpty(Text) ? Size.Empty : TextRenderer.MeasureText(Text, Font);
+            var image = Image?.Size ?? Size.Empty;
+            int pad = 2 * (Padding.Horizontal / 2 + 4);
+            if (TextImageRelation == TextImageRelation.ImageAboveText)
+                return new Size(Math.Max(text.Width, image.Width) + pad, text.Height + image.Height + pad);
+            return new Size(text.Width + image.Width + (text.Width > 0 && image.Width > 0 ? 4 : 0) + pad, Math.Max(text.Height, image.Height) + pad);
         }
 
         protected override void OnClick(EventArgs e)

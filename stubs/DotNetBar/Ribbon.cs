@@ -13,7 +13,8 @@ namespace DevComponents.DotNetBar
     /// <summary>A ribbon tab; its Panel is shown while it is selected (Checked).</summary>
     public class RibbonTabItem : ButtonItem
     {
-        public RibbonPanel Panel { get; set; }
+        private RibbonPanel _panel;
+        public RibbonPanel Panel { get { return _panel; } set { _panel = value; OnChanged(); } }
         public new eRibbonTabColor ColorTable { get; set; }
         public RibbonTabItemGroup Group { get; set; }
 
@@ -137,10 +138,17 @@ namespace DevComponents.DotNetBar
             {
                 tab.CheckedChanged -= TabCheckedChanged;
                 tab.CheckedChanged += TabCheckedChanged;
+                tab.Changed -= TabChanged;
+                tab.Changed += TabChanged;
             }
             var pick = Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Checked)
                 ?? Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
             if (pick != null) Select(pick);
+        }
+
+        private void TabChanged(object sender, EventArgs e)
+        {
+            if (sender == _selected) ShowSelectedPanel();
         }
 
         private void TabCheckedChanged(object sender, EventArgs e)

@@ -21,7 +21,8 @@ namespace DevComponents.DotNetBar
     /// <summary>A tab of a SuperTabControl; its AttachedControl is the panel it shows.</summary>
     public class SuperTabItem : ButtonItem
     {
-        public Control AttachedControl { get; set; }
+        private Control _attached;
+        public Control AttachedControl { get { return _attached; } set { _attached = value; OnChanged(); Owner?.ShowSelectedPanel(); } }
         public Color PredefinedColor { get; set; }
         internal SuperTabControl Owner { get; set; }
 
@@ -127,7 +128,7 @@ namespace DevComponents.DotNetBar
             ShowSelectedPanel();
         }
 
-        private void ShowSelectedPanel()
+        internal void ShowSelectedPanel()
         {
             foreach (Control c in Controls)
                 if (c != _strip) c.Visible = _selected != null && (_selected.AttachedControl == c || (c is SuperTabControlPanel p && p.TabItem == _selected));
