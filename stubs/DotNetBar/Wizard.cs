@@ -147,6 +147,7 @@ namespace DevComponents.DotNetBar
             if (page.Parent != this) Controls.Add(page);
             page.Dock = DockStyle.None;
             if (_selected == null) Show(page); else page.Visible = false;
+            UpdateButtons();
             PerformLayout();
         }
 
