@@ -130,11 +130,6 @@ namespace DevComponents.DotNetBar
         }
 
         public eDotNetBarStyle Style { get; set; }
-        public StringAlignment TextLineAlignment { get; set; }
-        public bool WordWrap { get; set; }
-        public Image Image { get; set; }
-        public string PaddingInfo { get; set; }
-        public Color SingleLineColor { get; set; }
     }
 
     /// <summary>A panel that may show a text along its top, as a caption strip does.</summary>
@@ -260,7 +255,6 @@ namespace DevComponents.DotNetBar
         public eGrabHandleStyle GrabHandleStyle { get; set; }
         public bool IsMaximized { get; set; }
         public bool Stretch { get; set; }
-        public bool RoundCorners { get; set; }
     }
 
     /// <summary>A list box of items.</summary>
@@ -270,6 +264,6 @@ namespace DevComponents.DotNetBar
         public bool ContainerControlProcessDialogKey { get; set; }
         public bool DragDropSupport { get; set; }
         public string LicenseKey { get; set; }
-        public new bool AutoScroll { get; set; }
+        public bool AutoScroll { get; set; }
     }
 }

@@ -25,7 +25,6 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle Border { get; set; } = new ElementStyle();
         public bool PreventEnterBeep { get; set; }
         public Color DisabledBackColor { get; set; }
-        public bool FocusHighlightEnabled { get; set; }
 
         private string _watermarkText;
         public string WatermarkText { get { return _watermarkText; } set { _watermarkText = value; UpdateWatermark(); } }
@@ -57,9 +56,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
-        public bool FocusCuesEnabled { get; set; }
         public Color DisabledBackColor { get; set; }
-        public Color DisabledForeColor { get; set; }
     }
 
     /// <summary>A combo box over a data source that shows several members of each item.</summary>
@@ -103,8 +100,6 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; set; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
         public object CheckValue { get; set; }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
 
         private eCheckBoxStyle _style;
         public eCheckBoxStyle CheckBoxStyle
@@ -147,8 +142,6 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A slider: a track bar.</summary>
     public class Slider : TrackBar
     {
-        public bool LabelVisible { get; set; }
-        public int LabelWidth { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle BackgroundStyle { get; set; } = new ElementStyle();
     }

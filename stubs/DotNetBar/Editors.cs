@@ -33,11 +33,8 @@ namespace DevComponents.Editors
             set { base.Value = value; }
         }
 
-        public int MinValue { get { return (int)Minimum; } set { Minimum = value; } }
-        public int MaxValue { get { return (int)Maximum; } set { Maximum = value; } }
         public bool ShowUpDown { get; set; } = true;
         public ElementStyle BackgroundStyle { get; set; } = new ElementStyle();
-        public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
     }
 }
 
@@ -53,7 +50,6 @@ namespace DevComponents.Editors.DateTimeAdv
         public bool ClearButtonVisible { get; set; }
         public bool TodayButtonVisible { get; set; }
         public DateTime DisplayMonth { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
     }
 
     /// <summary>A date-time input: a DateTimePicker.</summary>

@@ -12,12 +12,6 @@ namespace DevComponents.DotNetBar
     public class OfficeForm : Form
     {
         public bool EnableGlass { get; set; }
-        public bool RenderFormIcon { get; set; } = true;
-        public bool RenderFormText { get; set; } = true;
-        public int TopLeftCornerSize { get; set; }
-        public int TopRightCornerSize { get; set; }
-        public bool FlattenMDIBorder { get; set; }
-        public bool CloseBoxVisible { get { return ControlBox; } set { ControlBox = value; } }
     }
 
     /// <summary>A form that carries a ribbon.</summary>
@@ -36,8 +30,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Message box: shows a WinForms message box.</summary>
     public static class MessageBoxEx
     {
-        public static bool UseSystemLocalizedString { get; set; }
-        public static bool EnableGlass { get; set; }
 
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }

@@ -213,7 +213,6 @@ namespace DevComponents.DotNetBar
         public bool SplitButton { get; set; }
         public int SubItemsExpandWidth { get; set; }
         public ShortcutsCollection Shortcuts { get; } = new ShortcutsCollection();
-        public string Symbol { get; set; }
 
         internal override bool IsSplit => SplitButton;
 

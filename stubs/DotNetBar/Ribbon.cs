@@ -96,7 +96,6 @@ namespace DevComponents.DotNetBar
         public Font KeyTipsFont { get; set; }
         public string LicenseKey { get; set; }
         public bool CanCustomize { get; set; }
-        public bool AutoExpand { get; set; }
         public bool Expanded { get; set; } = true;
 
         private Font _stripFont;

@@ -47,7 +47,6 @@ namespace DevComponents.DotNetBar
     {
         public Color Color { get; set; }
         public eColorSchemePart ColorSchemePart { get; set; }
-        public int Alpha { get; set; } = 255;
         public static implicit operator ColorEx(Color c) { return new ColorEx { Color = c }; }
     }
 
@@ -112,12 +111,6 @@ namespace DevComponents.DotNetBar
             else if (target is BaseItem item) item.Tooltip = text;
         }
 
-        public SuperTooltipInfo GetSuperTooltip(object target)
-        {
-            _infos.TryGetValue(target, out var info);
-            return info;
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing) _tip.Dispose();
@@ -148,7 +141,6 @@ namespace DevComponents.DotNetBar
             get { return MetroColorGeneratorParameters; }
             set { MetroColorGeneratorParameters = value; }
         }
-        public Color ManagerColorTint { get { return ColorTint; } set { ColorTint = value; } }
     }
 
     /// <summary>Something that carries a command parameter (buttons and items).</summary>

@@ -126,7 +126,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         private readonly DataGridViewCell _cell;
         internal GridCell(DataGridViewCell cell) { _cell = cell; }
         public object Value { get { return _cell.Value; } set { _cell.Value = value; } }
-        public string FormattedValue => Convert.ToString(_cell.FormattedValue);
     }
 
     public class GridCellCollection
@@ -148,7 +147,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public int Index => Row.Index;
         public bool IsSelected { get { return Row.Selected; } set { Row.Selected = value; } }
         public bool Visible { get { return Row.Visible; } set { Row.Visible = value; } }
-        public object DataItem => Row.DataBoundItem;
 
         /// <summary>Scrolls the grid so the row shows.</summary>
         public void EnsureVisible()
@@ -190,7 +188,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
 
         public object DataSource { get { return _grid.DataSource; } set { _grid.DataSource = value; } }
-        public string DataMember { get { return _grid.DataMember; } set { _grid.DataMember = value; } }
         public GridColumnCollection Columns { get; }
         public GridFooter Footer { get; }
         public GridRowCollection Rows => new GridRowCollection(_grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));

@@ -23,7 +23,6 @@ namespace DevComponents.DotNetBar
     {
         private Control _attached;
         public Control AttachedControl { get { return _attached; } set { _attached = value; OnChanged(); Owner?.ShowSelectedPanel(); } }
-        public Color PredefinedColor { get; set; }
         internal SuperTabControl Owner { get; set; }
 
         internal override void Activate(Control view, bool onArrow)
@@ -48,12 +47,6 @@ namespace DevComponents.DotNetBar
         public BaseItem MenuBox { get; } = new BaseItem();
     }
 
-    public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
-    {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue) { OldValue = oldValue; NewValue = newValue; }
-        public BaseItem OldValue { get; }
-        public BaseItem NewValue { get; }
-    }
 
     /// <summary>Tabs along the top or left; the selected tab's panel fills the rest.</summary>
     public class SuperTabControl : Panel, ISupportInitialize
@@ -81,8 +74,6 @@ namespace DevComponents.DotNetBar
         public int TabHorizontalSpacing { get; set; }
         public int TabVerticalSpacing { get; set; }
         public eSuperTabStyle TabStyle { get; set; }
-        public bool CloseButtonOnTabsVisible { get; set; }
-        public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
 
         public eTabStripAlignment TabAlignment
         {
@@ -101,11 +92,9 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (_selected == value) return;
-                var old = _selected;
                 _selected = value;
                 foreach (var tab in Tabs.OfType<SuperTabItem>()) tab.Checked = tab == value;
                 ShowSelectedPanel();
-                SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(old, value));
             }
         }
 

@@ -23,17 +23,6 @@ namespace DevComponents.DotNetBar
     }
     public delegate void WizardCancelPageChangeEventHandler(object sender, WizardCancelPageChangeEventArgs e);
 
-    public class WizardPageChangeEventArgs : EventArgs
-    {
-        public WizardPageChangeEventArgs(WizardPage oldPage, WizardPage newPage, eWizardPageChangeSource source)
-        {
-            OldPage = oldPage; NewPage = newPage; PageChangeSource = source;
-        }
-        public WizardPage OldPage { get; }
-        public WizardPage NewPage { get; }
-        public eWizardPageChangeSource PageChangeSource { get; }
-    }
-    public delegate void WizardPageChangeEventHandler(object sender, WizardPageChangeEventArgs e);
 
     /// <summary>One page of a wizard: title and description for the header, controls for the body.</summary>
     public class WizardPage : Panel
@@ -47,10 +36,8 @@ namespace DevComponents.DotNetBar
         public ElementStyle StyleMouseDown { get; set; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; set; } = new ElementStyle();
 
-        private eWizardButtonState _next, _back, _finish;
+        private eWizardButtonState _next;
         public eWizardButtonState NextButtonEnabled { get { return _next; } set { _next = value; ParentWizard?.UpdateButtons(); } }
-        public eWizardButtonState BackButtonEnabled { get { return _back; } set { _back = value; ParentWizard?.UpdateButtons(); } }
-        public eWizardButtonState FinishButtonEnabled { get { return _finish; } set { _finish = value; ParentWizard?.UpdateButtons(); } }
 
         internal Wizard ParentWizard => Parent as Wizard;
     }
@@ -91,11 +78,10 @@ namespace DevComponents.DotNetBar
             _footer.Controls.AddRange(new Control[] { _help, _back, _next, _finish, _cancel });
             Controls.Add(_header);
             Controls.Add(_footer);
-            _back.Click += (s, e) => Move(-1, eWizardPageChangeSource.BackButton);
-            _next.Click += (s, e) => Move(1, eWizardPageChangeSource.NextButton);
+            _back.Click += (s, e) => Go(-1, eWizardPageChangeSource.BackButton);
+            _next.Click += (s, e) => Go(1, eWizardPageChangeSource.NextButton);
             _finish.Click += (s, e) => Close(FinishButtonClick, DialogResult.OK);
             _cancel.Click += (s, e) => Close(CancelButtonClick, DialogResult.Cancel);
-            _help.Click += (s, e) => HelpButtonClick?.Invoke(this, new CancelEventArgs());
         }
 
         public WizardPageCollection WizardPages { get; }
@@ -105,42 +91,15 @@ namespace DevComponents.DotNetBar
         public Font HeaderDescriptionFont { get { return _description.Font; } set { _description.Font = value; } }
         public int HeaderDescriptionIndent { get; set; } = 16;
         public int HeaderTitleIndent { get; set; } = 8;
-        public Image HeaderImage { get; set; }
         public string LicenseKey { get; set; }
         public string CancelButtonText { get { return _cancel.Text; } set { _cancel.Text = value; } }
-        public string NextButtonText { get { return _next.Text; } set { _next.Text = value; } }
-        public string BackButtonText { get { return _back.Text; } set { _back.Text = value; } }
-        public string FinishButtonText { get { return _finish.Text; } set { _finish.Text = value; } }
-        public string HelpButtonText { get { return _help.Text; } set { _help.Text = value; } }
         public bool HelpButtonVisible { get { return _help.Visible; } set { _help.Visible = value; } }
         public int FinishButtonTabIndex { get { return _finish.TabIndex; } set { _finish.TabIndex = value; } }
-        public int NextButtonTabIndex { get { return _next.TabIndex; } set { _next.TabIndex = value; } }
-        public int BackButtonTabIndex { get { return _back.TabIndex; } set { _back.TabIndex = value; } }
-        public int CancelButtonTabIndex { get { return _cancel.TabIndex; } set { _cancel.TabIndex = value; } }
-        public int HelpButtonTabIndex { get { return _help.TabIndex; } set { _help.TabIndex = value; } }
 
         public event CancelEventHandler CancelButtonClick;
         public event CancelEventHandler FinishButtonClick;
-        public event CancelEventHandler HelpButtonClick;
         public event WizardCancelPageChangeEventHandler WizardPageChanging;
-        public event WizardPageChangeEventHandler WizardPageChanged;
 
-        public WizardPage SelectedPage
-        {
-            get { return _selected; }
-            set { Show(value); }
-        }
-
-        public int SelectedPageIndex
-        {
-            get { return WizardPages.IndexOf(_selected); }
-            set { if (value >= 0 && value < WizardPages.Count) Show(WizardPages[value]); }
-        }
-
-        /// <summary>Goes to the next page, as the Next button does.</summary>
-        public void NavigateNext() { Move(1, eWizardPageChangeSource.NextButton); }
-        /// <summary>Goes to the previous page, as the Back button does.</summary>
-        public void NavigateBack() { Move(-1, eWizardPageChangeSource.BackButton); }
 
         internal void PageAdded(WizardPage page)
         {
@@ -151,16 +110,14 @@ namespace DevComponents.DotNetBar
             PerformLayout();
         }
 
-        private void Move(int step, eWizardPageChangeSource source)
+        private void Go(int step, eWizardPageChangeSource source)
         {
             int i = WizardPages.IndexOf(_selected) + step;
             if (i < 0 || i >= WizardPages.Count) return;
             var args = new WizardCancelPageChangeEventArgs(_selected, WizardPages[i], source);
             WizardPageChanging?.Invoke(this, args);
             if (args.Cancel || args.NewPage == null || args.NewPage == _selected) return;
-            var old = _selected;
             Show(args.NewPage);
-            WizardPageChanged?.Invoke(this, new WizardPageChangeEventArgs(old, _selected, source));
         }
 
         private void Show(WizardPage page)
@@ -169,7 +126,7 @@ namespace DevComponents.DotNetBar
             foreach (var p in WizardPages) p.Visible = p == page;
             _title.Text = page?.PageTitle;
             _description.Text = page?.PageDescription;
-            _image.Image = page?.PageHeaderImage ?? HeaderImage;
+            _image.Image = page?.PageHeaderImage;
             _header.Visible = page == null || page.InteriorPage;
             UpdateButtons();
             PerformLayout();
@@ -179,9 +136,9 @@ namespace DevComponents.DotNetBar
         {
             int i = WizardPages.IndexOf(_selected);
             bool last = i == WizardPages.Count - 1;
-            _back.Enabled = Allowed(_selected?.BackButtonEnabled, i > 0);
+            _back.Enabled = i > 0;
             _next.Enabled = Allowed(_selected?.NextButtonEnabled, !last);
-            _finish.Enabled = Allowed(_selected?.FinishButtonEnabled, last);
+            _finish.Enabled = last;
         }
 
         private static bool Allowed(eWizardButtonState? state, bool auto)

@@ -17,7 +17,6 @@ namespace Pavonis.Html.Editor
         }
 
         public DockStyle ToolbarDock { get; set; } = DockStyle.Top;
-        public bool ToolbarVisible { get; set; } = true;
         public bool ReadOnly { get { return _source.ReadOnly; } set { _source.ReadOnly = value; } }
 
         public string BodyHtml

@@ -24,7 +24,6 @@ namespace SautinSoft
             public float Points { get; private set; }
             internal Length(float points) { Points = points; }
             public void Mm(float mm) { Points = mm * 72f / 25.4f; }
-            public void Inch(float inch) { Points = inch * 72f; }
             public void Auto() { Points = 0; }
         }
 
@@ -34,7 +33,6 @@ namespace SautinSoft
             public float Height { get; private set; } = 842f;
             public void Auto() { A4(); }
             public void A4() { Width = 595f; Height = 842f; }
-            public void Letter() { Width = 612f; Height = 792f; }
         }
 
         public class PageStyleSettings

@@ -8,7 +8,6 @@ using ICSharpCode.SharpZipLib.Zip;
 namespace Xceed.Compression
 {
     public enum CompressionMethod { Stored = 0, Deflated = 8 }
-    public enum CompressionLevel { None = 0, Lowest = 1, Normal = 6, Highest = 9 }
 }
 
 namespace Xceed.Zip
@@ -28,7 +27,6 @@ namespace Xceed.Zip
 
         public Xceed.FileSystem.DiskFile File { get; }
         public Xceed.Compression.CompressionMethod DefaultCompressionMethod { get; set; } = Xceed.Compression.CompressionMethod.Deflated;
-        public Xceed.Compression.CompressionLevel DefaultCompressionLevel { get; set; } = Xceed.Compression.CompressionLevel.Normal;
         public EncryptionMethod DefaultEncryptionMethod { get; set; }
         public string DefaultEncryptionPassword { get; set; } = "";
         public bool AllowSpanning { get; set; }
