@@ -157,7 +157,7 @@ namespace FastReport.Preview
                     AllowUserToDeleteRows = false,
                     RowHeadersVisible = false,
                     BackgroundColor = Color.White,
-                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
+                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
                     Width = width,
                     Height = Math.Min(600, 26 + 24 * Math.Max(1, table.Rows.Count)),
                 };

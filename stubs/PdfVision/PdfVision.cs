@@ -77,6 +77,7 @@ namespace SautinSoft
             var lines = new List<string>();
             foreach (var line in s.Split('\n')) lines.Add(line.Replace('\t', ' ').Trim());
             while (lines.Count > 0 && lines[0].Length == 0) lines.RemoveAt(0);
+            while (lines.Count > 0 && lines[lines.Count - 1].Length == 0) lines.RemoveAt(lines.Count - 1);
             return lines;
         }
 
