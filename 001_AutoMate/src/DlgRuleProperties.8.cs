@@ -24,9 +24,7 @@ namespace AutoMate
     using Rule = DataModel.Rule;
 
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Rendering;
     using DevComponents.DotNetBar.SuperGrid;
-    using DevComponents.DotNetBar.SuperGrid.Style;
 
     #endregion
 
