@@ -89,7 +89,8 @@ namespace AutoMate
                 }
             }
 
-            lstCategories.Items.Add(name, check);
+            int index = lstCategories.Items.Add(name);
+            lstCategories.SetItemChecked(index, check);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)

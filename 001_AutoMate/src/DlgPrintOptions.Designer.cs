@@ -104,9 +104,9 @@ namespace AutoMate
             // 
             this.txtExtensions.Border.Class = "TextBoxBorder";
             this.txtExtensions.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.txtExtensions.Location = new System.Drawing.Point(160, 46);
+            this.txtExtensions.Location = new System.Drawing.Point(185, 46);
             this.txtExtensions.Name = "txtExtensions";
-            this.txtExtensions.Size = new System.Drawing.Size(225, 20);
+            this.txtExtensions.Size = new System.Drawing.Size(200, 20);
             this.txtExtensions.TabIndex = 2;
             this.txtExtensions.WatermarkText = "for example: PDF DOC XLS";
             // 
@@ -115,10 +115,10 @@ namespace AutoMate
             this.rbSpecific.AutoSize = true;
             this.rbSpecific.Location = new System.Drawing.Point(12, 84);
             this.rbSpecific.Name = "rbSpecific";
-            this.rbSpecific.Size = new System.Drawing.Size(142, 17);
+            this.rbSpecific.Size = new System.Drawing.Size(121, 17);
             this.rbSpecific.TabIndex = 3;
             this.rbSpecific.TabStop = true;
-            this.rbSpecific.Text = "Only the attachment named:";
+            this.rbSpecific.Text = "Only the file named:";
             this.rbSpecific.UseVisualStyleBackColor = true;
             this.rbSpecific.CheckedChanged += new System.EventHandler(this.rbScope_CheckedChanged);
             // 
@@ -126,9 +126,9 @@ namespace AutoMate
             // 
             this.txtSpecific.Border.Class = "TextBoxBorder";
             this.txtSpecific.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.txtSpecific.Location = new System.Drawing.Point(160, 83);
+            this.txtSpecific.Location = new System.Drawing.Point(185, 83);
             this.txtSpecific.Name = "txtSpecific";
-            this.txtSpecific.Size = new System.Drawing.Size(225, 20);
+            this.txtSpecific.Size = new System.Drawing.Size(200, 20);
             this.txtSpecific.TabIndex = 4;
             this.txtSpecific.WatermarkText = "for example: invoice.pdf";
             // 

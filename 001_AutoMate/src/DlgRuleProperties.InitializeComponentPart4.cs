@@ -637,7 +637,6 @@ namespace AutoMate
             // 
             // sldrJunkSensitivity
             // 
-            this.sldrJunkSensitivity.BackColor = System.Drawing.SystemColors.Window;
             this.sldrJunkSensitivity.LargeChange = 2;
             this.sldrJunkSensitivity.Location = new System.Drawing.Point(85, 35);
             this.sldrJunkSensitivity.Name = "sldrJunkSensitivity";
