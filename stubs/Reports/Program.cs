@@ -13,7 +13,7 @@ using RuleImport;
 
 namespace RulesReport
 {
-    public static class Program
+    internal static class Program
     {
         private const string CAPTION = "Auto-Mate: Rules Report";
 
@@ -87,7 +87,7 @@ namespace RulesReport
     }
 
     /// <summary>The report in a read-only text view, with Print and Close.</summary>
-    public class ReportForm : Form
+    internal class ReportForm : Form
     {
         private readonly List<string> _lines;
         private int _nextline;

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace RuleImport
 {
-    public static class Program
+    internal static class Program
     {
         private const string CAPTION = "Auto-Mate: Rule Import";
 

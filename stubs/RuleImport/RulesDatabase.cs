@@ -7,7 +7,7 @@ using Microsoft.Win32;
 
 namespace RuleImport
 {
-    public static class RulesDatabase
+    internal static class RulesDatabase
     {
         public const string PRODUCTNAME = "Auto-Mate 12.0";
 
