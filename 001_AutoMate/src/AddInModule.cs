@@ -15,6 +15,7 @@ using AddinExpress.MSO;
 using DataModel;
 using Redemption;
 using Microsoft.Office.Interop.Outlook;
+using MAPIFolder = Microsoft.Office.Interop.Outlook.MAPIFolder;
 using RestoreState;
 
 namespace AutoMate

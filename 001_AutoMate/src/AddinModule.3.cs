@@ -7,6 +7,7 @@ namespace AutoMate
     using DevComponents.DotNetBar;
     using Microsoft.Office.Interop.Outlook;
     using Redemption;
+    using MAPIFolder = Microsoft.Office.Interop.Outlook.MAPIFolder;
     using System;
     using System.Collections.Generic;
     using System.Data;

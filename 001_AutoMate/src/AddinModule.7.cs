@@ -14,7 +14,6 @@ using Microsoft.Office.Interop.Outlook;
 using DevComponents.DotNetBar;
 using Microsoft.Win32;
 using System.Data.Entity;
-using AddinExpress.MSO.Extensions;
 using System.CodeDom.Compiler;
 using Office = Microsoft.Office.Core;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using Microsoft.Office.Interop.Outlook;
-using AddinExpress.OL;
 using FastReport.Utils;
 using System.Web;
 using Microsoft.VisualBasic;

@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Office.Interop.Outlook;
 using Redemption;
+using MAPIFolder = Microsoft.Office.Interop.Outlook.MAPIFolder;
 using System.Runtime.InteropServices;
 
 namespace AutoMate
