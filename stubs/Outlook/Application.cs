@@ -57,7 +57,7 @@ namespace Microsoft.Office.Interop.Outlook
         public Inspector ActiveInspector() => InspectorList.List.Contains(LastInspector) ? LastInspector : InspectorList.List.LastOrDefault();
 
         /// <summary>A new, unsaved item of the default store.</summary>
-        public dynamic CreateItem(OlItemType ItemType) => OlItemBase.Create(NameSpaceImpl.DefaultStore, ClassOf(ItemType));
+        public dynamic CreateItem(OlItemType ItemType) => OlItemBase.CreateForUser(NameSpaceImpl.DefaultStore, ClassOf(ItemType));
 
         internal static string ClassOf(OlItemType type)
         {

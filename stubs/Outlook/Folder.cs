@@ -246,7 +246,7 @@ namespace Microsoft.Office.Interop.Outlook
         public object Add(object Type = null)
         {
             var cls = Type as string ?? _Application.ClassOf(Type == null || Type is System.Reflection.Missing ? OlItemType.olMailItem : (OlItemType)Convert.ToInt32(Type));
-            var item = OlItemBase.Create(_folder.StoreImpl, cls);
+            var item = OlItemBase.CreateForUser(_folder.StoreImpl, cls);
             item.Folder = _folder;
             return item;
         }

@@ -69,6 +69,7 @@ namespace Microsoft.Office.Interop.Outlook
             item.Folder = folder;
             item.FilePath = path;
             item.Id = id;
+            if (!props.ContainsKey("Created")) props["Created"] = File.GetCreationTimeUtc(path);
             item.Fill(mime, props);
             item._fileStamp = File.GetLastWriteTimeUtc(path);
             return item;
@@ -86,7 +87,17 @@ namespace Microsoft.Office.Interop.Outlook
                 ["Unread"] = false,
                 ["Unsent"] = true,
             };
-            item.Fill(new MimeMessage(), props);
+            var mime = new MimeMessage();
+            mime.Headers.Remove(HeaderId.Date);
+            mime.Headers.Remove(HeaderId.MessageId);
+            item.Fill(mime, props);
+            return item;
+        }
+
+        /// <summary>A new mail item as Outlook makes it: HTML format.</summary>
+        internal static OlItemBase CreateForUser(MailStore store, string messageClass)
+        {
+            var item = Create(store, messageClass);
             if (item is MailItem) item.Html = TextToHtml("");
             return item;
         }
@@ -141,13 +152,15 @@ namespace Microsoft.Office.Interop.Outlook
             foreach (var a in AttachmentList) builder.Attachments.Add(a.Entity);
             Mime.Body = builder.ToMessageBody();
             Props["EntryID"] = Id;
-            var copy = new MimeMessage();
+            MimeMessage copy;
             using (var ms = new MemoryStream())
             {
                 Mime.WriteTo(ms);
                 ms.Position = 0;
                 copy = MimeMessage.Load(ms);
             }
+            foreach (var id in new[] { HeaderId.From, HeaderId.Sender, HeaderId.ReplyTo, HeaderId.To, HeaderId.Cc, HeaderId.Bcc })
+                if (copy.Headers.Contains(id) && string.IsNullOrWhiteSpace(copy.Headers[id])) copy.Headers.Remove(id);
             StoreFormat.PutProps(copy, Props);
             return copy;
         }
