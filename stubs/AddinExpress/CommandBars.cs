@@ -1,6 +1,7 @@
 // Stand-in for Add-in Express's command bar components (AddinExpress.MSO): a bar, its popups and
 // controls (button, combo box, drop-down list, edit box), kept as a tree the add-in adds to, finds by
-// tag and clears. The stand-in Outlook shows no command bars, so nothing draws them.
+// tag and clears. The stand-in Outlook shows no command bars, so nothing draws them; a host can
+// raise a control's Click or Change with RaiseClick / RaiseChange.
 namespace AddinExpress.MSO
 {
     using System;
@@ -87,6 +88,7 @@ namespace AddinExpress.MSO
     {
         public event ADXChange_EventHandler Change;
 
+        /// <summary>Host side: the control's text changed.</summary>
         public void RaiseChange() => Change?.Invoke(this);
     }
 
@@ -94,6 +96,7 @@ namespace AddinExpress.MSO
     {
         public event ADXChange_EventHandler Change;
 
+        /// <summary>Host side: the control's text changed.</summary>
         public void RaiseChange() => Change?.Invoke(this);
     }
 
@@ -101,6 +104,7 @@ namespace AddinExpress.MSO
     {
         public event ADXChange_EventHandler Change;
 
+        /// <summary>Host side: the control's text changed.</summary>
         public void RaiseChange() => Change?.Invoke(this);
     }
 

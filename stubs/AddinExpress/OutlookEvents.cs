@@ -177,7 +177,6 @@ namespace AddinExpress.MSO
 
         public ADXAddinModule Module { get; }
         public bool IsConnected => _item != null;
-        public object ItemObj => _item;
 
         public void ConnectTo(object item, bool eventClassReleasesComObject)
         {
@@ -259,7 +258,6 @@ namespace AddinExpress.MSO
 
         public ADXAddinModule Module { get; }
         public bool IsConnected => _items != null;
-        public object FolderObj { get; private set; }
 
         /// <summary>Connects to a folder (an Outlook MAPIFolder) or to a default folder
         /// (ADXOlDefaultFolders) of the module's Outlook session.</summary>
@@ -269,7 +267,6 @@ namespace AddinExpress.MSO
             MAPIFolder f = folder is ADXOlDefaultFolders d
                 ? ((_Application)Module.HostApplication).Session.GetDefaultFolder((OlDefaultFolders)(int)d)
                 : (MAPIFolder)folder;
-            FolderObj = f;
             _items = f.Items;
             _items.ItemAdd += OnAdd;
             _items.ItemChange += OnChange;
@@ -285,7 +282,6 @@ namespace AddinExpress.MSO
                 _items.ItemRemove -= OnRemove;
             }
             _items = null;
-            FolderObj = null;
         }
 
         public void Dispose() => RemoveConnection();

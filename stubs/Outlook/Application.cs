@@ -3,9 +3,9 @@
 // program that plays Outlook's part (stubs/OutlookHost):
 //   var app = new Application(storeDir);                 // opens (or creates) a store directory
 //   var exp = app.Explorers.Add(app.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox));
-//   app.Deliver("msg.eml");                              // mail arrives: Inbox ItemAdd, NewMail, NewMailEx
+//   app.Deliver("msg.eml");                              // mail arrives: Inbox ItemAdd, NewMail
 //   exp.Select(item1, item2);                            // SelectionChange
-//   exp.CurrentFolder = folder;                          // BeforeFolderSwitch (cancelable), FolderSwitch
+//   exp.CurrentFolder = folder;                          // BeforeFolderSwitch (cancelable)
 //   exp.Activate(); exp.Deactivate(); exp.RaiseInlineResponse(item); exp.Close();
 //   item.Display();                                      // opens an Inspector: NewInspector, Activate
 //   app.Quit();                                          // Quit
@@ -22,11 +22,9 @@ namespace Microsoft.Office.Interop.Outlook
     using MimeKit;
 
     public delegate void ApplicationEvents_11_NewMailEventHandler();
-    public delegate void ApplicationEvents_11_NewMailExEventHandler(string EntryIDCollection);
     public delegate void ApplicationEvents_11_ItemSendEventHandler(object Item, ref bool Cancel);
     public delegate void ExplorerEvents_10_SelectionChangeEventHandler();
     public delegate void ExplorerEvents_10_BeforeFolderSwitchEventHandler(object NewFolder, ref bool Cancel);
-    public delegate void ExplorerEvents_10_FolderSwitchEventHandler();
     public delegate void ExplorerEvents_10_InlineResponseEventHandler(object Item);
     public delegate void ExplorersEvents_NewExplorerEventHandler(Explorer Explorer);
     public delegate void InspectorsEvents_NewInspectorEventHandler(Inspector Inspector);
@@ -69,7 +67,6 @@ namespace Microsoft.Office.Interop.Outlook
                 case OlItemType.olNoteItem: return "IPM.StickyNote";
                 case OlItemType.olPostItem: return "IPM.Post";
                 case OlItemType.olDistributionListItem: return "IPM.DistList";
-                case OlItemType.olJournalItem: return "IPM.Activity";
                 default: return "IPM.Note";
             }
         }
@@ -112,7 +109,6 @@ namespace Microsoft.Office.Interop.Outlook
         // ---- events ----
 
         public event ApplicationEvents_11_NewMailEventHandler NewMail;
-        public event ApplicationEvents_11_NewMailExEventHandler NewMailEx;
         public event ApplicationEvents_11_ItemSendEventHandler ItemSend;
         internal event Action QuitEvent;
 
@@ -126,7 +122,6 @@ namespace Microsoft.Office.Interop.Outlook
         internal void OnNewMail(string entryId)
         {
             NewMail?.Invoke();
-            NewMailEx?.Invoke(entryId);
         }
 
         // ---- inspectors ----
@@ -244,7 +239,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Lets the user choose a folder; null when cancelled.</summary>
         public MAPIFolder PickFolder() => HostDialogs.PickFolder(StoreList);
 
-        /// <summary>Delivers an item to the Inbox of its store: ItemAdd, NewMail, NewMailEx.</summary>
+        /// <summary>Delivers an item to the Inbox of its store: ItemAdd, NewMail.</summary>
         internal void Deliver(OlItemBase item)
         {
             var inbox = item.Store.DefaultFolder(OlDefaultFolders.olFolderInbox);
@@ -269,9 +264,7 @@ namespace Microsoft.Office.Interop.Outlook
 
         public string DisplayName => Store.DisplayName;
         public string SmtpAddress => Store.UserAddress;
-        public string UserName => Store.UserName;
         public OlAccountType AccountType => OlAccountType.olPop3;
-        public Store DeliveryStore => Store.Store;
     }
 
     public class Accounts : IEnumerable
@@ -314,7 +307,7 @@ namespace Microsoft.Office.Interop.Outlook
         public Microsoft.Office.Core.CommandBars CommandBars { get; } = new Microsoft.Office.Core.CommandBars();
 
         /// <summary>The folder shown; setting it raises BeforeFolderSwitch (which may cancel) and
-        /// FolderSwitch, and empties the selection.</summary>
+        /// empties the selection.</summary>
         public MAPIFolder CurrentFolder
         {
             get => _folder;
@@ -324,7 +317,6 @@ namespace Microsoft.Office.Interop.Outlook
                 BeforeFolderSwitch?.Invoke(value, ref cancel);
                 if (cancel) return;
                 _folder = value;
-                FolderSwitch?.Invoke();
                 Select();
             }
         }
@@ -356,7 +348,6 @@ namespace Microsoft.Office.Interop.Outlook
 
         public event ExplorerEvents_10_SelectionChangeEventHandler SelectionChange;
         public event ExplorerEvents_10_BeforeFolderSwitchEventHandler BeforeFolderSwitch;
-        public event ExplorerEvents_10_FolderSwitchEventHandler FolderSwitch;
         public event ExplorerEvents_10_InlineResponseEventHandler InlineResponse;
         internal event Action ActivateEvent;
         internal event Action DeactivateEvent;

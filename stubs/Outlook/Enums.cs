@@ -126,15 +126,6 @@ namespace Microsoft.Office.Interop.Outlook
         olInteger = 20
     }
 
-    public enum OlSaveAsType
-    {
-        olTXT = 0,
-        olRTF = 1,
-        olMSG = 3,
-        olHTML = 5,
-        olMHTML = 10
-    }
-
     /// <summary>Verb codes as the add-in stores them (0 = none, 102 reply, 104 forward); verbAny and
     /// verbNoReply are the add-in's own choices, "replied or forwarded" and "not replied".</summary>
     public static class OlFormVerb

@@ -251,9 +251,10 @@ namespace Microsoft.Office.Interop.Outlook
             return item;
         }
 
+        /// <summary>Orders the items by a property ("[ReceivedTime]" or "ReceivedTime").</summary>
         public void Sort(string Property, object Descending = null)
         {
-            _sortProperty = Property;
+            _sortProperty = Property.Trim().TrimStart('[').TrimEnd(']');
             _sortDescending = Descending is bool b && b;
         }
 

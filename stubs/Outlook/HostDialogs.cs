@@ -34,7 +34,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Edits the To/Cc/Bcc recipients of an item; true on OK.</summary>
         internal static bool SelectNames(MailStore store, string caption, OlItemBase item)
         {
-            using (var form = NewForm(caption ?? "Select Names", 420, 420))
+            using (var form = NewForm(caption ?? "Select Names", 480, 420))
             {
                 var contacts = new ListBox { Dock = DockStyle.Fill };
                 foreach (var c in store.DefaultFolder(OlDefaultFolders.olFolderContacts).Contents())

@@ -62,12 +62,9 @@ namespace Microsoft.Office.Interop.Outlook
         olMeetingDeclined = 4
     }
 
+    /// <summary>A calendar entry; a meeting's start, end and location are kept in its property bag.</summary>
     public class AppointmentItem : OlItemBase
     {
-        public DateTime Start { get => GetTime("Start"); set => SetTime("Start", value); }
-        public DateTime End { get => GetTime("End"); set => SetTime("End", value); }
-        public string Location { get => Props.TryGetValue("Location", out var v) ? (string)v : ""; set => Set("Location", value); }
-
         /// <summary>Answers the meeting: returns the unsent response to its organizer; declining
         /// removes the appointment from the calendar.</summary>
         public MeetingItem Respond(OlMeetingResponse Response, object fNoUI = null, object fAdditionalTextDialog = null)
@@ -105,7 +102,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>A contact group: its name is the subject, its members are its recipients.</summary>
     public class DistListItem : OlItemBase
     {
-        public string DLName { get => Subject; set => Subject = value; }
     }
 
     public class TaskItem : OlItemBase

@@ -27,7 +27,6 @@ namespace Microsoft.Office.Interop.Outlook
             ("Calendar", OlDefaultFolders.olFolderCalendar, OlItemType.olAppointmentItem),
             ("Tasks", OlDefaultFolders.olFolderTasks, OlItemType.olTaskItem),
             ("Notes", OlDefaultFolders.olFolderNotes, OlItemType.olNoteItem),
-            ("Journal", OlDefaultFolders.olFolderJournal, OlItemType.olJournalItem),
         };
 
         internal readonly string Root;

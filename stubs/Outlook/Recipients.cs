@@ -137,8 +137,6 @@ namespace Microsoft.Office.Interop.Outlook
             _owner.Changed("Recipients");
         }
 
-        public bool ResolveAll() => _owner.RecipientList.Aggregate(true, (ok, r) => r.Resolve() && ok);
-
         public IEnumerator GetEnumerator() => _owner.RecipientList.ToList().GetEnumerator();
     }
 

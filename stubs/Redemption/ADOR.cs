@@ -18,7 +18,6 @@ namespace ADOR
         }
 
         public bool EOF => _pos >= _rows.Count;
-        public int RecordCount => _rows.Count;
         public Fields Fields => new Fields(_columns, EOF ? null : _rows[_pos]);
 
         public void MoveNext()

@@ -61,8 +61,6 @@ namespace Redemption
         internal static RDOMail Wrap(OlItemBase item) => item == null ? null : item is ContactItem ? new RDOContactItem(item) : new RDOMail(item);
 
         public string EntryID => Impl.EntryID;
-        public string Subject { get => Impl.Subject; set => Impl.Subject = value; }
-        public string MessageClass => Impl.MessageClass;
         public string SenderName => Impl.SenderName;
         public string SenderEmailAddress => Impl.SenderEmailAddress;
         public string SenderEmailType => Impl.SenderEmailType;
@@ -71,14 +69,6 @@ namespace Redemption
         public string SentOnBehalfOfEmailType => Impl.SentOnBehalfOfName == null ? null : "SMTP";
         public RDOAttachments Attachments => new RDOAttachments(Impl);
         public RDORecipients Recipients => new RDORecipients(Impl);
-
-        public object this[int PropTag]
-        {
-            get => Impl.GetMapi(PropTag);
-            set => Impl.SetMapi(PropTag, value);
-        }
-
-        public void Save() => Impl.Save();
 
         /// <summary>Copies the message into a folder (RDOFolder or Outlook folder); the copy.</summary>
         public RDOMail CopyTo(object DestFolder) => Wrap(Impl.CopyInto(FolderOf(DestFolder)));
@@ -117,10 +107,7 @@ namespace Redemption
 
         internal RDOFolder(Folder folder) { Folder = folder; }
 
-        public string Name => Folder.Name;
-        public string EntryID => Folder.EntryID;
         public string StoreID => Folder.StoreID;
-        public string FolderPath => Folder.FolderPath;
         public RDOItems Items => new RDOItems(Folder);
         public RDOStore Store => new RDOStore(Folder.StoreImpl);
     }
@@ -131,8 +118,6 @@ namespace Redemption
 
         internal RDOStore(MailStore store) { _store = store; }
 
-        public string Name => _store.DisplayName;
-        public string StoreID => _store.StoreID;
         public TxStoreKind StoreKind => TxStoreKind.skPstUnicode;
     }
 
@@ -176,12 +161,9 @@ namespace Redemption
         internal RDOAttachment(Attachment a) { _a = a; }
 
         public string FileName => _a.FileName;
-        public string DisplayName => _a.DisplayName;
 
         /// <summary>True for an inline part (shown in the body, not in the attachment list).</summary>
         public bool Hidden => _a.Entity.ContentDisposition?.Disposition == MimeKit.ContentDisposition.Inline && _a.Entity.ContentId != null;
-
-        public void SaveAsFile(string Path) => _a.SaveAsFile(Path);
     }
 
     public class RDORecipients : IEnumerable
@@ -202,8 +184,6 @@ namespace Redemption
         internal RDORecipient(Recipient r) { _r = r; }
 
         public int Type => _r.Type;
-        public string Name => _r.Name;
-        public string Address => _r.Address;
         public RDOAddressEntry AddressEntry => _r.AddressEntry == null ? null : new RDOAddressEntry(_r.AddressEntry);
         public object this[int PropTag] => _r.GetMapi(PropTag);
     }
@@ -215,7 +195,6 @@ namespace Redemption
         internal RDOAddressEntry(Microsoft.Office.Interop.Outlook.AddressEntry e) { _e = e; }
 
         public string Name => _e.Name;
-        public string Address => _e.Address;
         public string Type => _e.Type;
         public string SMTPAddress => _e.Address;
     }

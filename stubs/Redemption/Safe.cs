@@ -161,10 +161,7 @@ namespace Redemption
         internal SafeRecipient(Recipient r) { Impl = r; }
 
         public int Type => Impl.Type;
-        public string Name => Impl.Name;
-        public string Address => Impl.Address;
         public AddressEntry AddressEntry => Impl.AddressEntry == null ? null : new AddressEntry(Impl);
-        public object this[int PropTag] => Impl.GetMapi(PropTag);
     }
 
     /// <summary>An address book entry of a recipient, with its MAPI properties by tag.</summary>
@@ -181,9 +178,7 @@ namespace Redemption
 
         public string Name => _entry.Name;
         public string Address => _entry.Address;
-        public string Type => _entry.Type;
         public int DisplayType => (int)_entry.DisplayType;
-        public string SMTPAddress => _entry.Address;
         public Microsoft.Office.Interop.Outlook.AddressEntries Members => _entry.Members;
         public object this[int PropTag] => _r.GetMapi(PropTag);
     }
@@ -209,7 +204,7 @@ namespace Redemption
         public SafeItems HiddenItems => new SafeItems(Folder, true);
     }
 
-    public class SafeItems : IEnumerable
+    public class SafeItems
     {
         readonly Folder _folder;
         readonly bool _hidden;
@@ -221,8 +216,6 @@ namespace Redemption
         }
 
         List<OlItemBase> List() => _folder.Contents(_hidden);
-
-        public int Count => List().Count;
 
         /// <summary>An item by 1-based index or by subject; null when there is none.</summary>
         public MessageItem Item(object Index)
@@ -250,8 +243,6 @@ namespace Redemption
             if (_hidden) item.Props["Hidden"] = true;
             return new MessageItem(item);
         }
-
-        public IEnumerator GetEnumerator() => List().Select(i => new MessageItem(i)).ToList().GetEnumerator();
     }
 
     /// <summary>A message with its MAPI properties by tag, named properties included.</summary>
@@ -261,7 +252,6 @@ namespace Redemption
 
         internal MessageItem(OlItemBase item) { Impl = item; }
 
-        public string EntryID => Impl.EntryID;
         public string Subject { get => Impl.Subject; set => Impl.Subject = value; }
 
         public object this[int PropTag]
@@ -273,7 +263,6 @@ namespace Redemption
         public int GetIDsFromNames(string GUID, object ID, bool bCreate = false) => Impl.Store.NamedTag(MailStore.NamedPropKey(GUID, ID));
 
         public void Save() => Impl.Save();
-        public void Delete() => Impl.Remove();
     }
 
     public class Strings : IEnumerable
@@ -283,15 +272,12 @@ namespace Redemption
         internal Strings(IEnumerable<string> items) { List = items.ToList(); }
 
         public int Count => List.Count;
-        public string this[int Index] => List[Index - 1];
 
         public void Add(string Value)
         {
             if (!List.Contains(Value, StringComparer.OrdinalIgnoreCase)) List.Add(Value);
         }
 
-        public void Remove(int Index) => List.RemoveAt(Index - 1);
-        public void Clear() => List.Clear();
         public void Sort() => List.Sort(StringComparer.OrdinalIgnoreCase);
         public IEnumerator GetEnumerator() => List.ToList().GetEnumerator();
     }
