@@ -30,6 +30,10 @@ namespace Microsoft.Office.Interop.Outlook
         internal string Html;
         internal readonly List<Attachment> AttachmentList = new List<Attachment>();
         internal readonly List<Recipient> RecipientList = new List<Recipient>();
+
+        /// <summary>Set when the body or the attachments change; only then is the MIME body rebuilt,
+        /// so a message whose other properties change keeps its parts as they are.</summary>
+        internal bool BodyChanged;
         DateTime _fileStamp;
 
         /// <summary>Raised for the item-level events ADXOutlookItemEvents listens to ("Reply", "Send",
@@ -147,10 +151,14 @@ namespace Microsoft.Office.Interop.Outlook
                 var list = r.Type == (int)OlMailRecipientType.olCC ? Mime.Cc : r.Type == (int)OlMailRecipientType.olBCC ? Mime.Bcc : Mime.To;
                 list.Add(new MailboxAddress(r.Name == r.Address ? null : r.Name, r.Address ?? r.Name ?? ""));
             }
-            var builder = new BodyBuilder { TextBody = Text ?? "" };
-            if (Html != null) builder.HtmlBody = Html;
-            foreach (var a in AttachmentList) builder.Attachments.Add(a.Entity);
-            Mime.Body = builder.ToMessageBody();
+            if (BodyChanged || Mime.Body == null)
+            {
+                var builder = new BodyBuilder { TextBody = Text ?? "" };
+                if (Html != null) builder.HtmlBody = Html;
+                foreach (var a in AttachmentList) builder.Attachments.Add(a.Entity);
+                Mime.Body = builder.ToMessageBody();
+                BodyChanged = false;
+            }
             Props["EntryID"] = Id;
             MimeMessage copy;
             using (var ms = new MemoryStream())
@@ -423,6 +431,7 @@ namespace Microsoft.Office.Interop.Outlook
 
         internal void Changed(string property)
         {
+            if (property == "Body" || property == "HTMLBody" || property == "BodyFormat" || property == "Attachments") BodyChanged = true;
             Raise("PropertyChange", property);
         }
 
@@ -591,6 +600,7 @@ namespace Microsoft.Office.Interop.Outlook
                 + "To: " + To + "\r\nSubject: " + Subject + "\r\n\r\n";
             m.Text = header + Body;
             m.Html = Html == null ? null : TextToHtml(header) + Html;
+            m.BodyChanged = true;
             if (Mime.MessageId != null)
             {
                 m.Mime.InReplyTo = Mime.MessageId;
