@@ -72,7 +72,6 @@ namespace Microsoft.Office.Interop.Outlook
             ?? ((Entity as MessagePart)?.Message?.Subject ?? "attachment") + ".eml";
 
         public string DisplayName => (Entity as MimePart)?.ContentDescription ?? FileName;
-        public int Index => _owner.AttachmentList.IndexOf(this) + 1;
 
         public OlAttachmentType Type => Entity is MessagePart ? OlAttachmentType.olEmbeddeditem : OlAttachmentType.olByValue;
 

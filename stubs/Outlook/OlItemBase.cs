@@ -219,8 +219,7 @@ namespace Microsoft.Office.Interop.Outlook
         // ---- common properties ----
 
         public string EntryID => FilePath == null ? "" : Id;
-        public NameSpace Session => Store.Session;
-        public Application Application => Store.Session.Application;
+        internal Application Application => Store.Session.Application;
         public dynamic Parent => Folder ?? DefaultFolder();
         public object MAPIOBJECT => this;
 

@@ -12,19 +12,11 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.InteropServices;
     using System.Text;
 
-    public class UserProperties : IEnumerable
+    public class UserProperties
     {
         readonly OlItemBase _item;
 
         internal UserProperties(OlItemBase item) { _item = item; }
-
-        List<UserProperty> List() =>
-            _item.Props.Keys.Where(k => k.StartsWith(OlItemBase.PublicStrings + "/", StringComparison.OrdinalIgnoreCase) && !k.EndsWith("/Keywords") && !k.Contains("/#"))
-                .Select(k => new UserProperty(_item, k.Substring(OlItemBase.PublicStrings.Length + 1))).ToList();
-
-        public int Count => List().Count;
-
-        public UserProperty this[object Index] => Index is string name ? Find(name) : List()[Convert.ToInt32(Index) - 1];
 
         /// <summary>Adds a user property (or returns the existing one) with the empty value of its type.</summary>
         public UserProperty Add(string Name, OlUserPropertyType Type, object AddToFolderFields = null, object DisplayFormat = null)
@@ -44,16 +36,6 @@ namespace Microsoft.Office.Interop.Outlook
             }
             return p;
         }
-
-        public UserProperty Find(string Name, object Custom = null)
-        {
-            var p = new UserProperty(_item, Name);
-            return _item.Props.ContainsKey(p.Key) ? p : null;
-        }
-
-        public void Remove(int Index) => this[Index].Delete();
-
-        public IEnumerator GetEnumerator() => List().GetEnumerator();
     }
 
     public class UserProperty
@@ -82,12 +64,6 @@ namespace Microsoft.Office.Interop.Outlook
                 _item.Props[Key] = value is DateTime t && t < OlItemBase.None ? t.ToUniversalTime() : value;
                 _item.Changed(Name);
             }
-        }
-
-        public void Delete()
-        {
-            _item.Props.Remove(Key);
-            _item.Changed(Name);
         }
     }
 
