@@ -467,7 +467,7 @@ namespace AutoMate
                         updateshowprogress(ruleprogress, 1, rule.RuleName);
 
                         dmrule = entities.Rules.SingleOrDefault(c => c.RuleID == rule.RuleID);
-                        engine.Execute(dmrule);
+                        engine.Execute(dmrule, false);
 
                         if (_options.LogRuleEvents)
                         {
@@ -551,7 +551,7 @@ namespace AutoMate
             }
 
             // Without enhanced processing, rule types 1 and 2 are queued against Sent Items.
-            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 1, 2 }, RuleEngine.ScanFolderType.reScanFolderSentItems) });
+            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 1, 2 }, RuleEngine.ScanFolderType.reScanFolderSentItems, false) });
         }
 
         /// <summary>
@@ -594,7 +594,7 @@ namespace AutoMate
                         ADOR.Recordset result;
 
                         dmrule = entities.Rules.SingleOrDefault(c => c.RuleID == rule.RuleID);
-                        engine.Execute(dmrule);
+                        engine.Execute(dmrule, false);
 
                         if (_options.LogRuleEvents)
                         {
@@ -660,7 +660,7 @@ namespace AutoMate
                         }
                         else
                         {
-                            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 6 }, RuleEngine.ScanFolderType.reScanFolderCustom) { FolderPath = folderevent.FolderPath } });
+                            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 6 }, RuleEngine.ScanFolderType.reScanFolderCustom, false) { FolderPath = folderevent.FolderPath } });
                         }
                     }
                     else
@@ -742,7 +742,7 @@ namespace AutoMate
                         // Custom scan type means the engine works on the folder given by the
                         // event, not on Inbox or Sent Items.
                         engine.ScanFolder = RuleEngine.ScanFolderType.reScanFolderCustom;
-                        engine.Execute(dmrule);
+                        engine.Execute(dmrule, false);
 
                         if (_options.LogRuleEvents)
                         {

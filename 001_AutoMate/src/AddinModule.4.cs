@@ -384,7 +384,7 @@ namespace AutoMate
 
                 try
                 {
-                    FormExtensions.RunInNewThread(dlgstatus);
+                    FormExtensions.RunInNewThread(dlgstatus, true);
                 }
                 catch (Exception ex)
                 {
@@ -621,7 +621,7 @@ namespace AutoMate
 
                 try
                 {
-                    FormExtensions.RunInNewThread(dlgstatus);
+                    FormExtensions.RunInNewThread(dlgstatus, true);
                 }
                 catch (Exception ex)
                 {

@@ -88,7 +88,7 @@ namespace AutoMate
 
                     //Get Send and receive rules - run any send or receive rules
                     if (rs != null && rs.Count() > 0)
-                        _addin.ExecuteRulesQ(rs, _addin.LastVerbItem.EntryID);
+                        _addin.ExecuteRulesQ(rs, _addin.LastVerbItem.EntryID, null, null, null, false);
 
                 }
 
