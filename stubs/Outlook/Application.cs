@@ -205,6 +205,7 @@ namespace Microsoft.Office.Interop.Outlook
         public Folders Folders => new Folders((NameSpace)this);
         public Stores Stores => new Stores(StoreList.Select(s => s.Store));
         public Accounts Accounts => new Accounts(StoreList.Select(s => new Account(s)));
+        public Categories Categories => new Categories(DefaultStore);
 
         public Recipient CurrentUser
         {
