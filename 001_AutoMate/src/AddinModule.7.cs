@@ -254,7 +254,7 @@ namespace AutoMate
             dlg.Dispose();
         }
 
-        private void doArchive()
+        internal void doArchive()
         {
             using (frmArchiveRule frm = new frmArchiveRule(false))
             {
@@ -262,7 +262,7 @@ namespace AutoMate
             }
         }
 
-        private void doSelectedMessage()
+        internal void doSelectedMessage()
         {
             using (frmMessageRule frm = new frmMessageRule())
             {
@@ -270,7 +270,7 @@ namespace AutoMate
             } 
         }
 
-        private void doReduceStorage()
+        internal void doReduceStorage()
         {
             using (frmReduceStorage frm = new frmReduceStorage())
             {
@@ -278,7 +278,7 @@ namespace AutoMate
             }
         }
 
-        private void doRemoveDuplicatesRule()
+        internal void doRemoveDuplicatesRule()
         {
             using (frmRemoveDuplicates frm = new frmRemoveDuplicates())
             {
@@ -286,7 +286,7 @@ namespace AutoMate
             }
         }
 
-        private void doFileAfterReply()
+        internal void doFileAfterReply()
         {
             using (frmFileAfterReply frm = new frmFileAfterReply(false))
             {
@@ -294,7 +294,7 @@ namespace AutoMate
             }
         }
 
-        private void doFileAfterForward()
+        internal void doFileAfterForward()
         {
             using (frmFileAfterForward frm = new frmFileAfterForward(false))
             {
@@ -302,21 +302,21 @@ namespace AutoMate
             }
         }
 
-        private void doFileToFolderRule()
+        internal void doFileToFolderRule()
         {
             frmFolderRule dlg = new frmFolderRule(false);
             dlg.ShowDialog();
             dlg.Dispose();
         }
 
-        private void doRespondToMeetingRule()
+        internal void doRespondToMeetingRule()
         {
             frmMeetingRule dlg = new frmMeetingRule(false);
             dlg.ShowDialog();
             dlg.Dispose();
         }
 
-        private void doFileAfterRead()
+        internal void doFileAfterRead()
         {
             using (frmFileAfterRead frm = new frmFileAfterRead(false))
             {
@@ -324,7 +324,7 @@ namespace AutoMate
             }
         }
 
-        private void doCustomRule()
+        internal void doCustomRule()
         {
             const int ruleCategory = 1;
 

@@ -546,8 +546,13 @@ namespace AutoMate
             {
                 // Setting the owner lets the dialog be centred on this form.
                 dlgopt.Owner = this;   // center Options dialog 
+                dlgopt.ShowDialog();
                 if (!dlgopt.Cancelled)
+                {
                     _addin.InitializeOptions();
+                    _addin.InitializeBackups();
+                    _addin.InitializeOneClicks();
+                }
             }
         }
 

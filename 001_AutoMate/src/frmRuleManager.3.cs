@@ -25,7 +25,7 @@ namespace AutoMate
 
 			// The selected index from cmbFilterBy picks which single criterion applies. Filters
 			// are never combined.
-			switch (GetSelectedValue(cmbFilterBy))
+			switch (CBWrapper.GetSelectedValue(cmbFilterBy))
 			{
 				case 0: //Show all
 					break;
@@ -33,7 +33,7 @@ namespace AutoMate
 				case 1: //Rule type
 					// Copied into a local so the query captures a plain value, which EF sends as a
 					// parameter.
-					int rType = GetSelectedValue(cmbFilterValue);
+					int rType = CBWrapper.GetSelectedValue(cmbFilterValue);
 					matchedRules = _context.RuleSummaries.Where(r => r.RuleType == rType);
 					break;
 
@@ -51,7 +51,7 @@ namespace AutoMate
 					break;
 
 				case 4: //Rule Group
-					int ruleGroupID = GetSelectedValue(cmbFilterValue);
+					int ruleGroupID = CBWrapper.GetSelectedValue(cmbFilterValue);
 					matchedRules = _context.RuleSummaries.Where(r => r.RuleGroupID == ruleGroupID);
 					break;
 
