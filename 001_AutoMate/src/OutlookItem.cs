@@ -35,6 +35,23 @@ namespace AutoMate
         }
 
         /// <summary>
+        /// Which address findContactEmailByName looks up: the sender's or the first To address.
+        /// </summary>
+        public enum OlAddressType
+        {
+            olFromAddress,
+            olToAddress
+        }
+
+        /// <summary>
+        /// Item kinds under the names the item events use, compared with ItemType.
+        /// </summary>
+        public static class itemtype
+        {
+            public const OlItemType MailItem = OlItemType.olMailItem;
+        }
+
+        /// <summary>
         /// Selects which one of the typed fields below is live. Exactly one of them is set for a
         /// recognised item, and every member dispatches on this value.
         /// </summary>
@@ -1844,6 +1861,177 @@ namespace AutoMate
             }
         }
 
+        /// <summary>
+        /// Bcc display names; only mail items have them, other types give an empty string.
+        /// </summary>
+        public string Bcc
+        {
+            get
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        return _mItem.BCC;
+                }
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// The sender's address as stored, without the Exchange name substitution of FromAddress.
+        /// Appointment and report items have no sender and give an empty string.
+        /// </summary>
+        public string SenderEmail
+        {
+            get
+            {
+                try
+                {
+                    switch (_itemType)
+                    {
+                        case OlItemType.olMailItem:
+                            return _mItem.SenderEmailAddress ?? "";
+                        case OlItemType.olPostItem:
+                            return _pItem.SenderEmailAddress ?? "";
+                        case OlItemType.olMeetingItem:
+                            return _mtItem.SenderEmailAddress ?? "";
+                        case OlItemType.olSharingItem:
+                            return _sItem.SenderEmailAddress ?? "";
+                    }
+                }
+                catch (Exception) { }
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// The Internet headers (PR_TRANSPORT_MESSAGE_HEADERS); empty for items that were not
+        /// received over the Internet and for types GetMAPIField does not read.
+        /// </summary>
+        public string MessageHeader
+        {
+            get
+            {
+                return (GetMAPIField(0x007D001E) as string) ?? "";
+            }
+        }
+
+        /// <summary>
+        /// Size in bytes; 0 for an unrecognised type.
+        /// </summary>
+        public int Size
+        {
+            get
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        return _mItem.Size;
+                    case OlItemType.olPostItem:
+                        return _pItem.Size;
+                    case OlItemType.olAppointmentItem:
+                        return _aItem.Size;
+                    case OlItemType.olMeetingItem:
+                        return _mtItem.Size;
+                    case OlItemType.olReportItem:
+                        return _rItem.Size;
+                    case OlItemType.olSharingItem:
+                        return _sItem.Size;
+                }
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// The live Recipients collection (1-based); null for post and report items, which have
+        /// none, and for an unrecognised type.
+        /// </summary>
+        public Recipients Recipients
+        {
+            get
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        return _mItem.Recipients;
+                    case OlItemType.olAppointmentItem:
+                        return _aItem.Recipients;
+                    case OlItemType.olMeetingItem:
+                        return _mtItem.Recipients;
+                    case OlItemType.olSharingItem:
+                        return _sItem.Recipients;
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The names a reply goes to when they differ from the sender (Reply-To); null when there
+        /// are none, so callers fall back to SenderName. Only mail items have them.
+        /// </summary>
+        public string ReplyRecipientNames
+        {
+            get
+            {
+                string names = null;
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        names = _mItem.ReplyRecipientNames;
+                        break;
+                }
+                return string.IsNullOrEmpty(names) ? null : names;
+            }
+        }
+
+        /// <summary>
+        /// Follow-up start and due dates of a flagged mail item. Other types read as
+        /// DateTime.MinValue and ignore the setter.
+        /// </summary>
+        public DateTime TaskStartDate
+        {
+            get
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        return _mItem.TaskStartDate;
+                }
+                return DateTime.MinValue;
+            }
+            set
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        _mItem.TaskStartDate = value;
+                        break;
+                }
+            }
+        }
+
+        public DateTime TaskDueDate
+        {
+            get
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        return _mItem.TaskDueDate;
+                }
+                return DateTime.MinValue;
+            }
+            set
+            {
+                switch (_itemType)
+                {
+                    case OlItemType.olMailItem:
+                        _mItem.TaskDueDate = value;
+                        break;
+                }
+            }
+        }
+
         #endregion
 
         #region Methods
@@ -2100,7 +2288,7 @@ namespace AutoMate
             RDOMail itemRDO = rdoSession.GetMessageFromID(this.EntryID, this.Parent.StoreID);
             RDOMail movedItemRDO = itemRDO.Move(folderRDO);
             // Need to modify the location of this item in the list, so method returns a msgmapper to replace the item.
-            MsgMapper newItem = new MsgMapper(movedItemRDO.EntryID, folderRDO.StoreID);
+            MsgMapper newItem = new MsgMapper(movedItemRDO.EntryID, folderRDO.StoreID, folderRDO.FolderPath);
             Marshal.ReleaseComObject(folderRDO);
             Marshal.ReleaseComObject(itemRDO);
             Marshal.ReleaseComObject(movedItemRDO);
@@ -2405,6 +2593,52 @@ namespace AutoMate
                 retvalue = EmailAddress.Host;
             }
             return retvalue;
+        }
+
+                /// <summary>
+        /// The calendar entry of a meeting request, created when addToCalendar is true and it is not
+        /// there yet; null for other types.
+        /// </summary>
+        public AppointmentItem GetAssociatedAppointment(bool addToCalendar)
+        {
+            switch (_itemType)
+            {
+                case OlItemType.olMeetingItem:
+                    return _mtItem.GetAssociatedAppointment(addToCalendar);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The item's conversation; null when the store keeps none or for an unrecognised type.
+        /// </summary>
+        public Conversation GetConversation()
+        {
+            switch (_itemType)
+            {
+                case OlItemType.olMailItem:
+                    return _mItem.GetConversation();
+                case OlItemType.olPostItem:
+                    return _pItem.GetConversation();
+                case OlItemType.olAppointmentItem:
+                    return _aItem.GetConversation();
+                case OlItemType.olMeetingItem:
+                    return _mtItem.GetConversation();
+                case OlItemType.olReportItem:
+                    return _rItem.GetConversation();
+                case OlItemType.olSharingItem:
+                    return _sItem.GetConversation();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Whether two EntryIDs name the same item; the store decides, as one item can have more
+        /// than one form of ID.
+        /// </summary>
+        public bool CompareEntryIDs(RDOSession rdoSession, string entryID1, string entryID2)
+        {
+            return rdoSession.CompareEntryIDs(entryID1, entryID2);
         }
 
         #endregion

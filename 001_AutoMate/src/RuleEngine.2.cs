@@ -749,7 +749,7 @@ namespace AutoMate
                     {
                         
                         string addresslist = al[r].Replace("li:", "");
-                        List<string> ac = getAddressListContacts(addresslist);
+                        var ac = getAddressListContacts(addresslist);
 
                         foreach (string s in ac)
                         {

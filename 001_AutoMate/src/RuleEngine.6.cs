@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Outlook;
+using Folder = Microsoft.Office.Interop.Outlook.Folder;
 using DataModel;
 using System.Diagnostics;
 using System.Windows.Forms;

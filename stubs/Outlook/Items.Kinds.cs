@@ -9,6 +9,13 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class MailItem : OlItemBase
     {
+        /// <summary>The names of the Reply-To addresses ("; " between them), empty when it has none.</summary>
+        public string ReplyRecipientNames =>
+            string.Join("; ", Mime.ReplyTo.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name));
+
+        /// <summary>The follow-up start and due dates of a flagged message.</summary>
+        public DateTime TaskStartDate { get => GetTime("TaskStartDate"); set => SetTime("TaskStartDate", value); }
+        public DateTime TaskDueDate { get => GetTime("TaskDueDate"); set => SetTime("TaskDueDate", value); }
     }
 
     public class PostItem : OlItemBase

@@ -108,6 +108,7 @@ namespace Redemption
         internal RDOFolder(Folder folder) { Folder = folder; }
 
         public string StoreID => Folder.StoreID;
+        public string FolderPath => Folder.FolderPath;
         public RDOItems Items => new RDOItems(Folder);
         public RDOStore Store => new RDOStore(Folder.StoreImpl);
     }

@@ -146,10 +146,10 @@ namespace DataModel
     /// </summary>
     public enum AttachmentActionType
     {
-        DETACH_RENAME = 0,
-        DETACH_DELETE = 1,
-        COMPRESS = 2,
-        COMPRESS_RENAME = 3,
-        MODE_COLLECT = 4
+        DETACH_RENAME = 1,
+        DETACH_DELETE = 2,
+        COMPRESS = 3,
+        COMPRESS_RENAME = 4,
+        MODE_COLLECT = 5
     }
 }
