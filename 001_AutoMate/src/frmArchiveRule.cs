@@ -168,7 +168,7 @@ namespace AutoMate
 
         private void suggestFolders(OutlookItem olitem)
         {
-            FolderWrapper[] suggestions = this._suggest.Execute(olitem);
+            var suggestions = this._suggest.Execute(olitem);
             foreach (FolderWrapper item in suggestions)
             {
                 // Entries are de-duplicated by PropertyName, the folder path string, so two
