@@ -64,7 +64,7 @@ namespace AutoMate
                 // the new rows, which are only added to the context here and are saved later
                 // through updateRule.
                 _context.SaveChanges();
-                string[] parsed = Util.SplitSemiTextEx(_condition.FromAddress);
+                var parsed = Util.SplitSemiTextEx(_condition.FromAddress);
                 foreach (string t in parsed)
                 {
                     if (t.StartsWith("ph:"))
