@@ -551,7 +551,7 @@ namespace AutoMate
             }
 
             // Without enhanced processing, rule types 1 and 2 are queued against Sent Items.
-            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 1, 2 }, RuleEngine.ScanFolderType.reScanFolderSentItems, false) });
+            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 1, 2 }, RuleEngine.ScanFolderType.reScanFolderSentItems, false) }, false);
         }
 
         /// <summary>
@@ -660,7 +660,7 @@ namespace AutoMate
                         }
                         else
                         {
-                            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 6 }, RuleEngine.ScanFolderType.reScanFolderCustom, false) { FolderPath = folderevent.FolderPath } });
+                            ExecuteRuleSetQ(new RuleSet[1] { new RuleSet(new List<int>() { 6 }, RuleEngine.ScanFolderType.reScanFolderCustom, false) { FolderPath = folderevent.FolderPath } }, false);
                         }
                     }
                     else

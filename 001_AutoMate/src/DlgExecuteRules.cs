@@ -95,7 +95,7 @@ namespace AutoMate
                     foreach (ExecutionRule executionRule in executionRules)
                     {
                         DataModel.Rule rule = _context.Rules.SingleOrDefault(c => c.RuleID == executionRule.RuleID);
-                        ruleEngine.Execute(rule, clearLog: false);
+                        ruleEngine.Execute(rule, false);
                         if (_addin.Options.LogRuleEvents)
                         {                          
                             // Log entries are saved per rule only when rule events are logged;

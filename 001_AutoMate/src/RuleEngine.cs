@@ -90,7 +90,7 @@ namespace AutoMate
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(_namespace);
         }
 
-        public bool Execute(Rule rule, bool preview = false)
+        public bool Execute(Rule rule, bool preview)
         {
             bool bRetVal = true;
             _rule = rule;

@@ -1,4 +1,4 @@
-// Stand-in for Redemption's "Safe" objects and utilities (RedemptionLoader, MAPIUtils, SafeMailItem and
+// Stand-in for Redemption's "Safe" objects and utilities (MAPIUtils, SafeMailItem and
 // its siblings, SafeRecipients, AddressEntry, MAPIFolder with HiddenItems, SafeItems, MessageItem,
 // Strings): thin layers over the Outlook stand-in's store, so they read and write the very message
 // objects Outlook's view uses (named properties included; hidden items are the store's X-Store-Hidden
@@ -38,22 +38,6 @@ namespace Redemption
                 default: return Item(o)?.Store ?? throw new ArgumentException("Not a store object: " + o);
             }
         }
-    }
-
-    public static class RedemptionLoader
-    {
-        public static string DllLocation32Bit { get; set; }
-        public static string DllLocation64Bit { get; set; }
-
-        public static RDOSession new_RDOSession() => new RDOSession();
-        public static MAPIUtils new_MAPIUtils() => new MAPIUtils();
-        public static MAPITable new_MAPITable() => new MAPITable();
-        public static MAPIFolder new_MAPIFolder() => new MAPIFolder();
-        public static SafeMailItem new_SafeMailItem() => new SafeMailItem();
-        public static SafePostItem new_SafePostItem() => new SafePostItem();
-        public static SafeAppointmentItem new_SafeAppointmentItem() => new SafeAppointmentItem();
-        public static SafeMeetingItem new_SafeMeetingItem() => new SafeMeetingItem();
-        public static SafeReportItem new_SafeReportItem() => new SafeReportItem();
     }
 
     public class MAPIUtils
