@@ -303,6 +303,9 @@ namespace Microsoft.Office.Interop.Outlook
             set => Set("Unread", value);
         }
 
+        /// <summary>False for an item not sent or received yet (a new message or a draft).</summary>
+        public bool Sent => !Props.ContainsKey("Unsent");
+
         public Attachments Attachments => new Attachments(this);
         public Recipients Recipients => new Recipients(this);
         public UserProperties UserProperties => new UserProperties(this);
