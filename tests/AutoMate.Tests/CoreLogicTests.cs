@@ -52,10 +52,6 @@ namespace AutoMate.Tests
             return table.RowCount;
         }
 
-#if FULLBUILD
-        // These two need AddinModule, which is built only once the whole project builds: drop the
-        // #if then.
-
         /// <summary>
         /// An add-in whose data folder holds fresh copies of the databases InitializeDatabase makes.
         /// </summary>
@@ -124,6 +120,5 @@ namespace AutoMate.Tests
             extractor.Occurrence = 3;
             Assert.Equal("", extractor.Execute());
         }
-#endif
     }
 }
