@@ -51,12 +51,25 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>A combo box.</summary>
+    /// <summary>A combo box. In an owner-drawn mode it draws its items itself, as the control does,
+    /// before any DrawItem handler.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
         public Color DisabledBackColor { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>A combo box over a data source that shows several members of each item.</summary>
