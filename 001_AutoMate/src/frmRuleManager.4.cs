@@ -499,12 +499,12 @@ namespace AutoMate
     private void btnRuleTemplates_Click(object sender, EventArgs e)
     {
       txtFind.Text = String.Empty;
+      lstRules.CheckBoxes = !btnRuleTemplates.Checked;
       LoadAllRules(false);
       // In template view the run commands are disabled and check boxes are hidden. Leaving
       // template view restores them.
       this.btnRun.Enabled = !btnRuleTemplates.Checked;
       this.mnuContextRun.Enabled = !btnRuleTemplates.Checked;
-      lstRules.CheckBoxes = !btnRuleTemplates.Checked;
       lstRules.Focus();
     }
 

@@ -12,6 +12,18 @@ namespace DevComponents.DotNetBar
     public class OfficeForm : Form
     {
         public bool EnableGlass { get; set; }
+
+        /// <summary>Hiding a modal form ends its dialog as Cancel, through the usual closing, as on
+        /// Windows; Mono's own hiding would leave the owner disabled.</summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.SetVisibleCore(value);
+        }
     }
 
     /// <summary>A form that carries a ribbon.</summary>
