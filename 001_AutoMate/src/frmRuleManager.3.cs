@@ -86,6 +86,9 @@ namespace AutoMate
 					break;
 			}
 
+			// Only the list shown (rules or templates) is filtered, in run order.
+			if (matchedRules != null)
+				matchedRules = matchedRules.Where(r => r.Favorite == btnRuleTemplates.Checked).OrderBy(r => r.SortID);
 			loadRules(matchedRules, btnShowInGroups.Checked, _sortcolumn);
 			// The queries above are deferred IQueryable objects that run only when enumerated.
 			// loadRules must enumerate them before this Dispose. Moving Dispose earlier would

@@ -1784,7 +1784,6 @@ namespace AutoMate
             this.cmbFilterValue.DisplayMember = "Text";
             this.cmbFilterValue.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbFilterValue.FormattingEnabled = true;
-            this.cmbFilterValue.ItemHeight = 13;
             this.cmbFilterValue.Location = new global::System.Drawing.Point(336, 6);
             this.cmbFilterValue.Name = "cmbFilterValue";
             this.cmbFilterValue.Size = new global::System.Drawing.Size(257, 21);
@@ -1793,7 +1792,6 @@ namespace AutoMate
             this.cmbFilterBy.DisplayMember = "Text";
             this.cmbFilterBy.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbFilterBy.FormattingEnabled = true;
-            this.cmbFilterBy.ItemHeight = 13;
             this.cmbFilterBy.Location = new global::System.Drawing.Point(207, 6);
             this.cmbFilterBy.Name = "cmbFilterBy";
             this.cmbFilterBy.Size = new global::System.Drawing.Size(122, 21);
