@@ -99,6 +99,8 @@ namespace Redemption
         {
             if (a == null || b == null) return null;
             if (b is object[] arr && arr.All(x => x is byte)) b = arr.Cast<byte>().ToArray();
+            // a binary property is compared with a string value in its hex form (e.g. a ConversationID)
+            if (a is byte[] bin && b is string hex) a = BitConverter.ToString(bin).Replace("-", "");
             if (a is byte[] ba && b is byte[] bb)
             {
                 for (int i = 0; i < Math.Min(ba.Length, bb.Length); i++)
