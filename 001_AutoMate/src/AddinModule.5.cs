@@ -44,10 +44,11 @@ namespace AutoMate
             int hour = timenow.Hour;
             int minute = timenow.Minute;
             string meridian = "AM";
-            if (hour > 12) {
+            if (hour >= 12) {
                 hour -= 12;
                 meridian = "PM";
             }
+            if (hour == 0) hour = 12; // the editor's hours run 01-12: 12 AM is midnight, 12 PM noon
 
             _logger.Debug("ExecuteDailyRules: hour = " + hour.ToString());
             _logger.Debug("ExecuteDailyRules: minute = " + minute.ToString());
