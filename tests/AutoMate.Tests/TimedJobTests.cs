@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DataModel;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
-using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 
 namespace AutoMate.Tests
@@ -300,12 +300,11 @@ namespace AutoMate.Tests
             using (AddinHost host = Start())
             {
                 (int rule, MailItem sent) = TrackReply(host, DateTime.Now.AddDays(1));
+                string id = sent.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x1035001F").ToString();
                 string eml = Path.Combine(host.DataDir, "reply.eml");
                 File.WriteAllText(eml, "From: Anna Berg <anna.berg@example.com>\r\nTo: Pat Taylor <pat.taylor@example.com>\r\n"
                     + "Subject: RE: Budget for Falcon\r\nMessage-ID: <reply-1@example.com>\r\n"
-                    + "In-Reply-To: <" + sent.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x1035001F").ToString().Trim('<', '>') + ">\r\n"
-                    + "References: <" + sent.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x1035001F").ToString().Trim('<', '>') + ">\r\n"
-                    + "Date: " + DateTime.Now.ToString("r") + "\r\n\r\nConfirmed.\r\n");
+                    + "In-Reply-To: " + id + "\r\nReferences: " + id + "\r\n\r\nConfirmed.\r\n");
                 host.App.Deliver(eml);
                 Raise(host, "tmrReceive_Tick", "tmrReceive");
                 using (Entities db = host.Db())
