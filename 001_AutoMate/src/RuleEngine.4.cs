@@ -415,7 +415,8 @@ namespace AutoMate
             _stats.RuleID = _rule.RuleID;
             _stats.RuleName = _rule.RuleName;
             _stats.EventDate = DateTime.Now;
-            _stats.ActionsTaken = string.Empty;
+            if (first)
+                _stats.ActionsTaken = string.Empty;
 
             // IMPORTANT - ORDER ARE IMPORTANT DUE TO ITEM REFERENCES {5/5/19}
             ActionSound();
