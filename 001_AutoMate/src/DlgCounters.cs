@@ -63,15 +63,27 @@ namespace AutoMate
                     context.Counters.Add(counter);
                 }
 
-                counter.Counter1 = (int)numCounter1.Value;
-                counter.Counter2 = (int)numCounter2.Value;
-                counter.Counter3 = (int)numCounter3.Value;
-                counter.Counter4 = (int)numCounter4.Value;
-                counter.Counter5 = (int)numCounter5.Value;
+                counter.Counter1 = counterValue(numCounter1);
+                counter.Counter2 = counterValue(numCounter2);
+                counter.Counter3 = counterValue(numCounter3);
+                counter.Counter4 = counterValue(numCounter4);
+                counter.Counter5 = counterValue(numCounter5);
                 context.SaveChanges();
             }
 
             Close();
+        }
+
+        /// <summary>
+        /// The value typed into an input, within its limits. Mono's NumericUpDown keeps typed text
+        /// out of Value until the box validates it, so the text is read.
+        /// </summary>
+        private static int counterValue(NumericUpDown input)
+        {
+            decimal value;
+            if (!decimal.TryParse(input.Text, out value))
+                value = input.Value;
+            return (int)Math.Max(input.Minimum, Math.Min(input.Maximum, value));
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -501,6 +501,10 @@ namespace AutoMate
 					}
 				}
 
+				// In time mode finish reads the rule name from the row's item.
+				if (rbTime.Checked)
+					((RuleFolderItem)lvwItem.Tag).RuleName = dlg.RuleName;
+
 				lvwItem.SubItems[0].Text = dlg.RuleName;
 				lvwItem.SubItems[1].Text = dlg.FolderName;
 			}

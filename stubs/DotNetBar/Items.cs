@@ -42,6 +42,9 @@ namespace DevComponents.DotNetBar
         }
 
         private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>Has the container lay the items out again.</summary>
+        internal void Refresh() { OnChanged(); }
     }
 
     /// <summary>Key combinations of a button (kept; not bound to keys here).</summary>
@@ -288,7 +291,13 @@ namespace DevComponents.DotNetBar
         public ControlContainerItem() { }
         public ControlContainerItem(string name) { Name = name; }
 
-        public Control Control { get; set; }
+        private Control _control;
+        /// <summary>The hosted control; setting it after the item was added lays the container out again.</summary>
+        public Control Control
+        {
+            get { return _control; }
+            set { _control = value; Parent?.SubItems.Refresh(); }
+        }
         public bool AllowItemResize { get; set; }
         public eMenuVisibility MenuVisibility { get; set; }
 

@@ -20,6 +20,10 @@ namespace DevComponents.DotNetBar
 
         internal override void Activate(Control view, bool onArrow)
         {
+            // Picking a tab closes the File (backstage) view.
+            if (Parent != null)
+                foreach (var app in Parent.SubItems.OfType<ApplicationButton>())
+                    app.Expanded = false;
             Checked = true;
             RaiseClick();
         }
