@@ -54,7 +54,13 @@ namespace OutlookHost
             _app.Inspectors.NewInspector += i => Invoke(new Action(() => OpenInspector(i)));
             Activated += (o, e) => { if (!_quit) RibbonBar.Guard(_exp.Activate); };
             Deactivate += (o, e) => { if (!_quit) RibbonBar.Guard(_exp.Deactivate); };
-            _timer.Tick += (o, e) => { _ribbon.Sync(); foreach (var w in _inspectors.ToList()) w.CheckOpen(); };
+            _timer.Tick += (o, e) =>
+            {
+                // The add-in quit Outlook (Application.Quit closes the explorers): the window goes too.
+                if (!_app.Explorers.Cast<Explorer>().Contains(_exp)) { _quit = true; Close(); return; }
+                _ribbon.Sync();
+                foreach (var w in _inspectors.ToList()) w.CheckOpen();
+            };
             _timer.Start();
             FillTree();
             Hook(exp.CurrentFolder);
@@ -249,8 +255,9 @@ namespace OutlookHost
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             _timer.Stop();
+            bool quit = _quit;
             _quit = true;
-            RibbonBar.Guard(_app.Quit);
+            if (!quit) RibbonBar.Guard(_app.Quit);
             RibbonBar.Guard(_module.HostDisconnect);
             base.OnFormClosed(e);
         }
