@@ -157,9 +157,11 @@ namespace FastReport.Preview
                     AllowUserToDeleteRows = false,
                     RowHeadersVisible = false,
                     BackgroundColor = Color.White,
-                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+                    // Columns sized to their cells, with room for a horizontal scroll bar: Mono's
+                    // grid can relayout without end when Fill columns make the bar come and go.
+                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
                     Width = width,
-                    Height = Math.Min(600, 26 + 24 * Math.Max(1, table.Rows.Count)),
+                    Height = Math.Min(600, 46 + 24 * Math.Max(1, table.Rows.Count)),
                 };
                 _pages.Controls.Add(grid);
             }

@@ -77,6 +77,12 @@ namespace AutoMate.Tests
             });
         }
 
+        readonly Queue<string> _buttons = new Queue<string>();
+
+        /// <summary>The next message box is answered with the button of this text (for example
+        /// "Yes") instead of being closed.</summary>
+        public void Press(string button) => _buttons.Enqueue(button);
+
         /// <summary>Message boxes are answered with their default button and their text recorded;
         /// other windows the test didn't expect stay open.</summary>
         void Answer()
@@ -94,10 +100,16 @@ namespace AutoMate.Tests
                 {
                     f.Tag = "answered";
                     Messages.Add(string.Join(" | ", Texts(f)));
-                    f.Close();
+                    string text = _buttons.Count > 0 ? _buttons.Dequeue() : null;
+                    IButtonControl button = text == null ? null : Controls(f).OfType<IButtonControl>()
+                        .FirstOrDefault(b => ((Control)b).Text.Replace("&", "") == text);
+                    if (button != null) button.PerformClick(); else f.Close();
                 }
             }
         }
+
+        static IEnumerable<Control> Controls(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
 
         static IEnumerable<string> Texts(Control c) =>
             new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts)).Where(t => !string.IsNullOrEmpty(t));

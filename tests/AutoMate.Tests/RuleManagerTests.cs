@@ -1,0 +1,412 @@
+using System;
+using DataRow = System.Data.DataRow;
+using DataTable = System.Data.DataTable;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataModel;
+using DevComponents.DotNetBar;
+using Microsoft.Office.Interop.Outlook;
+using Xunit;
+
+namespace AutoMate.Tests
+{
+    /// <summary>
+    /// One test a rule manager job (J1, its commands grouped by what the user does), and the rule
+    /// events (J5), reports (J6) and error log (J7), each opened from the ribbon of the add-in as
+    /// the host starts it. The manager's buttons are pressed as a click would (reflection on the
+    /// form's items).
+    /// </summary>
+    public class RuleManagerTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        const string Invoice = "Invoice INV-2024-0117 for March";
+
+        /// <summary>Saves a rule that sets a category on the sender's mail in the Inbox, as the
+        /// rule editor does.</summary>
+        static int AddRule(AddinHost host, string name, string from, string category, bool template = false)
+        {
+            using (Entities db = host.Db())
+            {
+                var rule = new Rule(true) { RuleName = name, RuleType = 0, Favorite = template };
+                db.Rules.Add(rule);
+                db.SaveChanges();
+                Rule.TableWrapper tw = Rule.AddDependancies(db, rule.RuleID);
+                tw.condition.SrcEntryID = host.Inbox.EntryID;
+                tw.condition.SrcStoreID = host.Inbox.StoreID;
+                tw.condition.SourceFolderPath = host.Inbox.FolderPath;
+                tw.condition.FromAddress = from;
+                tw.action.ModifyCategoryEnable = true;
+                tw.action.ModifyCategoryType = 1;
+                tw.action.ModifyCategory = category;
+                db.SaveChanges();
+                return rule.RuleID;
+            }
+        }
+
+        static void Seed(AddinHost host)
+        {
+            AddRule(host, "Acme invoices", "billing@acme-hosting.example", "Finance");
+            AddRule(host, "Falcon project", "anna.berg@example.com", "Projects");
+        }
+
+        static frmRuleManager OpenManager(AddinHost host)
+        {
+            host.Click("rbtShowRuleManager");
+            host.Pump(1500);
+            return host.OpenForm<frmRuleManager>();
+        }
+
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, Any).Invoke(owner, args);
+        }
+
+        /// <summary>Clicks a ribbon or backstage item of the form.</summary>
+        static void Press(AddinHost host, Form form, string item, int pump = 500)
+        {
+            Field<BaseItem>(form, item).RaiseClick();
+            host.Pump(pump);
+        }
+
+        /// <summary>Runs the action once the window has had time to load its data.</summary>
+        static void Later(System.Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            timer.Tick += (o, e) => { timer.Dispose(); action(); };
+            timer.Start();
+        }
+
+        static ListView Rules(frmRuleManager manager) => Field<ListView>(manager, "lstRules");
+
+        static string[] Names(frmRuleManager manager) => Rules(manager).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+        static void Select(frmRuleManager manager, string name)
+        {
+            foreach (ListViewItem item in Rules(manager).Items)
+                item.Selected = item.Text == name;
+        }
+
+        static string Categories(AddinHost host, string subject) =>
+            host.Inbox.Items.Cast<MailItem>().Single(m => m.Subject == subject).Categories ?? "";
+
+        [Fact]
+        public void ManagerListsTheRulesAndModifyOpensTheEditorOnTheSelectedRule()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+                Assert.Equal(new[] { "Acme invoices", "Falcon project" }, Names(manager));
+                Assert.EndsWith("2 rules (2 active)", manager.Text);
+
+                string edited = null;
+                host.When<DlgRuleProperties>(dlg => Later(() =>
+                {
+                    edited = Field<TextBox>(dlg, "txtRuleName").Text;
+                    Field<TextBox>(dlg, "txtRuleName").Text = "Acme hosting invoices";
+                    ((IButtonControl)Field<Control>(dlg, "btnAddUpdate")).PerformClick();
+                }));
+                Select(manager, "Acme invoices");
+                Press(host, manager, "btnProperties", 3000);
+
+                Assert.Equal("Acme invoices", edited);
+                // The editor refreshed the row, and the manager takes input again once it is gone.
+                Assert.Equal("Acme hosting invoices", Names(manager)[0]);
+                Assert.True(manager.Enabled && Rules(manager).Enabled);
+            }
+        }
+
+        [Fact]
+        public void CopyPasteAndDuplicateMakeNewRulesWithTheOriginalsConditionAndAction()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+
+                Select(manager, "Acme invoices");
+                Press(host, manager, "btnCopy");
+                Press(host, manager, "btnPaste", 1000);
+                Select(manager, "Falcon project");
+                Press(host, manager, "btnDuplicate", 1000);
+
+                Assert.Equal(new[] { "Acme invoices", "Falcon project", "Acme invoices copy (1)", "Falcon project copy (1)" }, Names(manager));
+                using (Entities db = host.Db())
+                {
+                    Rule copy = db.Rules.Single(r => r.RuleName == "Acme invoices copy (1)");
+                    Assert.Equal("billing@acme-hosting.example", db.Conditions.Single(c => c.RuleID == copy.RuleID).FromAddress);
+                    Assert.Equal("Finance", db.Actions.Single(a => a.RuleID == copy.RuleID).ModifyCategory);
+                    Assert.Equal(1, db.RuleStats.Count(s => s.RuleID == copy.RuleID));
+                }
+            }
+        }
+
+        [Fact]
+        public void DeleteAsksAndRemovesTheRuleWithItsRows()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+                int id;
+                using (Entities db = host.Db())
+                    id = db.Rules.Single(r => r.RuleName == "Falcon project").RuleID;
+
+                Select(manager, "Falcon project");
+                host.Press("Yes");
+                Press(host, manager, "btnDelete", 1000);
+
+                Assert.Equal(new[] { "Auto-Mate: Warning | Yes | No" }, host.Messages);
+                Assert.Equal(new[] { "Acme invoices" }, Names(manager));
+                using (Entities db = host.Db())
+                {
+                    Assert.False(db.Rules.Any(r => r.RuleID == id));
+                    Assert.False(db.Conditions.Any(c => c.RuleID == id));
+                    Assert.False(db.Actions.Any(a => a.RuleID == id));
+                }
+            }
+        }
+
+        [Fact]
+        public void SearchFindsARuleBySenderAndTheFilterListsRulesOfATypeWithoutTemplates()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                AddRule(host, "Newsletter template", "newsletter@contoso-weekly.example", "News", template: true);
+                frmRuleManager manager = OpenManager(host);
+
+                Press(host, manager, "btnSearchFrom");
+                Press(host, manager, "btnSearchName");
+                Field<TextBox>(manager, "txtFind").Text = "acme-hosting";
+                // What Enter in the find box does (without its 1.5 s repeat).
+                Call(manager, "performSearch");
+                host.Pump(500);
+                Assert.Equal(new[] { "Acme invoices" }, Names(manager));
+
+                // Filter by type: the rules of the type, in run order; the template is not one of them.
+                ComboBox by = Field<ComboBox>(manager, "cmbFilterBy"), value = Field<ComboBox>(manager, "cmbFilterValue");
+                by.SelectedIndex = 1;
+                host.Pump();
+                value.SelectedIndex = 0;
+                host.Pump(500);
+                Assert.Equal(new[] { "Acme invoices", "Falcon project" }, Names(manager));
+            }
+        }
+
+        [Fact]
+        public void ACutRuleBecomesATemplateAndANewRuleIsMadeFromIt()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+
+                Select(manager, "Falcon project");
+                Press(host, manager, "btnCut");
+                Press(host, manager, "btnRuleTemplates", 1000);
+                Assert.Empty(Names(manager));
+                Press(host, manager, "btnPaste", 1000);
+                Assert.Equal(new[] { "Falcon project" }, Names(manager));
+                Assert.False(Rules(manager).CheckBoxes);
+
+                host.When<DlgRuleProperties>(dlg => Later(dlg.Close));
+                Select(manager, "Falcon project");
+                Call(manager, "btnNew_PopupShowing", manager, EventArgs.Empty);
+                Press(host, manager, "btmFromFavorite", 3000);
+
+                // Back in the rules view, with check boxes and the active rules counted.
+                Assert.Equal(new[] { "Acme invoices", "Falcon project copy" }, Names(manager));
+                Assert.True(Rules(manager).CheckBoxes);
+                Assert.EndsWith("2 rules (2 active)", manager.Text);
+                using (Entities db = host.Db())
+                    Assert.True(db.Rules.Single(r => r.RuleName == "Falcon project").Favorite);
+            }
+        }
+
+        [Fact]
+        public void RunOrderActiveStateAndRenameAreSavedBySaveAndByThePromptOnClosing()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+
+                Select(manager, "Acme invoices");
+                Press(host, manager, "btnMoveDown");
+                Assert.Equal(new[] { "Falcon project", "Acme invoices" }, Names(manager));
+                Press(host, manager, "btnQATSave");
+                using (Entities db = host.Db())
+                    Assert.True(db.Rules.Single(r => r.RuleName == "Falcon project").SortID < db.Rules.Single(r => r.RuleName == "Acme invoices").SortID);
+
+                // Rename in place: the label edit of the selected row begins and ends.
+                Select(manager, "Falcon project");
+                Call(manager, "lstRules_BeforeLabelEdit", Rules(manager), new LabelEditEventArgs(0));
+                Call(manager, "lstRules_AfterLabelEdit", Rules(manager), new LabelEditEventArgs(0, "Falcon meetings"));
+                Rules(manager).Items[1].Checked = false;
+                host.Press("Yes");
+                manager.Close();
+                host.Pump(1000);
+
+                Assert.Equal(new[] { "Auto-Mate: Warning | Yes | No | Cancel" }, host.Messages);
+                using (Entities db = host.Db())
+                {
+                    Assert.True(db.Rules.Any(r => r.RuleName == "Falcon meetings"));
+                    Assert.False(db.Rules.Single(r => r.RuleName == "Acme invoices").Active);
+                }
+            }
+        }
+
+        [Fact]
+        public void TestPreviewsTheMatchingMessageAndRunSelectedActsOnIt()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+
+                string[] previewed = null;
+                host.When<DlgPreview>(dlg =>
+                {
+                    previewed = dlg.MailItems.Cast<object>().Select(i => i.ToString()).ToArray();
+                    dlg.Close();
+                });
+                Select(manager, "Acme invoices");
+                Press(host, manager, "btnTestRule", 2000);
+                Assert.Single(previewed);
+                Assert.Equal("", Categories(host, Invoice));
+
+                Press(host, manager, "btmRunSelected", 3000);
+                Assert.Equal("Finance", Categories(host, Invoice));
+                Assert.Equal("", Categories(host, "Project Falcon: status meeting on Thursday"));
+            }
+        }
+
+        [Fact]
+        public void ToolsStoreTheRuleCategoryQuickRunAndTheCounters()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+                Select(manager, "Acme invoices");
+
+                host.When<DlgRuleCategory>(dlg =>
+                {
+                    Field<TextBox>(dlg, "txtNewCategory").Text = "Billing";
+                    ((IButtonControl)Field<Control>(dlg, "btnAdd")).PerformClick();
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                });
+                Press(host, manager, "btnCategories", 1000);
+                Press(host, manager, "btnQuickrunOn");
+                // A typed value, as the user leaves it in the box.
+                host.When<DlgCounters>(dlg =>
+                {
+                    Field<NumericUpDown>(dlg, "numCounter1").Text = "7";
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                });
+                Press(host, manager, "btnCounters", 1000);
+
+                using (Entities db = host.Db())
+                {
+                    Rule rule = db.Rules.Single(r => r.RuleName == "Acme invoices");
+                    Assert.Equal("Billing", db.RuleGroups.Single(g => g.RuleGroupID == rule.RuleGroupID).RuleGroupName);
+                    Assert.True(rule.QuickRun);
+                    Assert.Equal(7, db.Counters.Single(c => c.CountersID == 1).Counter1);
+                }
+            }
+        }
+
+        [Fact]
+        public void ResetDatabaseDeletesTheRulesAndQuitsOutlook()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+
+                host.Press("Yes");
+                Press(host, manager, "btnResetDatabase", 1000);
+
+                Assert.False(File.Exists(Path.Combine(host.DataDir, "auto-mate.vdb6")));
+                Assert.Equal(0, host.App.Explorers.Count);
+            }
+        }
+
+        [Fact]
+        public void RuleEventsListWhatARuleDidWithDetailsAndAReport()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                host.Click("rbbRunAll");
+                host.Pump(3000);
+
+                host.Click("rbtEvents");
+                host.Pump(1000);
+                frmRuleEvents events = host.OpenForm<frmRuleEvents>();
+                string actions = null;
+                host.When<DlgRuleEventDetail>(dlg =>
+                {
+                    actions = Field<TextBox>(dlg, "txtActions").Text;
+                    dlg.Close();
+                });
+                Press(host, events, "btnEventDetails", 1000);
+                Assert.Contains("Categories Modified", actions);
+
+                Press(host, events, "btnViewReport", 1000);
+                FastReport.PreparedReport report = Field<FastReport.Report>(events, "_report").PreparedPages;
+                Assert.Equal("Auto-Mate Rule Events", report.Title);
+                Assert.Equal(2, report.Tables.Single().Rows.Count);
+                Assert.Contains(report.Tables[0].Rows.Cast<DataRow>(), r => (string)r["Subject"] == Invoice);
+            }
+        }
+
+        [Fact]
+        public void ReportsAndThePrintTabShowTheRulesAndEvents()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                host.Click("rbbReports");
+                host.Pump(1000);
+                frmReports reports = host.OpenForm<frmReports>();
+                ListBox list = Field<ListBox>(reports, "lstReports");
+                string[] titles = new string[3];
+                int[] rows = new int[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    list.SelectedIndex = i;
+                    host.Pump(500);
+                    FastReport.PreparedReport report = Field<FastReport.Report>(reports, "_report").PreparedPages;
+                    titles[i] = report.Title;
+                    rows[i] = report.Tables.Single().Rows.Count;
+                }
+                Assert.Equal(new[] { "Auto-Mate Rule Summary", "Auto-Mate Rule Details", "Auto-Mate Rule Events" }, titles);
+                Assert.Equal(new[] { 2, 2, 0 }, rows);
+
+                frmRuleManager manager = OpenManager(host);
+                Press(host, manager, "tabPrint", 1000);
+                DataTable printed = Field<FastReport.Report>(manager, "_report").PreparedPages.Tables.Single();
+                Assert.Equal(new[] { "Acme invoices", "Falcon project" }, printed.Rows.Cast<DataRow>().Select(r => (string)r["RuleName"]));
+                Assert.DoesNotContain(host.Messages, m => m.Contains("Cannot locate report template"));
+            }
+        }
+
+        [Fact]
+        public void ErrorLogShowsTheAddinsLog()
+        {
+            using (var host = new AddinHost())
+            {
+                host.Click("rbbErrorLog");
+                host.Pump(1000);
+                DlgErrorLog log = host.OpenForm<DlgErrorLog>();
+                Assert.Contains("Auto-Mate completed initializing", Field<TextBox>(log, "txtLog").Text);
+            }
+        }
+    }
+}
