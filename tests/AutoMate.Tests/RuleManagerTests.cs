@@ -90,6 +90,12 @@ namespace AutoMate.Tests
                 item.Selected = item.Text == name;
         }
 
+        static bool Select(AddinHost host, string subject)
+        {
+            host.Explorer.Select(host.Inbox.Items.Cast<MailItem>().Single(m => m.Subject == subject));
+            return true;
+        }
+
         static string Categories(AddinHost host, string subject) =>
             host.Inbox.Items.Cast<MailItem>().Single(m => m.Subject == subject).Categories ?? "";
 
@@ -117,6 +123,46 @@ namespace AutoMate.Tests
                 // The editor refreshed the row, and the manager takes input again once it is gone.
                 Assert.Equal("Acme hosting invoices", Names(manager)[0]);
                 Assert.True(manager.Enabled && Rules(manager).Enabled);
+            }
+        }
+
+        /// <summary>Presses a New menu item and tells whether its form opened (it is closed again).</summary>
+        static bool Opens<T>(AddinHost host, frmRuleManager manager, string item) where T : Form
+        {
+            bool opened = false;
+            host.When<T>(form => Later(() => { opened = true; form.Close(); }));
+            Press(host, manager, item, 1300);
+            return opened;
+        }
+
+        [Fact]
+        public void EachNewMenuItemOpensTheFormForItsKindOfRule()
+        {
+            using (var host = new AddinHost())
+            {
+                frmRuleManager manager = OpenManager(host);
+                var opened = new[]
+                {
+                    Opens<frmFolderRule>(host, manager, "btmNewFileToFolder"),
+                    Opens<frmFileAfterRead>(host, manager, "btmFileAfterReading"),
+                    Opens<frmFileAfterReply>(host, manager, "btmFileAfterReplying"),
+                    Opens<frmFileAfterForward>(host, manager, "btmFileAfterForwarding"),
+                    Opens<frmArchiveRule>(host, manager, "btmArchiveOldMail"),
+                    // Filing a message files the one selected in the explorer.
+                    Select(host, Invoice) && Opens<frmMessageRule>(host, manager, "btmFileMessage"),
+                    Opens<frmRemoveJunk>(host, manager, "btmRemoveJunk"),
+                    Opens<frmReduceStorage>(host, manager, "btmReduceStorage"),
+                    Opens<frmRemoveDuplicates>(host, manager, "btmRemoveDuplicates"),
+                    Opens<frmMeetingRule>(host, manager, "btmRespondToMeetings"),
+                    Opens<frmReplyTracking>(host, manager, "btmTrackReplies"),
+                };
+                Assert.All(opened, Assert.True);
+
+                // A custom rule opens the rule editor on a new rule; closing it unsaved drops the rule.
+                host.Press("Yes");
+                Assert.True(Opens<DlgRuleProperties>(host, manager, "btmCustomRule"));
+                using (Entities db = host.Db())
+                    Assert.False(db.Rules.Any(r => r.RuleType != 99));
             }
         }
 
