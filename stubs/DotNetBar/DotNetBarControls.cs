@@ -57,6 +57,17 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
         public Color DisabledBackColor { get; set; }
+
+        /// <summary>In an owner-draw mode the control draws its items' text itself; a DrawItem
+        /// handler, if any, draws over it.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>A combo box over a data source that shows several members of each item.</summary>

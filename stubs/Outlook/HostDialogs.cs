@@ -17,10 +17,13 @@ namespace Microsoft.Office.Interop.Outlook
                 var tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
                 foreach (var s in stores) tree.Nodes.Add(Node(s.RootFolder));
                 tree.ExpandAll();
+                // Mono's tree forgets its selected node when the closed dialog's window goes.
+                MAPIFolder picked = null;
+                tree.AfterSelect += (o, e) => picked = e.Node?.Tag as MAPIFolder;
                 tree.DoubleClick += (o, e) => { if (tree.SelectedNode != null) form.DialogResult = DialogResult.OK; };
                 form.Controls.Add(tree);
                 AddButtons(form);
-                return form.ShowDialog() == DialogResult.OK ? tree.SelectedNode?.Tag as MAPIFolder : null;
+                return form.ShowDialog() == DialogResult.OK ? picked : null;
             }
         }
 
