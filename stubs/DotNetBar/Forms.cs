@@ -12,6 +12,21 @@ namespace DevComponents.DotNetBar
     public class OfficeForm : Form
     {
         public bool EnableGlass { get; set; }
+
+        /// <summary>Shows the form as a dialog. The windows the dialog disabled are enabled again
+        /// when it returns, also when it was ended by hiding it (as these forms' buttons do): Mono
+        /// enables them only when the dialog raises FormClosed, which a hidden dialog does not.</summary>
+        public new DialogResult ShowDialog() { return ShowDialog(null); }
+
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            var others = Application.OpenForms.Cast<Form>().Where(f => f != this && f.Enabled).ToList();
+            try { return base.ShowDialog(owner); }
+            finally
+            {
+                foreach (Form f in others.Where(f => !f.IsDisposed && !f.Enabled)) f.Enabled = true;
+            }
+        }
     }
 
     /// <summary>A form that carries a ribbon.</summary>
