@@ -66,6 +66,29 @@ namespace AutoMate.Tests
 
         static void NewFolder(AddinHost host, string name) => host.Inbox.Folders.Add(name);
 
+        static MAPIFolder Folder(AddinHost host, OlDefaultFolders which) => host.App.Session.GetDefaultFolder(which);
+
+        /// <summary>Shows the editor's tab, as a click on it does.</summary>
+        static void Tab(DlgRuleProperties editor, string tab)
+        {
+            Get<SuperTabControl>(editor, "tabControl1").SelectedTab = Get<SuperTabItem>(editor, tab);
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>Fills a field as a user would, leaving it afterwards (its bindings take the value).</summary>
+        static void Set(Control control, object value)
+        {
+            if (control is CheckBox box) box.Checked = (bool)value;
+            else control.Text = (string)value;
+            foreach (Binding b in control.DataBindings) b.WriteValue();
+        }
+
+        static Rule.TableWrapper Saved(Entities db, string name, out Rule rule)
+        {
+            rule = db.Rules.Single(r => r.RuleName == name);
+            return Rule.GetRuleDependancies(db, rule.RuleID);
+        }
+
         [Fact]
         public void FileToFolderRuleFilesTheSelectedSendersMail()
         {
@@ -94,6 +117,149 @@ namespace AutoMate.Tests
                     Assert.EndsWith("\\Inbox\\Invoices", tw.action.MoveFolderPath);
                 }
                 Assert.Equal(new[] { "Invoice INV-2024-0117 for March" }, tested);
+            }
+        }
+        [Fact]
+        public void CustomRuleFromTheFullEditorIsSavedShownAgainAndRun()
+        {
+            using (var host = new AddinHost())
+            {
+                NewFolder(host, "Invoices");
+                Select(host, "Invoice");
+                Click(host, "rbbAddRule");
+                host.Pump(1000);
+                var editor = host.OpenForm<DlgRuleProperties>();
+                Tab(editor, "tabConditions");
+                Set(Get<TextBox>(editor, "txtSubject"), "INV-2024");
+                Tab(editor, "tabActions");
+                Set(Get<CheckBox>(editor, "chkMoveTo"), true);
+                PickFolder(host, "Invoices");
+                Press(editor, "btnMoveFolder");
+                Press(editor, "btnAddUpdate");
+                Assert.Empty(host.Messages);
+                Assert.False(editor.Visible);
+
+                int id;
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Invoice INV-2024-0117 for March", out Rule rule);
+                    id = rule.RuleID;
+                    Assert.Equal(0, rule.RuleType);
+                    Assert.Equal("billing@acme-hosting.example", tw.condition.FromAddress);
+                    Assert.Equal("INV-2024", tw.condition.Subject);
+                    Assert.True(tw.action.MoveAction);
+                    Assert.EndsWith("\\Inbox\\Invoices", tw.action.MoveFolderPath);
+                }
+
+                var again = new DlgRuleProperties(host.Addin, 1, id, DlgRuleProperties.ExtractType.rpExtractNone);
+                again.Show();
+                host.Pump(1000);
+                Assert.Equal("INV-2024", Get<TextBox>(again, "txtSubject").Text);
+                Assert.Equal("billing@acme-hosting.example", Get<ListView>(again, "lstFrom").Items[0].Text);
+                Assert.True(Get<CheckBox>(again, "chkMoveTo").Checked);
+                Assert.EndsWith("\\Inbox\\Invoices", Get<TextBox>(again, "txtMoveFolder").Text);
+                Tab(again, "tabActions");
+                Press(again, "btnRunRule");
+                host.Pump(1000);
+                Assert.NotNull(Message(host.Inbox.Folders["Invoices"], "Invoice"));
+                Assert.Null(Message(host.Inbox, "Invoice"));
+            }
+        }
+
+        [Fact]
+        public void FileAfterReadingRuleOpensInTheEditor()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Contoso Weekly");
+                string age = null, source = null;
+                Answer<frmFileAfterRead>(host, form =>
+                {
+                    PickFolder(host, "Deleted Items");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                    Answer<DlgRuleProperties>(host, editor =>
+                    {
+                        host.Pump(500);
+                        age = Get<ComboBox>(editor, "cmbMessageTime").Text;
+                        source = Get<TextBox>(editor, "txtSourceFolder").Text;
+                    });
+                    Press(form, "btnCreate");
+                });
+                Click(host, "rbmRuleFileAfterRead");
+
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "After reading messages in Inbox file to Deleted Items", out Rule rule);
+                    Assert.Equal(5, rule.RuleType);
+                    Assert.Equal(100, tw.condition.MsgAgeID);
+                    Assert.Equal("newsletter@contoso-weekly.example", tw.condition.FromAddress);
+                    Assert.EndsWith("\\Inbox", tw.condition.SourceFolderPath);
+                    Assert.EndsWith("\\Deleted Items", tw.action.MoveFolderPath);
+                }
+                Assert.Equal("After reading", age);
+                Assert.EndsWith("\\Inbox", source);
+            }
+        }
+
+        [Fact]
+        public void FileAfterReplyingRuleFilesTheMessageOnceTheReplyIsSent()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Project Falcon");
+                Answer<frmFileAfterReply>(host, form =>
+                {
+                    PickFolder(host, "Deleted Items");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                });
+                Click(host, "rbbFileAfterReply");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "After replying to anna.berg@example.com file to Deleted Items", out Rule rule);
+                    Assert.Equal(3, rule.RuleType);
+                    Assert.Equal("anna.berg@example.com", tw.condition.FromAddress);
+                }
+
+                MailItem reply = Message(host.Inbox, "Project Falcon").Reply();
+                reply.Body = "See you on Thursday.";
+                reply.Send();
+                host.Pump(2000);
+                Assert.NotNull(Message(Folder(host, OlDefaultFolders.olFolderDeletedItems), "Project Falcon"));
+            }
+        }
+
+        [Fact]
+        public void FileAfterForwardingRuleTakesTheRecipientsFromTheAddressBook()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Congratulations");
+                Answer<frmFileAfterForward>(host, form =>
+                {
+                    var to = Get<ListView>(form, "lstTo");
+                    to.Items[0].Selected = true;
+                    Press(form, "btnToRemove");
+                    host.When<Form>(f => f.Text == "Select Names", f =>
+                    {
+                        f.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().First().Text = "security@example.com";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Press(form, "btnToAB");
+                    PickFolder(host, "Junk E-mail");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                });
+                Click(host, "rbbFileAfterForward");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "After forwarding to security@example.com file to Junk E-mail", out Rule rule);
+                    Assert.Equal(4, rule.RuleType);
+                    Assert.Equal("security@example.com", tw.condition.ToAddress);
+                    Assert.True(tw.action.MoveAction);
+                    Assert.EndsWith("\\Junk E-mail", tw.action.MoveFolderPath);
+                }
             }
         }
     }
