@@ -166,6 +166,7 @@ namespace AutoMate
                 _rule.Active = true;
                 _rule.RuleGroupID = 1;
                 _rule.RuleType = 10;
+                _rule.QuickRun = true; // as the editor keeps it: selected-message rules run from the Quick Run list
                 _rule.EntireConversation = chkEntireConversation.Checked;
 
                 _context.Rules.Add(_rule);
