@@ -1089,8 +1089,8 @@ namespace AutoMate
         #endregion
         
         /// <summary>
-        /// Returns the junk score for the item's body, or 0 when the item cannot be opened, no
-        /// filter is loaded, or the body is null.
+        /// Returns the junk score for the item's body, or 0 when the item cannot be opened or the
+        /// body is null. The filter is loaded from the junk database on first use.
         /// </summary>
         private double FilterByJunkMail(string entryid, string storeid, string msgclass)
         {
@@ -1102,7 +1102,7 @@ namespace AutoMate
                 return result;
             }
 
-            if (_filter == null) return result;
+            if (_filter == null) refreshSpamEngine();
 
             if (item.Body != null) result = _filter.Test(item.Body);
 

@@ -83,6 +83,22 @@ namespace AutoMate.Tests
             foreach (Binding b in control.DataBindings) b.WriteValue();
         }
 
+        /// <summary>Makes the message one delivered on the given day.</summary>
+        static void Delivered(MailItem item, DateTime when)
+        {
+            item.PropertyAccessor.SetProperty("http://schemas.microsoft.com/mapi/proptag/0x0E060040", when);
+            item.Save();
+        }
+
+        /// <summary>Opens the message and presses the inspector's junk button on it that often.</summary>
+        static void Train(AddinHost host, string subjectStart, string button, int times)
+        {
+            MailItem item = Message(host.Inbox, subjectStart);
+            item.Display();
+            for (int i = 0; i < times; i++) host.Click(button);
+            item.Close(OlInspectorClose.olDiscard);
+        }
+
         static Rule.TableWrapper Saved(Entities db, string name, out Rule rule)
         {
             rule = db.Rules.Single(r => r.RuleName == name);
@@ -260,6 +276,72 @@ namespace AutoMate.Tests
                     Assert.True(tw.action.MoveAction);
                     Assert.EndsWith("\\Junk E-mail", tw.action.MoveFolderPath);
                 }
+            }
+        }
+        [Fact]
+        public void ArchiveRuleMovesTheOldMessagesOfTheSelectedFolder()
+        {
+            using (var host = new AddinHost())
+            {
+                host.App.Session.Folders[1].Folders.Add("Archive");
+                Delivered(Message(host.Inbox, "Contoso Weekly"), new DateTime(2024, 3, 4));
+                Select(host, "Contoso Weekly");
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmArchiveRule>(host, form =>
+                {
+                    PickFolder(host, "Archive");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                    Preview(host, tested);
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rbmArchiveRule");
+
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Archive Messages from Inbox to Archive", out Rule rule);
+                    Assert.Equal(5, rule.RuleType);
+                    Assert.Equal(9, tw.condition.MsgAgeID);
+                    Assert.EndsWith("\\Inbox", tw.condition.SourceFolderPath);
+                    Assert.EndsWith("\\Archive", tw.action.MoveFolderPath);
+                }
+                Assert.Equal(new[] { "Contoso Weekly #112: five tips for a tidy inbox" }, tested);
+            }
+        }
+
+        [Fact]
+        public void RemoveJunkRuleMovesJunkToTheJunkFolder()
+        {
+            using (var host = new AddinHost())
+            {
+                // The Bayesian filter the rule uses learns from messages marked in the inspector.
+                Train(host, "Congratulations", "rbbIsSPAM", 5);
+                Train(host, "Contoso Weekly", "rbbNotJunk", 3);
+                Train(host, "Invoice", "rbbNotJunk", 3);
+                Train(host, "Project Falcon", "rbbNotJunk", 3);
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmRemoveJunk>(host, form =>
+                {
+                    Press(form, "btnCreate");
+                    Answer<DlgRuleProperties>(host, editor =>
+                    {
+                        host.Pump(500);
+                        Preview(host, tested);
+                        Press(editor, "btnTest");
+                        host.Pump(500);
+                    });
+                    Press(form, "btnCreate");
+                });
+                Click(host, "rbmJunkRule");
+
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Junk Mail", out Rule rule);
+                    Assert.Equal(0, rule.RuleType);
+                    Assert.True(tw.condition.FilterJunkEnable);
+                    Assert.EndsWith("\\Junk E-mail", tw.action.MoveFolderPath);
+                }
+                Assert.Equal(new[] { "Congratulations! You have won a $500 gift card" }, tested);
             }
         }
     }
