@@ -25,7 +25,8 @@ namespace AutoMate.Tests
         static MailItem Message(MAPIFolder folder, string subjectStart) =>
             folder.Items.Cast<object>().OfType<MailItem>().FirstOrDefault(m => m.Subject.StartsWith(subjectStart));
 
-        static void Select(AddinHost host, string subjectStart) => host.Explorer.Select(Message(host.Inbox, subjectStart));
+        static void Select(AddinHost host, string subjectStart) =>
+            host.Explorer.Select(host.Inbox.Items.Cast<object>().OfType<OlItemBase>().First(m => m.Subject.StartsWith(subjectStart)));
 
         /// <summary>Answers the next window of type T: the steps run from the window's own message
         /// loop (so the dialogs they open are answered in turn), then the window is closed.</summary>
@@ -98,6 +99,19 @@ namespace AutoMate.Tests
             for (int i = 0; i < times; i++) host.Click(button);
             item.Close(OlInspectorClose.olDiscard);
         }
+
+        /// <summary>Opens the dynamic ribbon menu as the host does and presses the entry with the caption.</summary>
+        static void ClickMenuEntry(AddinHost host, string menu, string caption)
+        {
+            var m = (AddinExpress.MSO.ADXRibbonMenu)host.Addin.FindRibbonControl(menu);
+            m.RaiseCreate(host.Explorer);
+            m.Controls.Single(c => c.Caption == caption).RaiseClick(host.Explorer);
+            host.Pump(1000);
+        }
+
+        /// <summary>Delivers a message of the sample store again, as new mail.</summary>
+        static void DeliverSample(AddinHost host, string file) =>
+            host.App.Deliver(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(OutlookHost.Program).Assembly.Location), "Sample", file));
 
         static Rule.TableWrapper Saved(Entities db, string name, out Rule rule)
         {
@@ -342,6 +356,111 @@ namespace AutoMate.Tests
                     Assert.EndsWith("\\Junk E-mail", tw.action.MoveFolderPath);
                 }
                 Assert.Equal(new[] { "Congratulations! You have won a $500 gift card" }, tested);
+            }
+        }
+        [Fact]
+        public void SelectedMessageRuleRunsFromTheRunRuleMenuOnTheSelection()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Congratulations");
+                Answer<frmMessageRule>(host, form =>
+                {
+                    PickFolder(host, "Junk E-mail");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                });
+                Click(host, "rbmSelectedMessage");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "File Message to Junk E-mail", out Rule rule);
+                    Assert.Equal(10, rule.RuleType);
+                    Assert.True(rule.QuickRun);
+                    Assert.EndsWith("\\Junk E-mail", tw.action.MoveFolderPath);
+                }
+
+                Select(host, "Congratulations");
+                ClickMenuEntry(host, "rbmRunRule", "File Message to Junk E-mail");
+                Assert.NotNull(Message(Folder(host, OlDefaultFolders.olFolderJunk), "Congratulations"));
+            }
+        }
+
+        [Fact]
+        public void ReduceStorageRuleFindsOldMessagesWithAttachments()
+        {
+            using (var host = new AddinHost())
+            {
+                Delivered(Message(host.Inbox, "Invoice"), new DateTime(2024, 3, 5));
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmReduceStorage>(host, form =>
+                {
+                    Press(form, "btnCreate");
+                    Preview(host, tested);
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rbmReduceStorage");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Compress Attachments in Inbox older than 3 months", out Rule rule);
+                    Assert.Equal(5, rule.RuleType);
+                    Assert.Equal(10, tw.condition.MsgAgeID);
+                    Assert.True(tw.action.AttachmentActionEnable);
+                }
+                Assert.Equal(new[] { "Invoice INV-2024-0117 for March" }, tested);
+            }
+        }
+
+        [Fact]
+        public void RemoveDuplicatesRuleFindsTheSecondCopy()
+        {
+            using (var host = new AddinHost())
+            {
+                DeliverSample(host, "01-newsletter.eml");
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmRemoveDuplicates>(host, form =>
+                {
+                    Press(form, "btnCreate");
+                    Preview(host, tested);
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rbmRemoveDuplicates");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Remove Duplicate Messages in Inbox", out Rule rule);
+                    Assert.Equal(9, rule.RuleType);
+                    Assert.True(tw.condition.DupSubject && tw.condition.DupMessageBody);
+                    Assert.True(tw.action.DeleteAction);
+                }
+                Assert.Equal(new[] { "Contoso Weekly #112: five tips for a tidy inbox" }, tested);
+            }
+        }
+
+        [Fact]
+        public void MeetingRuleAcceptsTheRequestsOfTheSelectedSender()
+        {
+            using (var host = new AddinHost())
+            {
+                string eml = System.IO.Path.Combine(host.StoreDir, "..", "meeting.eml");
+                System.IO.File.WriteAllText(eml, "From: Anna Berg <anna.berg@example.com>\r\nTo: Pat Taylor <pat.taylor@example.com>\r\n" +
+                    "Subject: Project Falcon review\r\nX-Store-MessageClass: IPM.Schedule.Meeting.Request\r\n\r\nLet us review the milestones.\r\n");
+                host.App.Deliver(eml);
+                Select(host, "Project Falcon review");
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmMeetingRule>(host, form =>
+                {
+                    Press(form, "btnCreate");
+                    Preview(host, tested);
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rbmRespondToMeeting");
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Respond to meetings from anna.berg@example.com", out Rule rule);
+                    Assert.Equal("8", tw.condition.MessageTypeIds);
+                    Assert.True(tw.action.RespondActionEnable);
+                    Assert.Equal((int)OlMeetingResponse.olMeetingAccepted, tw.action.RespondAction);
+                }
+                Assert.Equal(new[] { "Project Falcon review" }, tested);
             }
         }
     }
