@@ -81,6 +81,12 @@ namespace AutoMate.Tests
         {
             if (control is CheckBox box) box.Checked = (bool)value;
             else control.Text = (string)value;
+            Leave(control);
+        }
+
+        /// <summary>Focus leaves the control: its bindings take its value.</summary>
+        static void Leave(Control control)
+        {
             foreach (Binding b in control.DataBindings) b.WriteValue();
         }
 
@@ -461,6 +467,74 @@ namespace AutoMate.Tests
                     Assert.Equal((int)OlMeetingResponse.olMeetingAccepted, tw.action.RespondAction);
                 }
                 Assert.Equal(new[] { "Project Falcon review" }, tested);
+            }
+        }
+        [Fact]
+        public void TrackReplyFromTheComposeWindowFollowsTheSentMessage()
+        {
+            using (var host = new AddinHost())
+            {
+                var mail = (MailItem)host.App.CreateItem(OlItemType.olMailItem);
+                mail.To = "tom.reed@example.com";
+                mail.Subject = "Falcon test report";
+                mail.Body = "Tom, can you send me the Falcon test report by Friday?";
+                mail.Display();
+                Answer<frmReplyTracking>(host, form =>
+                {
+                    Get<CheckBox>(form, "chkDesktopAlert").Checked = true;
+                    Press(form, "btnTrack");
+                });
+                Click(host, "rbtTrackReply");
+                mail.Send();
+                host.Pump(1000);
+
+                using (Entities db = host.Db())
+                {
+                    var tw = Saved(db, "Track Reply: Falcon test report", out Rule rule);
+                    Assert.Equal(11, rule.RuleType);
+                    Assert.True(rule.ReplyTrackEnabled);
+                    Assert.Equal("Falcon test report", tw.condition.ConversationTopic);
+                    Assert.Equal("No Reply Received: Falcon test report", tw.action.AlertMessage);
+                    Assert.True(tw.action.AlertAction);
+                }
+            }
+        }
+
+        [Fact]
+        public void RuleFromAFavouriteTakesTheSenderOfTheSelection()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Contoso Weekly");
+                Click(host, "rbbAddRule");
+                host.Pump(1000);
+                var editor = host.OpenForm<DlgRuleProperties>();
+                Get<TextBox>(editor, "txtRuleName").Text = "File newsletters to Deleted Items";
+                Press(editor, "btnSaveAsFavorite");
+                Leave(Get<Button>(editor, "btnSaveAsFavorite"));
+                Tab(editor, "tabAddresses");
+                Set(Get<CheckBox>(editor, "chkFromDynamic"), true);
+                Tab(editor, "tabActions");
+                Set(Get<CheckBox>(editor, "chkMoveTo"), true);
+                PickFolder(host, "Deleted Items");
+                Press(editor, "btnMoveFolder");
+                host.When<DlgCustomPrompt>(prompt => prompt.BeginInvoke(new System.Action(() => Press(prompt, "btnOK"))));
+                Press(editor, "btnAddUpdate");
+                Assert.False(editor.Visible);
+
+                Select(host, "Project Falcon");
+                ClickMenuEntry(host, "rbmFavorites", "File newsletters to Deleted Items");
+                var copy = System.Windows.Forms.Application.OpenForms.OfType<DlgRuleProperties>().Single(f => f.Visible);
+                Assert.Equal("anna.berg@example.com", Get<ListView>(copy, "lstFrom").Items[0].Text);
+                using (Entities db = host.Db())
+                {
+                    Rule favourite = db.Rules.Single(r => r.RuleName == "File newsletters to Deleted Items");
+                    Assert.True(favourite.Favorite);
+                    var tw = Saved(db, "File newsletters to Deleted Items copy", out Rule rule);
+                    Assert.False(rule.Favorite);
+                    Assert.True(tw.condition.FromAddressDynamic);
+                    Assert.EndsWith("\\Deleted Items", tw.action.MoveFolderPath);
+                }
             }
         }
     }
