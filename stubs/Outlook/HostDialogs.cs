@@ -18,9 +18,13 @@ namespace Microsoft.Office.Interop.Outlook
                 foreach (var s in stores) tree.Nodes.Add(Node(s.RootFolder));
                 tree.ExpandAll();
                 tree.DoubleClick += (o, e) => { if (tree.SelectedNode != null) form.DialogResult = DialogResult.OK; };
+                // Mono's TreeView forgets its selected node when the closing form drops its handle,
+                // so the choice is kept as it is made.
+                MAPIFolder picked = null;
+                tree.AfterSelect += (o, e) => picked = e.Node?.Tag as MAPIFolder;
                 form.Controls.Add(tree);
                 AddButtons(form);
-                return form.ShowDialog() == DialogResult.OK ? tree.SelectedNode?.Tag as MAPIFolder : null;
+                return form.ShowDialog() == DialogResult.OK ? picked : null;
             }
         }
 
