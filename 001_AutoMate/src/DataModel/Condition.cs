@@ -25,7 +25,8 @@ namespace DataModel
         [Key]
         public int ConditionID { get; set; }
         public int RuleID { get; set; }
-        public string AccountName { get; set; } = string.Empty;
+        /// <summary>"Any" (the first entry of the editor's account list) leaves the rule unfiltered by account.</summary>
+        public string AccountName { get; set; } = "Any";
         public bool AttachmentExactMatch { get; set; }
         public bool AttachmentIgnoreCase { get; set; }
         public string AttachmentName { get; set; } = string.Empty;
