@@ -563,6 +563,7 @@ namespace AutoMate
 
             DataModel.Entities entities = Entities.Create(_cs);
             RuleEngine engine = new RuleEngine(entities);
+            engine.ScanFolder = RuleEngine.ScanFolderType.reScanFolderSentItems;
 
             Redemption.MAPITable table = RedemptionLoader.new_MAPITable();
             table.Item = _sentitemsFolder.Items;

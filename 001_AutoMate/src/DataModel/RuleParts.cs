@@ -102,8 +102,9 @@ namespace DataModel
     public partial class RuleType
     {
         public const int AfterDelivery = 0;
-        public const int AfterDispatch = 1;
-        public const int AfterDetect = 2;
+        /// <summary>On send or receive: its one "From/To:" list is the recipients when Sent Items is scanned.</summary>
+        public const int AfterDispatch = 2;
+        public const int AfterDetect = 1;
         public const int FileAfterForward = 4;
         public const int AfterDispatchInterval = 5;
         public const int rmExceptionRule = 7;
