@@ -1,7 +1,8 @@
 // Part of the stand-in host playing Outlook's part: the explorer window. The add-in's explorer ribbon
 // on top, the folder tree on the left, the items of the current folder on the right. Selecting items
 // sets Explorer.Selection, choosing a folder sets Explorer.CurrentFolder, a double-click opens the item
-// (Display), a right-click shows the add-in's item context menu; closing the window quits Outlook.
+// (Display), a right-click shows the add-in's item context menu, Move to Folder moves the selected items
+// to a picked folder; closing the window quits Outlook.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,6 +38,7 @@ namespace OutlookHost
             _ribbon = new RibbonBar(ADXRibbons.msrOutlookExplorer, () => _exp, null, RefreshStore);
             var home = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             home.Items.Add("New Mail", null, (o, e) => RibbonBar.Guard(() => ((OlItemBase)_app.CreateItem(OlItemType.olMailItem)).Display()));
+            home.Items.Add("Move to Folder...", null, (o, e) => RibbonBar.Guard(MoveSelection));
             _list.Columns.Add("From", 180);
             _list.Columns.Add("Subject", 330);
             _list.Columns.Add("Received", 140);
@@ -191,6 +193,17 @@ namespace OutlookHost
             var menus = _module.RibbonContextMenus.Where(m => m.ContextMenuNames.Contains("Outlook.Explorer.ContextMenu" + kind));
             var strip = _ribbon.ContextMenu(menus);
             if (strip.Items.Count > 0) strip.Show(_list, at);
+        }
+
+        /// <summary>Moves the selected items into a folder the user picks.</summary>
+        void MoveSelection()
+        {
+            var items = _list.SelectedItems.Cast<ListViewItem>().Select(i => (OlItemBase)i.Tag).ToList();
+            if (items.Count == 0) return;
+            var folder = _app.Session.PickFolder();
+            if (folder == null) return;
+            foreach (var item in items) item.Move(folder);
+            RefreshStore();
         }
 
         static string ContextKind(OlItemBase item)
