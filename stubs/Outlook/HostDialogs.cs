@@ -17,11 +17,10 @@ namespace Microsoft.Office.Interop.Outlook
                 var tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
                 foreach (var s in stores) tree.Nodes.Add(Node(s.RootFolder));
                 tree.ExpandAll();
-                tree.DoubleClick += (o, e) => { if (tree.SelectedNode != null) form.DialogResult = DialogResult.OK; };
-                // Mono's TreeView forgets its selected node when the closing form drops its handle,
-                // so the choice is kept as it is made.
+                // Mono's tree forgets its selected node when the closed dialog's window goes.
                 MAPIFolder picked = null;
                 tree.AfterSelect += (o, e) => picked = e.Node?.Tag as MAPIFolder;
+                tree.DoubleClick += (o, e) => { if (tree.SelectedNode != null) form.DialogResult = DialogResult.OK; };
                 form.Controls.Add(tree);
                 AddButtons(form);
                 return form.ShowDialog() == DialogResult.OK ? picked : null;

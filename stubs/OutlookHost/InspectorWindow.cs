@@ -1,7 +1,7 @@
 // Part of the stand-in host playing Outlook's part: the inspector window of an opened item, with the
 // add-in's mail-read ribbon (and Reply and Forward buttons) for a received item or its mail-compose
-// ribbon (and a Send button) for an unsent one. Closing the window closes the item (InspectorClose); it also closes when the item's
-// inspector was closed by the add-in or by sending.
+// ribbon (and a Send button) for an unsent one. Closing the window closes the item (InspectorClose);
+// it also closes when the item's inspector was closed by the add-in or by sending.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -64,8 +64,8 @@ namespace OutlookHost
             else
             {
                 var bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
-                bar.Items.Add("Reply", null, (o, e) => RibbonBar.Guard(() => _item.Reply().Display()));
-                bar.Items.Add("Forward", null, (o, e) => RibbonBar.Guard(() => _item.Forward().Display()));
+                bar.Items.Add("Reply", null, (o, e) => RibbonBar.Guard(() => _item.Reply()?.Display()));
+                bar.Items.Add("Forward", null, (o, e) => RibbonBar.Guard(() => _item.Forward()?.Display()));
                 Controls.Add(bar);
             }
             Activated += (o, e) => RibbonBar.Guard(_insp.Activate);
@@ -78,8 +78,7 @@ namespace OutlookHost
         void Apply()
         {
             if (!_compose) return;
-            // Recipients are set again only when edited: To shows names, and a reply's recipients
-            // keep the addresses they came with.
+            // Unchanged recipient lines keep their resolved recipients (a reply's sender).
             if (_to.Text != _item.To) _item.To = _to.Text;
             if (_cc.Text != _item.CC) _item.CC = _cc.Text;
             _item.Subject = _subject.Text;

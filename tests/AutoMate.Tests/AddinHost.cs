@@ -77,6 +77,18 @@ namespace AutoMate.Tests
             });
         }
 
+        /// <summary>Answers the next window of type T that opens and passes the test (e.g. one of the
+        /// host's plain dialogs, told apart by its caption).</summary>
+        public void When<T>(Func<T, bool> match, Action<T> answer) where T : Form
+        {
+            _answers.Add(f =>
+            {
+                if (!(f is T t) || !match(t)) return false;
+                answer(t);
+                return true;
+            });
+        }
+
         /// <summary>Message boxes are answered with their default button and their text recorded;
         /// other windows the test didn't expect stay open.</summary>
         void Answer()
