@@ -741,6 +741,7 @@ namespace AutoMate
             if (condition.ToType == (int)PropAddressTypes.patList)
             {
                 List<string> al = Util.SplitSemiTextEx(condition.ToAddress);
+                if (al.Count > 0) GLOBALLOGICCOUNT++;
 
                 // expand address lists in line
                 for (int r = 0; r < al.Count; r++)
