@@ -35,7 +35,11 @@ namespace AutoMate
             public static class AttachmentStatus
             {
                 public const int ATAny = 0;
-                public const int ATHas = (int)AttachMatchType.amHasAttachments;
+                /// <summary>
+                /// FilterByAttachments builds "no visible attachment" for this value and "has a
+                /// visible attachment" for the other one, as PreFilterConditions reads them.
+                /// </summary>
+                public const int ATHas = (int)AttachMatchType.amNoAttachments;
             }
 
             /// <summary>

@@ -132,7 +132,12 @@ namespace AutoMate
 
                 case "FlagStatus":
                 case "FlagStatus11":
-                    addFlagStatus(list);
+                    // The condition's filter (RuleEngine.FilterByFlagStatus) keeps any set flag for
+                    // 1 and completed flags for 4.
+                    add(list, "Don't Care", 0);
+                    add(list, "None Set", 9);
+                    add(list, "Any Set", 1);
+                    add(list, "Complete", 4);
                     break;
 
                 case "ExceptFlagStatus":

@@ -670,15 +670,18 @@ INSERT OR IGNORE INTO TextExtracts (TextExtractID, ExtractName, Occurrence) VALU
     (4, 'Text Extract 4', 1),
     (5, 'Text Extract 5', 1);
 
--- The settings rows (id 1 each).
+-- The settings rows (id 1 each). Saved attachments keep their file name and exported messages
+-- are named by their subject; with no naming field a file would be named after its folder.
 INSERT OR IGNORE INTO Options (OptionID, AlertColor, AlertDuration, AlertPosition, AlertSound,
     AutoUpdateCheck, DefaultSnoozeTime, DisplayProgress, InactivityTimeout, LogRuleEvents,
     MaxRuleEvents, OneClickEnable, RuleAddFrom, RuleSetAge, RuleSetStatus, ScanDelay,
-    ShowInspectorRibbon, SnoozeEnable, Theme, ThemeCustomColor, ThrottleLevel, TruncateEvents)
+    ShowInspectorRibbon, SnoozeEnable, Theme, ThemeCustomColor, ThrottleLevel, TruncateEvents,
+    AttachmentNaming1, ExportNaming1)
 VALUES (1, 0, 5, 0, 1,
     0, 1, 1, 5, 1,
     1000, 1, 1, 13, 2, 5,
-    1, 1, 'Office2010Blue', -1, 1, 1);
+    1, 1, 'Office2010Blue', -1, 1, 1,
+    1, 4);
 
 INSERT OR IGNORE INTO SpamFilterSettings (ID, GoodTokenWeight, MinTokenCount, MinCountForInclusion,
     MinScore, MaxScore, LikelySpamScore, CertainSpamScore, CertainSpamCount, InterestingWordCount,
