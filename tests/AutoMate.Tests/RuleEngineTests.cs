@@ -25,6 +25,9 @@ namespace AutoMate.Tests
 
         /// <summary>Anna's message is read and of high importance, the prize mail is flagged and
         /// the newsletter has the category News.</summary>
+        /// <summary>The value the rule editor stores for an entry of one of its lists.</summary>
+        static int Listed(string list, string entry) => Util.GetDataList(list).Cast<CBWrapper>().Single(w => w.txt == entry).val;
+
         static AddinHost Start()
         {
             var host = new AddinHost();
@@ -149,12 +152,12 @@ namespace AutoMate.Tests
                 host.App.Deliver(file);
                 Check(host, new (string, Action<Condition>, string)[]
                 {
-                    ("high importance", c => c.Importance = (int)OlImportance.olImportanceHigh, "anna"),
+                    ("high importance", c => c.Importance = Listed("Importance", "High"), "anna"),
                     ("read", c => c.Status = 1, "anna"),
                     ("unread", c => c.Status = 0, "invoice invoice news prize"),
-                    ("any flag set", c => c.FlagStatus = 1, "prize"),
-                    ("no flag set", c => c.FlagStatus = 9, "anna invoice invoice news"),
-                    ("with attachments", c => c.AttachmentStatus = (int)AttachMatchType.amHasAttachments, "invoice invoice"),
+                    ("any flag set", c => c.FlagStatus = Listed("FlagStatus", "Any Set"), "prize"),
+                    ("no flag set", c => c.FlagStatus = Listed("FlagStatus", "None Set"), "anna invoice invoice news"),
+                    ("with attachments", c => c.AttachmentStatus = Listed("Attachments", "1 or more"), "invoice invoice"),
                     ("larger than 1 KB", c => { c.MessageSizeEnable = true; c.MessageSizeLeast = 1; }, ""),
                     ("older than a week", c => c.MsgAgeID = 7, "invoice"),
                     ("newer than a week", c => c.MsgAgeNewerID = 7, All),
