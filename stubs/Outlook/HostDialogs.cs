@@ -17,10 +17,13 @@ namespace Microsoft.Office.Interop.Outlook
                 var tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
                 foreach (var s in stores) tree.Nodes.Add(Node(s.RootFolder));
                 tree.ExpandAll();
+                // Mono's TreeView forgets its selection when the dialog closes: keep the chosen node.
+                TreeNode chosen = null;
+                tree.AfterSelect += (o, e) => chosen = e.Node;
                 tree.DoubleClick += (o, e) => { if (tree.SelectedNode != null) form.DialogResult = DialogResult.OK; };
                 form.Controls.Add(tree);
                 AddButtons(form);
-                return form.ShowDialog() == DialogResult.OK ? tree.SelectedNode?.Tag as MAPIFolder : null;
+                return form.ShowDialog() == DialogResult.OK ? chosen?.Tag as MAPIFolder : null;
             }
         }
 
