@@ -5,7 +5,8 @@ namespace DataModel
 {
     /// <summary>
     /// What a rule matches, one row per rule. A new condition matches everything: any age
-    /// (MsgAgeID 13), read or unread (Status 2), any importance (3), no flag, no addresses.
+    /// (MsgAgeID 13), read or unread (Status 2), any importance (3), any account ("Any"), no flag,
+    /// no addresses.
     /// </summary>
     [Table("Conditions")]
     public partial class Condition
@@ -25,7 +26,7 @@ namespace DataModel
         [Key]
         public int ConditionID { get; set; }
         public int RuleID { get; set; }
-        public string AccountName { get; set; } = string.Empty;
+        public string AccountName { get; set; } = "Any";
         public bool AttachmentExactMatch { get; set; }
         public bool AttachmentIgnoreCase { get; set; }
         public string AttachmentName { get; set; } = string.Empty;

@@ -44,7 +44,7 @@ CREATE TABLE IF NOT EXISTS Rules (
 CREATE TABLE IF NOT EXISTS Conditions (
     ConditionID INTEGER PRIMARY KEY AUTOINCREMENT,
     RuleID INTEGER NOT NULL UNIQUE,
-    AccountName TEXT DEFAULT '',
+    AccountName TEXT DEFAULT 'Any',
     AttachmentExactMatch BOOLEAN NOT NULL DEFAULT 0,
     AttachmentIgnoreCase BOOLEAN NOT NULL DEFAULT 0,
     AttachmentName TEXT DEFAULT '',
