@@ -450,7 +450,7 @@ namespace AutoMate
                         snoozeProp.Value = ln;
                         if (_options.SnoozeMarkAsRead)
                         {
-                            m.UnRead = true;
+                            m.UnRead = false;
                             m.Save();
                         }
                         // Each item is handled on its own. A failure shows a message for that item
