@@ -1102,7 +1102,7 @@ namespace AutoMate
                 return result;
             }
 
-            if (_filter == null) return result;
+            if (_filter == null) refreshSpamEngine();
 
             if (item.Body != null) result = _filter.Test(item.Body);
 
