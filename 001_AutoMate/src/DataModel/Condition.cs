@@ -5,8 +5,7 @@ namespace DataModel
 {
     /// <summary>
     /// What a rule matches, one row per rule. A new condition matches everything: any age
-    /// (MsgAgeID 13), read or unread (Status 2), any importance (3), any account ("Any"), no flag,
-    /// no addresses.
+    /// (MsgAgeID 13), read or unread (Status 2), any importance (3), no flag, no addresses.
     /// </summary>
     [Table("Conditions")]
     public partial class Condition
@@ -26,6 +25,7 @@ namespace DataModel
         [Key]
         public int ConditionID { get; set; }
         public int RuleID { get; set; }
+        /// <summary>"Any" (the rule editor's first choice) matches mail of every account.</summary>
         public string AccountName { get; set; } = "Any";
         public bool AttachmentExactMatch { get; set; }
         public bool AttachmentIgnoreCase { get; set; }
