@@ -12,6 +12,17 @@ namespace DevComponents.DotNetBar
     public class OfficeForm : Form
     {
         public bool EnableGlass { get; set; }
+
+        /// <summary>A modal dialog that hides itself ends its ShowDialog with DialogResult Cancel, as
+        /// on Windows; Mono's ends the loop without closing the form, which leaves the windows the
+        /// dialog disabled disabled.</summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.SetVisibleCore(value);
+        }
     }
 
     /// <summary>A form that carries a ribbon.</summary>
