@@ -571,8 +571,8 @@ namespace AutoMate
         {
             lstCustomTimes.Items.Clear();
             // Only ages with an id above 20 are listed, so lower ids can never be edited or
-            // deleted here.
-            var _times = _context.MsgAges.Where(m => m.MsgAgeID > 20);
+            // deleted here; 100 is "After reading", which the other age lists leave out too.
+            var _times = _context.MsgAges.Where(m => m.MsgAgeID > 20 && m.MsgAgeID != 100);
 
             if (_times.Count() > 0)
             {

@@ -12,6 +12,18 @@ namespace DevComponents.DotNetBar
     public class OfficeForm : Form
     {
         public bool EnableGlass { get; set; }
+
+        /// <summary>The add-in's dialogs end ShowDialog by hiding themselves. Mono's WinForms then
+        /// leaves the windows it disabled for the dialog disabled, unless the dialog ends through a
+        /// DialogResult, so hiding a modal form sets one (Cancel; the callers read their own flags).</summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+            }
+            base.SetVisibleCore(value);
+        }
     }
 
     /// <summary>A form that carries a ribbon.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using Microsoft.Office.Interop.Outlook;
@@ -23,6 +24,8 @@ namespace AutoMate.Tests
         readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
         readonly Timer _timer = new Timer { Interval = 50 };
 
+        /// <summary>The folder holding DataDir and StoreDir.</summary>
+        public string Root { get; }
         public string DataDir { get; }
         public string StoreDir { get; }
         public Application App { get; }
@@ -31,9 +34,15 @@ namespace AutoMate.Tests
         /// <summary>Texts of the message boxes that were answered, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
 
-        public AddinHost()
+        public AddinHost() : this(Path.Combine(Path.GetTempPath(), "amtest-" + Path.GetRandomFileName()))
         {
-            string root = Path.Combine(Path.GetTempPath(), "amtest-" + Path.GetRandomFileName());
+        }
+
+        /// <summary>Starts the add-in over the data folder and store under root: the Root of an
+        /// earlier, disposed AddinHost gives the next start on the same store and database.</summary>
+        public AddinHost(string root)
+        {
+            Root = root;
             DataDir = Path.Combine(root, "data");
             StoreDir = Path.Combine(root, "store");
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(REGKEY))
@@ -93,7 +102,9 @@ namespace AutoMate.Tests
                 else if (f.GetType().FullName.Contains("MessageBox"))
                 {
                     f.Tag = "answered";
-                    Messages.Add(string.Join(" | ", Texts(f)));
+                    // Mono's message box draws its text itself instead of holding it in a control.
+                    string text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+                    Messages.Add(string.Join(" | ", Texts(f).Concat(new[] { text }).Where(t => !string.IsNullOrEmpty(t))));
                     f.Close();
                 }
             }
