@@ -603,7 +603,8 @@ INSERT OR IGNORE INTO RuleTypes (RuleTypeID, RuleTypeTitle, ShortDescription) VA
     (12, 'Filter junk mail', 'Junk Filter');
 
 -- Message ages; the snooze menus use ids 1-9 and 14-17 (1 hour .. 1 month, 15 minutes, 3-5 days).
--- 13 is "any time" (no age condition), 100 "after reading". Ages the user adds get ids above 100.
+-- 10-12 and 18-20 are the longer ages the Options list names (2 and 3 months, 1 year, 6 months, 2 and 3
+-- years); 13 is "any time" (no age condition), 100 "after reading". Ages the user adds get ids above 100.
 INSERT OR IGNORE INTO MsgAges (MsgAgeID, Description, Days, Hours, Minutes) VALUES
     (1, '1 hour', 0, 1, 0),
     (2, '2 hours', 0, 2, 0),
@@ -614,14 +615,17 @@ INSERT OR IGNORE INTO MsgAges (MsgAgeID, Description, Days, Hours, Minutes) VALU
     (7, '1 week', 7, 0, 0),
     (8, '2 weeks', 14, 0, 0),
     (9, '1 month', 30, 0, 0),
-    (10, '3 months', 90, 0, 0),
-    (11, '6 months', 180, 0, 0),
+    (10, '2 months', 60, 0, 0),
+    (11, '3 months', 90, 0, 0),
     (12, '1 year', 365, 0, 0),
     (13, 'Any time', 0, 0, 0),
     (14, '15 minutes', 0, 0, 15),
     (15, '3 days', 3, 0, 0),
     (16, '4 days', 4, 0, 0),
     (17, '5 days', 5, 0, 0),
+    (18, '6 months', 180, 0, 0),
+    (19, '2 years', 730, 0, 0),
+    (20, '3 years', 1095, 0, 0),
     (100, 'After reading', 0, 0, 0);
 
 -- Rule groups: 1 is where new rules go (the quick filing rules too), 3 holds reply-tracking rules.
