@@ -1103,7 +1103,7 @@ namespace AutoMate
                 return result;
             }
 
-            if (_filter == null) return result;
+            if (_filter == null) refreshSpamEngine();
 
             if (item.Body != null) result = _filter.Test(item.Body);
 
