@@ -397,6 +397,7 @@ namespace AutoMate.Tests
             using (var host = new AddinHost())
             {
                 Delivered(Message(host.Inbox, "Invoice"), new DateTime(2024, 3, 5));
+                Delivered(Message(host.Inbox, "Contoso Weekly"), new DateTime(2024, 3, 4));
                 var tested = new System.Collections.Generic.List<string>();
                 Answer<frmReduceStorage>(host, form =>
                 {
@@ -407,7 +408,7 @@ namespace AutoMate.Tests
                 Click(host, "rbmReduceStorage");
                 using (Entities db = host.Db())
                 {
-                    var tw = Saved(db, "Compress Attachments in Inbox older than 3 months", out Rule rule);
+                    var tw = Saved(db, "Compress Attachments in Inbox older than 2 months", out Rule rule);
                     Assert.Equal(5, rule.RuleType);
                     Assert.Equal(10, tw.condition.MsgAgeID);
                     Assert.True(tw.action.AttachmentActionEnable);
