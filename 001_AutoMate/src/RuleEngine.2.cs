@@ -741,6 +741,7 @@ namespace AutoMate
             if (condition.ToType == (int)PropAddressTypes.patList)
             {
                 List<string> al = Util.SplitSemiTextEx(condition.ToAddress);
+                if (al.Count > 0) GLOBALLOGICCOUNT++;
 
                 // expand address lists in line
                 for (int r = 0; r < al.Count; r++)
@@ -1089,8 +1090,8 @@ namespace AutoMate
         #endregion
         
         /// <summary>
-        /// Returns the junk score for the item's body, or 0 when the item cannot be opened, no
-        /// filter is loaded, or the body is null.
+        /// Returns the junk score for the item's body, or 0 when the item cannot be opened or the
+        /// body is null. The filter is loaded from the junk database on first use.
         /// </summary>
         private double FilterByJunkMail(string entryid, string storeid, string msgclass)
         {
@@ -1102,7 +1103,7 @@ namespace AutoMate
                 return result;
             }
 
-            if (_filter == null) return result;
+            if (_filter == null) refreshSpamEngine();
 
             if (item.Body != null) result = _filter.Test(item.Body);
 

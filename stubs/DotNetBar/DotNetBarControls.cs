@@ -51,22 +51,20 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>A combo box. In an owner-drawn mode it draws its items itself, as the control does,
-    /// before any DrawItem handler.</summary>
+    /// <summary>A combo box.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
         public Color DisabledBackColor { get; set; }
 
+        /// <summary>In an owner-draw mode the control draws its items' text itself; a DrawItem
+        /// handler, if any, draws over it.</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
             if (e.Index >= 0 && e.Index < Items.Count)
-            {
-                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
-                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-            }
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }

@@ -13,16 +13,19 @@ namespace DevComponents.DotNetBar
     {
         public bool EnableGlass { get; set; }
 
-        /// <summary>Hiding a modal form ends its dialog as Cancel, through the usual closing, as on
-        /// Windows; Mono's own hiding would leave the owner disabled.</summary>
-        protected override void SetVisibleCore(bool value)
+        /// <summary>Shows the form as a dialog. The windows the dialog disabled are enabled again
+        /// when it returns, also when it was ended by hiding it (as these forms' buttons do): Mono
+        /// enables them only when the dialog raises FormClosed, which a hidden dialog does not.</summary>
+        public new DialogResult ShowDialog() { return ShowDialog(null); }
+
+        public new DialogResult ShowDialog(IWin32Window owner)
         {
-            if (!value && Modal && DialogResult == DialogResult.None)
+            var others = Application.OpenForms.Cast<Form>().Where(f => f != this && f.Enabled).ToList();
+            try { return base.ShowDialog(owner); }
+            finally
             {
-                DialogResult = DialogResult.Cancel;
-                return;
+                foreach (Form f in others.Where(f => !f.IsDisposed && !f.Enabled)) f.Enabled = true;
             }
-            base.SetVisibleCore(value);
         }
     }
 

@@ -206,7 +206,7 @@ namespace AutoMate.Tests
                 host.Press("Yes");
                 Press(host, manager, "btnDelete", 1000);
 
-                Assert.Equal(new[] { "Auto-Mate: Warning | Yes | No" }, host.Messages);
+                Assert.Equal(new[] { "Auto-Mate: Warning | Yes" }, host.Messages);
                 Assert.Equal(new[] { "Acme invoices" }, Names(manager));
                 using (Entities db = host.Db())
                 {
@@ -298,7 +298,7 @@ namespace AutoMate.Tests
                 manager.Close();
                 host.Pump(1000);
 
-                Assert.Equal(new[] { "Auto-Mate: Warning | Yes | No | Cancel" }, host.Messages);
+                Assert.Equal(new[] { "Auto-Mate: Warning | Yes" }, host.Messages);
                 using (Entities db = host.Db())
                 {
                     Assert.True(db.Rules.Any(r => r.RuleName == "Falcon meetings"));
