@@ -46,6 +46,9 @@ namespace OutlookHost
                 }
             }
 
+            // Outlook keeps running when an add-in's window handler throws: the error is reported.
+            Forms.Application.SetUnhandledExceptionMode(Forms.UnhandledExceptionMode.CatchException);
+            Forms.Application.ThreadException += (o, e) => Console.Error.WriteLine("OutlookHost: the add-in failed: " + e.Exception);
             Forms.Application.EnableVisualStyles();
             Forms.Application.SetCompatibleTextRenderingDefault(false);
             if (Registry.CurrentUser.OpenSubKey(REGKEY) == null)
