@@ -343,7 +343,7 @@ namespace AutoMate.Tests
         }
 
         [Fact]
-        public void UpdateCheckLogsThatTheUpdaterIsMissing()
+        public void UpdateCheckRunsTheUpdaterWhichFindsNoUpdate()
         {
             using (AddinHost host = Start())
             {
@@ -351,7 +351,7 @@ namespace AutoMate.Tests
 
                 CronTick(host, true);
 
-                Assert.Contains("checkforupdates() - cannot find updater executable", Log(host));
+                Assert.DoesNotContain("checkforupdates()", Log(host));
                 Assert.DoesNotContain("tmrCron_Tick", Log(host));
             }
         }
