@@ -983,13 +983,13 @@ namespace AutoMate
         }
 
         /// <summary>
-        /// Converts the Outlook rules through the rule import program.
+        /// Converts the Outlook rules of the add-in's mail store through the rule import program.
         /// </summary>
         private void btnImportRules_Click(object sender, EventArgs e)
         {
             btnApplication.Expanded = false;
 
-            if (runRuleImport("outlook") == 0)
+            if (runRuleImport("outlook \"" + _addin.InboxFolder.Store.FilePath + "\"") == 0)
             {
                 LoadAllRules(false);
             }

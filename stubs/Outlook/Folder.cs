@@ -288,9 +288,11 @@ namespace Microsoft.Office.Interop.Outlook
         internal MailStore Impl => _store;
         public string DisplayName => _store.DisplayName;
         public string StoreID => _store.StoreID;
+        public string FilePath => _store.Root;
         public bool IsConversationEnabled => true;
         public MAPIFolder GetRootFolder() => _store.RootFolder;
         public MAPIFolder GetDefaultFolder(OlDefaultFolders FolderType) => _store.DefaultFolder(FolderType);
+        public Rules GetRules() => new Rules(_store);
     }
 
     public class Stores : IEnumerable

@@ -2,7 +2,8 @@
 // this repository. The add-in starts it from its own folder with one argument and waits for it:
 // "upgrade" (the rule manager, for a new database), "restore" (the ribbon's Restore; 0 shows the
 // rule manager again), "export" and "import" (Export/Import Shared Rules; 0 reloads the list) and
-// "outlook" (Import Outlook Rules). It works on the add-in's own database, auto-mate.vdb6.
+// "outlook" with the folder of the add-in's mail store (Import Outlook Rules; 0 reloads the list).
+// It works on the add-in's own database, auto-mate.vdb6.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +11,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace RuleImport
 {
@@ -33,7 +35,7 @@ namespace RuleImport
                     case "restore": return Restore();
                     case "export": return Export();
                     case "import": return Import();
-                    case "outlook": return ImportOutlookRules();
+                    case "outlook": return ImportOutlookRules(args.Length > 1 ? args[1] : string.Empty);
                 }
                 MessageBox.Show("Usage: ruleimport upgrade | restore | export | import | outlook", CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -191,12 +193,61 @@ namespace RuleImport
         }
 
         /// <summary>
-        /// The Outlook stand-in's store keeps no Outlook rules, so there are none to import.
+        /// Makes an Auto-Mate rule of each Outlook rule of the mail store in the given folder: a
+        /// rule for arriving mail in the Inbox, on or off as the Outlook rule, with its senders and
+        /// subject words (any of them) as conditions and its folder as the move action. 0 when
+        /// rules were added, 1 when the store has none.
         /// </summary>
-        private static int ImportOutlookRules()
+        private static int ImportOutlookRules(string store)
         {
-            MessageBox.Show("Outlook has no rules in this mail store to import.", CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            return 1;
+            Outlook.MAPIFolder inbox = new Outlook.Application(store).Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderInbox);
+            Outlook.Rules rules = inbox.Store.GetRules();
+            if (rules.Count == 0)
+            {
+                MessageBox.Show("Outlook has no rules in this mail store to import.", CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return 1;
+            }
+            List<string> names = new List<string>();
+            using (SQLiteConnection connection = RulesDatabase.Open(RulesDatabase.FilePath))
+            using (SQLiteTransaction transaction = connection.BeginTransaction())
+            {
+                foreach (Outlook.Rule rule in rules)
+                {
+                    Outlook.ToOrFromRuleCondition from = rule.Conditions.From;
+                    Outlook.TextRuleCondition subject = rule.Conditions.Subject;
+                    Outlook.MoveOrCopyRuleAction move = rule.Actions.MoveToFolder;
+                    string created = DateTime.Now.ToString();
+                    long ruleid = Execute(connection, "INSERT INTO Rules (RuleName, RuleType, RuleGroupID, Active, RuleDayMon, RuleDayTue, RuleDayWed, RuleDayThu, RuleDayFri, RuleDaySat, RuleDaySun, Created, Modified) "
+                        + "VALUES (@p0, 0, 1, @p1, 1, 1, 1, 1, 1, 1, 1, @p2, @p2)", rule.Name, rule.Enabled, created);
+                    Execute(connection, "INSERT INTO Conditions (RuleID, FromAddress, Subject, SubjectClause, SrcEntryID, SrcStoreID, SourceFolderPath) VALUES (@p0, @p1, @p2, 1, @p3, @p4, @p5)",
+                        ruleid,
+                        from.Enabled ? string.Join(";", from.Recipients.Cast<Outlook.Recipient>().Select(r => r.Address)) : string.Empty,
+                        subject.Enabled ? string.Join(" ", ((string[])subject.Text).Select(w => w.Contains(" ") ? "\"" + w + "\"" : w)) : string.Empty,
+                        inbox.EntryID, inbox.StoreID, inbox.FolderPath);
+                    Execute(connection, "INSERT INTO Actions (RuleID, MoveAction, EntryIDMove, StoreIDMove, MoveFolderPath) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                        ruleid, move.Enabled, move.Enabled ? move.Folder.EntryID : string.Empty, move.Enabled ? move.Folder.StoreID : string.Empty, move.Enabled ? move.Folder.FolderPath : string.Empty);
+                    Execute(connection, "INSERT INTO RuleCounters (RuleID) VALUES (@p0)", ruleid);
+                    Execute(connection, "INSERT INTO RuleStats (RuleID) VALUES (@p0)", ruleid);
+                    names.Add(rule.Name);
+                }
+                transaction.Commit();
+            }
+            MessageBox.Show(names.Count + " Outlook rule(s) imported as Auto-Mate rules:\r\n\r\n" + string.Join("\r\n", names), CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return 0;
+        }
+
+        /// <summary>Runs a statement with the values as @p0, @p1, ...; returns the new row's key.</summary>
+        private static long Execute(SQLiteConnection connection, string sql, params object[] values)
+        {
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                command.ExecuteNonQuery();
+            }
+            return connection.LastInsertRowId;
         }
 
         private static List<long> RuleIDs(SQLiteConnection connection, string sql)

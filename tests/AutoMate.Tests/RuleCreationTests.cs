@@ -7,6 +7,7 @@ using DataModel;
 using DevComponents.DotNetBar;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
+using Rule = DataModel.Rule;
 
 namespace AutoMate.Tests
 {

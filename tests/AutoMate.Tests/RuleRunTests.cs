@@ -9,6 +9,7 @@ using AddinExpress.MSO;
 using DataModel;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
+using Rule = DataModel.Rule;
 
 namespace AutoMate.Tests
 {

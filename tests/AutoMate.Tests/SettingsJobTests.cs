@@ -200,6 +200,34 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void ImportOutlookRulesMakesRulesThatFileArrivingMail()
+        {
+            using (var host = new AddinHost())
+            {
+                host.Addin.Options.ScanDelay = 1;
+                var invoices = host.Inbox.Folders.Add("Invoices");
+                File.WriteAllText(Path.Combine(host.StoreDir, ".rules"), "[Acme invoices]\nFrom=billing@acme-hosting.example\nSubject=Invoice\nMoveTo=Inbox/Invoices\n");
+                host.Click("rbtShowRuleManager");
+                host.Pump(1500);
+                string[] args;
+                using (var ruleimport = new ProgramDouble("ruleimport.exe", "exit 1"))
+                {
+                    Field<BaseItem>(host.OpenForm<frmRuleManager>(), "btnImportRules").RaiseClick();
+                    args = ruleimport.Runs.Single().Split(new[] { ' ' }, 2);
+                }
+
+                // The real ruleimport.exe, with what the Rule Manager gave it; its message box is answered here.
+                Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(AddinModule).Assembly.Location), "ruleimport.exe")).EntryPoint.Invoke(null, new object[] { args });
+                host.Deliver("invoice", "Invoice INV-2024-0211 for April");
+                host.Pump(4000);
+
+                Assert.Equal(new[] { "outlook", host.StoreDir }, args);
+                Assert.Contains("Acme invoices", host.Messages.Single());
+                Assert.NotNull(invoices.Find("April"));
+            }
+        }
+
+        [Fact]
         public void PrintRunsTheReportProgramAndWaitsForIt()
         {
             using (var host = new AddinHost())
@@ -211,12 +239,27 @@ namespace AutoMate.Tests
         }
 
         [Fact]
-        public void HelpSaysWhenTheHelpFileIsMissing()
+        public void HelpShowsTheHelpFileInTheViewer()
         {
-            using (var host = new AddinHost())
+            string viewer = Path.Combine(Path.GetTempPath(), "amtest-viewer-" + Path.GetRandomFileName());
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + viewer + ".args'\n");
+            Process.Start("chmod", "+x '" + viewer + "'").WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
             {
-                host.Click("rbtHelp");
-                Assert.Contains("Cannot find the help file", host.Messages.Single());
+                using (var host = new AddinHost())
+                {
+                    host.Click("rbtHelp");
+                    host.Pump(1000);
+                    Assert.Empty(host.Messages);
+                    Assert.Equal(Path.Combine(Path.GetDirectoryName(typeof(AddinModule).Assembly.Location), "Auto-Mate.chm"), File.ReadAllText(viewer + ".args").Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                File.Delete(viewer);
+                File.Delete(viewer + ".args");
             }
         }
 

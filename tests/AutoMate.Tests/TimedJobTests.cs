@@ -8,6 +8,7 @@ using DataModel;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using Rule = DataModel.Rule;
 
 namespace AutoMate.Tests
 {
