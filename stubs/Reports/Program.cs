@@ -156,11 +156,14 @@ namespace RulesReport
         {
             using (Font font = new Font(FontFamily.GenericMonospace, 8F))
             {
-                float y = e.MarginBounds.Top;
+                // The page in points (Mono draws printed text in points whatever the page unit).
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                RectangleF margins = new RectangleF(e.MarginBounds.Left * 0.72F, e.MarginBounds.Top * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
+                float y = margins.Top;
                 float height = font.GetHeight(e.Graphics);
-                while (_nextline < _lines.Count && y + height <= e.MarginBounds.Bottom)
+                while (_nextline < _lines.Count && y + height <= margins.Bottom)
                 {
-                    e.Graphics.DrawString(_lines[_nextline++], font, Brushes.Black, e.MarginBounds.Left, y);
+                    e.Graphics.DrawString(_lines[_nextline++], font, Brushes.Black, margins.Left, y);
                     y += height;
                 }
             }

@@ -195,8 +195,9 @@ namespace RuleImport
         /// <summary>
         /// Makes an Auto-Mate rule of each Outlook rule of the mail store in the given folder: a
         /// rule for arriving mail in the Inbox, on or off as the Outlook rule, with its senders and
-        /// subject words (any of them) as conditions and its folder as the move action. 0 when
-        /// rules were added, 1 when the store has none.
+        /// subject words (any of them) as conditions and its folder as the move action. Folder
+        /// paths are written as the add-in writes them, \Store\Folder. 0 when rules were added, 1
+        /// when the store has none.
         /// </summary>
         private static int ImportOutlookRules(string store)
         {
@@ -223,9 +224,9 @@ namespace RuleImport
                         ruleid,
                         from.Enabled ? string.Join(";", from.Recipients.Cast<Outlook.Recipient>().Select(r => r.Address)) : string.Empty,
                         subject.Enabled ? string.Join(" ", ((string[])subject.Text).Select(w => w.Contains(" ") ? "\"" + w + "\"" : w)) : string.Empty,
-                        inbox.EntryID, inbox.StoreID, inbox.FolderPath);
+                        inbox.EntryID, inbox.StoreID, inbox.FolderPath.Substring(1));
                     Execute(connection, "INSERT INTO Actions (RuleID, MoveAction, EntryIDMove, StoreIDMove, MoveFolderPath) VALUES (@p0, @p1, @p2, @p3, @p4)",
-                        ruleid, move.Enabled, move.Enabled ? move.Folder.EntryID : string.Empty, move.Enabled ? move.Folder.StoreID : string.Empty, move.Enabled ? move.Folder.FolderPath : string.Empty);
+                        ruleid, move.Enabled, move.Enabled ? move.Folder.EntryID : string.Empty, move.Enabled ? move.Folder.StoreID : string.Empty, move.Enabled ? move.Folder.FolderPath.Substring(1) : string.Empty);
                     Execute(connection, "INSERT INTO RuleCounters (RuleID) VALUES (@p0)", ruleid);
                     Execute(connection, "INSERT INTO RuleStats (RuleID) VALUES (@p0)", ruleid);
                     names.Add(rule.Name);
