@@ -8,6 +8,7 @@ using DataModel;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using Rule = DataModel.Rule;
 
 namespace AutoMate.Tests
 {
@@ -343,7 +344,7 @@ namespace AutoMate.Tests
         }
 
         [Fact]
-        public void UpdateCheckLogsThatTheUpdaterIsMissing()
+        public void UpdateCheckRunsTheUpdaterWhichFindsNoUpdate()
         {
             using (AddinHost host = Start())
             {
@@ -351,7 +352,7 @@ namespace AutoMate.Tests
 
                 CronTick(host, true);
 
-                Assert.Contains("checkforupdates() - cannot find updater executable", Log(host));
+                Assert.DoesNotContain("checkforupdates()", Log(host));
                 Assert.DoesNotContain("tmrCron_Tick", Log(host));
             }
         }
