@@ -201,6 +201,11 @@ namespace AutoMate
         {
             snooze(9);
         }
+        private void rbbInspSnooze_OnClick(object sender, IRibbonControl control, bool pressed)
+        {
+            OutlookApp.ActiveInspector().Close(Outlook.OlInspectorClose.olSave);
+            snooze(_options.DefaultSnoozeTime);
+        }
         private void rbmInsp15min_OnClick(object sender, IRibbonControl control, bool pressed)
         {
             OutlookApp.ActiveInspector().Close(Outlook.OlInspectorClose.olSave);

@@ -952,6 +952,7 @@ namespace AutoMate
 			this.rbbInspSnooze.ImageTransparentColor = System.Drawing.Color.Transparent;
 			this.rbbInspSnooze.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookMailRead;
 			this.rbbInspSnooze.Size = AddinExpress.MSO.ADXRibbonXControlSize.Large;
+			this.rbbInspSnooze.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.rbbInspSnooze_OnClick);
 			// 
 			// adxRibbonMenu2
 			// 
@@ -1557,6 +1558,7 @@ namespace AutoMate
 			this.rmbSelectedMessage.Id = "adxRibbonButton_f67d598d5e6f40c7a1d9fb2e50c3204b";
 			this.rmbSelectedMessage.ImageTransparentColor = System.Drawing.Color.Transparent;
 			this.rmbSelectedMessage.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
+			this.rmbSelectedMessage.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.rbmSelectedMessage_OnClick);
 			// 
 			// adxRibbonMenuSeparator15
 			// 

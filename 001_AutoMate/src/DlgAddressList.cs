@@ -260,7 +260,7 @@ namespace AutoMate
 
             // Assumes the edited item is the selected one; MultiSelect is off on this list.
             int listid = (int)lstAddressLists.SelectedItems[0].Tag;
-            _context.AddressLists.SingleOrDefault(a => a.AddressListID == listid).ListName = e.Label;
+            _context.AddressLists.SingleOrDefault(a => a.AddressListID == listid).ListName = _listname = e.Label;
             _context.SaveChanges();
         }
 

@@ -209,6 +209,9 @@ namespace AutoMate
             // cancelled. With apply true, the dialog stays open for further edits.
             if (updateRule())
             {
+                // The grid row is found by the old name; later saves compare with the saved name.
+                string startrulename = _startRulename;
+                _startRulename = _rule.RuleName;
                 if (apply == false)
                 {
                     _cancelled = false;
@@ -236,10 +239,7 @@ namespace AutoMate
                     updatedrule.action = _action;
                     updatedrule.counter = _rulecounters;
                     updatedrule.stats = _stats;
-                    _addin.RuleManager.RefreshRow(_rule, updatedrule, _startRulename, txtRuleCategory.Text, _quickrunstatus, _stats.FoldersOutOfSync, _rule.Active);
-                    // Each refresh finds the grid row by _startRulename, so after a rename it must
-                    // track the saved name for the next apply.
-                    _startRulename = _rule.RuleName; // in case user changes rule name AND saves AND begins modifying it again
+                    _addin.RuleManager.RefreshRow(_rule, updatedrule, startrulename, txtRuleCategory.Text, _quickrunstatus, _stats.FoldersOutOfSync, _rule.Active);
                 }
             }
         }

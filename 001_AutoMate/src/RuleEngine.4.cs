@@ -474,6 +474,7 @@ namespace AutoMate
             _stats.From = olitem.From;
             _stats.To = olitem.To;
             _stats.ReceivedDate = olitem.DeliveryTime;
+            _stats.SourceFolderPath = olitem.Parent.FolderPath;
             if (_tw.action.StatusActionEnable)
             {
                 // StatusAction 0 marks the item unread, and any other value marks it read.
@@ -531,10 +532,6 @@ namespace AutoMate
 
             if (_rule.RuleType != rt.RuleType.RTMonitorNewMap)
                 ActionDesktopAlert(olitem, entryid, storeid, moveResult);
-
-            // The source path is read after the move and before the delete, so it reflects where
-            // the item sits at that point.
-            _stats.SourceFolderPath = olitem.Parent.FolderPath;
 
             // Delete runs after every other use of the item except the log write and the release.
             ActionDelete(olitem);

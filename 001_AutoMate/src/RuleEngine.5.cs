@@ -135,7 +135,7 @@ namespace AutoMate
 
                 if (_tw.action.RunProgramAddAddresses)
                 {
-                    p.StartInfo.Arguments += _rulerunaddresses;
+                    p.StartInfo.Arguments += " " + _rulerunaddresses;
                 }
 
                 // Run the program

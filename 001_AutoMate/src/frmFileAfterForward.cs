@@ -405,9 +405,10 @@ namespace AutoMate
         private void btnToAB_Click(object sender, EventArgs e)
         {
             ContactChooser cchooser = new ContactChooser();            
-            // The current entries are passed in. Each string that comes back is added as a new
-            // entry, with no check for duplicates here.
+            // The current entries are passed in and come back with the chosen ones, so a
+            // non-empty result replaces the list.
             List<string> lstresults = cchooser.ShowContactDialog(lstTo.Items);
+            if (lstresults.Count > 0) lstTo.Items.Clear();
 
             //Populate the entries as new items in the listview
             ListViewItem item = null;

@@ -444,9 +444,10 @@ namespace AutoMate
         private void btnFromAB_Click(object sender, EventArgs e)
         {
             ContactChooser contacts = new ContactChooser();
-            // Chosen contacts are appended without the duplicate check that loadSelectionData
-            // uses.
+            // The chooser returns the listed entries with the chosen ones, so a non-empty result
+            // replaces the list.
             List<string> selectedValues = contacts.ShowContactDialog(lstFrom.Items);
+            if (selectedValues.Count > 0) lstFrom.Items.Clear();
             ListViewItem lvi = null;
             foreach (string itm in selectedValues)
             {

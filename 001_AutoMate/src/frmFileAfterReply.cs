@@ -365,6 +365,7 @@ namespace AutoMate
         {
             ContactChooser cc = new ContactChooser();
             var result = cc.ShowContactDialog(lstFrom.Items);
+            if (result.Count > 0) lstFrom.Items.Clear();
 
             ListViewItem lvitem = null;
 

@@ -395,6 +395,7 @@ namespace AutoMate
         {
             var contact = new ContactChooser();
             var addresses = contact.ShowContactDialog(this.lstFrom.Items);
+            if (addresses.Count > 0) this.lstFrom.Items.Clear();
             var listviewitem = default(ListViewItem);
             foreach (var item in addresses)
             {

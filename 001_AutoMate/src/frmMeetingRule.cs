@@ -309,6 +309,7 @@ namespace AutoMate
         {
             ContactChooser frmAB = new ContactChooser();
             List<string> selitems = frmAB.ShowContactDialog(lstFrom.Items);
+            if (selitems.Count > 0) lstFrom.Items.Clear();
             ListViewItem item = null;
 
             foreach (string sel in selitems)

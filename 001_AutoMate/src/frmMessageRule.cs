@@ -264,6 +264,7 @@ namespace AutoMate
 
             RuleEngine engine = new RuleEngine(_context);
             engine.ScanFolder = RuleEngine.ScanFolderType.reScanFolderCustom;
+            engine.EntryID = new OutlookItem(_olApp.ActiveExplorer().Selection[1]).EntryID;
             engine.Execute(_rule, true);
             DlgPreview frm = new DlgPreview(_addin, _rule.RuleID);
             frm.MailItems = engine.PreviewItems;

@@ -175,6 +175,40 @@ namespace AutoMate
             }
         }
 
+        private void btnTestRule_Click(object sender, EventArgs e)
+        {
+            Visible = false;
+            Cursor = Cursors.WaitCursor;
+            RuleEngine engine = new RuleEngine(_context);
+            engine.ScanFolder = RuleEngine.ScanFolderType.reScanFolderCustom;
+            engine.Execute(_rule, true);
+            DlgPreview preview = new DlgPreview(_addin, _rule.RuleID);
+            preview.MailItems = engine.PreviewItems;
+            preview.RuleName = _rule.RuleName;
+            preview.ShowDialog();
+            preview.Dispose();
+            Cursor = Cursors.Default;
+        }
+
+        private void btnRename_Click(object sender, EventArgs e)
+        {
+            if (btnRename.Text == "Rename")
+            {
+                btnRename.Text = "Save";
+                txtName.ReadOnly = false;
+                txtName.SelectAll();
+                txtName.Focus();
+            }
+            else if (btnRename.Text == "Save")
+            {
+                btnRename.Text = "Rename";
+                _rule.RuleName = txtName.Text;
+                _context.SaveChanges();
+                txtName.ReadOnly = true;
+                btnCreate.Focus();
+            }
+        }
+
         #endregion
 
         protected override void Dispose(bool disposing)
@@ -256,6 +290,7 @@ namespace AutoMate
             this.btnTestRule.TabIndex = 2;
             this.btnTestRule.Text = "Test Rule";
             this.btnTestRule.Visible = false;
+            this.btnTestRule.Click += new EventHandler(this.btnTestRule_Click);
             // 
             // btnRename
             // 
@@ -266,6 +301,7 @@ namespace AutoMate
             this.btnRename.TabIndex = 1;
             this.btnRename.Text = "Rename";
             this.btnRename.Visible = false;
+            this.btnRename.Click += new EventHandler(this.btnRename_Click);
             // 
             // btnCreate
             // 

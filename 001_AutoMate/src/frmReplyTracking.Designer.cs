@@ -143,7 +143,7 @@ namespace AutoMate
             {
                 _tw.action.ReplyActionEnable = true;
                 _tw.action.ReplyAction = (int)DataModel.Action.ReplyActionTypes.ReplyAndMarkPriority;
-                _tw.action.ReplyTemplateID = _replytemplateid;
+                _tw.action.ReplyTemplateID = cmbTemplateName.SelectedItem == null ? _replytemplateid : CBWrapper.GetSelectedValue(cmbTemplateName);
             }
 
             if (_targetmode == TargetMode.tmFromRuleManager)
@@ -218,6 +218,7 @@ namespace AutoMate
                 }
 
                 _replytemplateid = frm.TemplateId;
+                loadTemplates();
                 CBWrapper.SelectDropdownItem(cmbTemplateName, _replytemplateid);
             }
         }

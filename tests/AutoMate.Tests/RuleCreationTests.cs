@@ -135,6 +135,9 @@ namespace AutoMate.Tests
                 var tested = new System.Collections.Generic.List<string>();
                 Answer<frmFolderRule>(host, form =>
                 {
+                    // The address book comes back with the listed sender, which stays listed once.
+                    host.When<Form>(f => f.Text == "Select Names", f => f.DialogResult = DialogResult.OK);
+                    Press(form, "btnFromAB");
                     PickFolder(host, "Invoices");
                     Press(form, "btnMoveFolder");
                     Press(form, "btnCreate");
@@ -364,6 +367,61 @@ namespace AutoMate.Tests
                 Assert.Equal(new[] { "Congratulations! You have won a $500 gift card" }, tested);
             }
         }
+
+        [Fact]
+        public void JunkRuleIsRenamedTestedAndSavedAgainAfterARenameInTheEditor()
+        {
+            using (var host = new AddinHost())
+            {
+                bool tested = false;
+                Answer<frmRemoveJunk>(host, form =>
+                {
+                    Press(form, "btnCreate");
+                    Press(form, "btnRename");
+                    Get<Control>(form, "txtName").Text = "Junk filter";
+                    Press(form, "btnRename");
+                    host.When<DlgPreview>(p => { tested = true; p.BeginInvoke(new System.Action(p.Close)); });
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rbmJunkRule");
+                Assert.True(tested);
+
+                // The editor, opened outside the rule manager, saves again after a rename.
+                int id;
+                using (Entities db = host.Db())
+                    id = db.Rules.Single(r => r.RuleName == "Junk filter").RuleID;
+                var editor = new DlgRuleProperties(host.Addin, 1, id, DlgRuleProperties.ExtractType.rpExtractNone);
+                editor.Show();
+                host.Pump(1000);
+                Get<TextBox>(editor, "txtRuleName").Text = "Junk to the junk folder";
+                Press(editor, "btnApply");
+                Press(editor, "btnApply");
+                Assert.DoesNotContain(host.Messages, m => m.Contains("already exists"));
+                using (Entities db = host.Db())
+                    Assert.Equal("Junk to the junk folder", db.Rules.Single(r => r.RuleID == id).RuleName);
+            }
+        }
+
+        [Fact]
+        public void SelectedMessageRuleFromTheCompactTabTestsTheSelection()
+        {
+            using (var host = new AddinHost())
+            {
+                Select(host, "Congratulations");
+                var tested = new System.Collections.Generic.List<string>();
+                Answer<frmMessageRule>(host, form =>
+                {
+                    PickFolder(host, "Junk E-mail");
+                    Press(form, "btnMoveFolder");
+                    Press(form, "btnCreate");
+                    Preview(host, tested);
+                    Press(form, "btnTestRule");
+                });
+                Click(host, "rmbSelectedMessage");
+                Assert.Equal(new[] { "Congratulations! You have won a $500 gift card" }, tested);
+            }
+        }
+
         [Fact]
         public void SelectedMessageRuleRunsFromTheRunRuleMenuOnTheSelection()
         {
@@ -498,6 +556,66 @@ namespace AutoMate.Tests
                     Assert.Equal("No Reply Received: Falcon test report", tw.action.AlertMessage);
                     Assert.True(tw.action.AlertAction);
                 }
+            }
+        }
+
+        [Fact]
+        public void TrackReplySavesTheReplyTemplateChosenInItsList()
+        {
+            using (var host = new AddinHost())
+            {
+                var mail = (MailItem)host.App.CreateItem(OlItemType.olMailItem);
+                mail.Subject = "Falcon budget";
+                mail.Display();
+                int chosen = 0;
+                Answer<frmReplyTracking>(host, form =>
+                {
+                    Get<CheckBox>(form, "chkReply").Checked = true;
+                    // Reply With: the user saves two templates in the Templates window and selects one.
+                    host.When<DlgTemplates>(d => d.BeginInvoke(new System.Action(() =>
+                    {
+                        using (Entities db = host.Db())
+                        {
+                            Template waiting = db.Templates.Add(new Template { TemplateName = "Still waiting" });
+                            Template last = db.Templates.Add(new Template { TemplateName = "Last reminder" });
+                            db.SaveChanges();
+                            chosen = waiting.TemplateID;
+                            d.TemplateId = last.TemplateID;
+                        }
+                        d.Cancelled = false;
+                        d.Visible = false;
+                    })));
+                    Press(form, "btnReplyWith");
+                    var templates = Get<ComboBox>(form, "cmbTemplateName");
+                    Assert.Equal("Last reminder", templates.Text);
+                    templates.SelectedItem = templates.Items.Cast<CBWrapper>().Single(t => t.txt == "Still waiting");
+                    Press(form, "btnTrack");
+                });
+                Click(host, "rbtTrackReply");
+                using (Entities db = host.Db())
+                    Assert.Equal(chosen, db.Actions.Single(a => a.ReplyActionEnable).ReplyTemplateID);
+            }
+        }
+
+        [Fact]
+        public void AddressListRenamedWhileChoosingItIsAddedToTheRuleByItsNewName()
+        {
+            using (var host = new AddinHost())
+            {
+                Click(host, "rbbAddRule");
+                host.Pump(1000);
+                var editor = host.OpenForm<DlgRuleProperties>();
+                Tab(editor, "tabAddresses");
+                host.When<DlgAddressList>(d => d.BeginInvoke(new System.Action(() =>
+                {
+                    Get<ToolStripButton>(d, "cbbNew").PerformClick();
+                    // The user names the new list by editing its label.
+                    typeof(DlgAddressList).GetMethod("lstAddressLists_AfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(d, new object[] { Get<ListView>(d, "lstAddressLists"), new LabelEditEventArgs(0, "Falcon team") });
+                    Get<ToolStripButton>(d, "cbbSelect").PerformClick();
+                })));
+                Press(editor, "btnFromAddList");
+                Assert.Equal("Falcon team", Get<ListView>(editor, "lstFrom").Items[0].Text);
             }
         }
 

@@ -252,6 +252,44 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void RuleEventOfAMovedMessageNamesTheFolderItCameFrom()
+        {
+            using (AddinHost host = Start())
+            {
+                MAPIFolder invoices = host.Inbox.Folders.Add("Invoices");
+                Run(host, Rule(host, (c, a) => { c.FromAddress = "billing@acme-hosting.example"; a.MoveTo(invoices); }), false, out _);
+                using (Entities db = host.Db())
+                {
+                    RuleEvent e = db.RuleEvents.Single();
+                    Assert.EndsWith("\\Inbox", e.SourceFolderPath);
+                    Assert.EndsWith("\\Inbox\\Invoices", e.MoveToFolderPath);
+                }
+            }
+        }
+
+        [Fact]
+        public void RunProgramActionPassesTheSendersAfterTheUsersArguments()
+        {
+            using (AddinHost host = Start())
+            {
+                string script = Path.Combine(host.DataDir, "args.sh"), output = Path.Combine(host.DataDir, "args.txt");
+                File.WriteAllText(script, "printf '%s\\n' \"$@\" > " + output + "\n");
+                Run(host, Rule(host, (c, a) =>
+                {
+                    c.FromAddress = "billing@acme-hosting.example";
+                    a.RunProgramEnable = true;
+                    a.RunProgramName = "/bin/sh";
+                    a.RunProgramArgs = script + " falcon-hit";
+                    a.RunProgramAddAddresses = true;
+                    a.RunProgramEmailSep = ";";
+                }), false, out _);
+                for (int i = 0; i < 50 && !File.Exists(output); i++) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(200);
+                Assert.Equal(new[] { "falcon-hit", "billing@acme-hosting.example;" }, File.ReadAllLines(output));
+            }
+        }
+
+        [Fact]
         public void ForwardReplyExportAndAttachmentActionsWriteTheirMessagesAndFiles()
         {
             using (AddinHost host = Start())

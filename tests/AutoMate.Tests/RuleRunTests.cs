@@ -217,6 +217,23 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void InspectorSnoozeButtonClosesTheMessageAndSnoozesItForTheDefaultTime()
+        {
+            using (AddinHost host = Start())
+            {
+                MailItem anna = Mail(host.Inbox, "Project Falcon");
+                host.Explorer.Select(anna);
+                anna.Display();
+
+                host.Click("rbbInspSnooze");
+
+                Assert.Null(host.App.ActiveInspector());
+                UserProperty time = Mail(host.Addin.SnoozeFolder, "Project Falcon").UserProperties.Add("SnoozeTime", OlUserPropertyType.olDateTime);
+                Assert.InRange((DateTime)time.Value, DateTime.Now.AddMinutes(59), DateTime.Now.AddMinutes(61));
+            }
+        }
+
+        [Fact]
         public void OneClickActionFilesTheSelectedMessageWhereTheUserChooses()
         {
             using (AddinHost host = Start())
