@@ -720,7 +720,7 @@ namespace AutoMate
                 string fromaddr = results.Fields["SenderEmailAddress"].Value;
                 string fromname = results.Fields["SenderName"].Value;
 
-                var rules = entities.ExecutionRules.Where(r => (r.FromAddress.Contains("ph:") || r.FromAddress.Contains("li:") || r.FromAddress.Contains(fromaddr) || r.FromAddress.Contains(fromname) || r.FromAddress.Length == 0 || r.FromType > 0) && r.Active == true && r.Favorite == false && r.RuleType == 0).OrderBy(r => r.SortID);
+                var rules = entities.ExecutionRules.Where(r => (r.FromAddress.Contains("ph:") || r.FromAddress.Contains("li:") || r.FromAddress.Contains(fromaddr) || r.FromAddress.Contains(fromname) || r.FromAddress.Length == 0 || r.FromType > 0) && r.Active == true && r.Favorite == false && r.RuleType == 6).OrderBy(r => r.SortID);
 
                 if (rules != null && rules.Count() > 0)
                 {

@@ -179,7 +179,7 @@ namespace AutoMate
 
         /// <summary>
         /// Run15MinuteRules queues one set flagged Scan15Minutes. That flag narrows the set to
-        /// "every N minutes" rules and rules with MsgAgeID 14.
+        /// "every N minutes" rules, rules with MsgAgeID 14 and the Unsnooze rule (type 99).
         /// </summary>
         public void Run15MinuteRules()
         {
@@ -240,7 +240,7 @@ namespace AutoMate
 
                     if (ruleset.Scan15Minutes == true)
                     {
-                        runmodelist = runmodelist.Where(r => (r.RuleRunMode == (int)Rule.RuleRunModeOption.Every && r.RunEveryTime == (int)Rule.RunEveryRuleType.Minutes) || r.MsgAgeID == 14);
+                        runmodelist = runmodelist.Where(r => (r.RuleRunMode == (int)Rule.RuleRunModeOption.Every && r.RunEveryTime == (int)Rule.RunEveryRuleType.Minutes) || r.MsgAgeID == 14 || r.RuleType == 99);
                     }
 
                     // An empty FolderPath means the rule set is not limited to one source folder.

@@ -79,12 +79,14 @@ namespace AutoMate
                 }
 
                 //Not automatic run rules for interactive rules
-                if (!_addin.Paused && !_addin.Options.ManualRules)
+                if (!_addin.Paused && !_addin.Options.ManualRules && _addin.LastVerb != 0)
                 {
 
-                    int type = _addin.LastVerb == 102 ? 3 : 4; //type 3 is Receive outlook message, type 4 is send message
+                    int type = _addin.LastVerb == 102 ? 3 : 4; //type 3 files after a reply, type 4 after a forward
 
                     IQueryable<ExecutionRule> rs = db.ExecutionRules.Where(r => r.Active == true && r.RuleType == type);
+                    // a forward rule's To list names the people forwarded to: it is matched against this forward, the original is filed
+                    if (type == 4) rs = rs.ToList().Where(r => new RuleEngine(db).PreFilterConditions(new Condition { ToAddress = r.ToAddress }, new OutlookItem(item))).AsQueryable();
 
                     //Get Send and receive rules - run any send or receive rules
                     if (rs != null && rs.Count() > 0)

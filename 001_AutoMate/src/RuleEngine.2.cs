@@ -1116,6 +1116,18 @@ namespace AutoMate
             // so neither adds an age restriction here.
             if (_tw.condition.MsgAgeID == 13 || _tw.condition.MsgAgeID == 999) return;
 
+            // "After reading" (ID 100) keeps only messages that have been read.
+            if (_tw.condition.MsgAgeID == (int)Condition.MsgAgeEnum.ageAfterReading)
+            {
+                RestrictionBitmask read = (RestrictionBitmask)restrMain.Add(RestrictionKind.RES_BITMASK);
+                _restrObjects.Add(read);
+                read.relBMR = BitmaskBMR.BMR_NEZ;
+                read.ulPropTag = MAPITypes.PR_MESSAGE_FLAGS;
+                read.ulMask = MAPITypes.MSGFLAG_READ;
+                _emptyrestriction1 = false;
+                return;
+            }
+
             TimeSpan t;
 
             // get the age of the message

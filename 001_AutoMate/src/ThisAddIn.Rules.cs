@@ -199,7 +199,8 @@ namespace AutoMate
         /// </summary>
         private void FilterByTo(GenericRestriction restrMain)
         {
-            if (_rule.RuleType == RuleType.AfterDispatch && _scanfolder == 0)
+            // A forward rule's To list is the forward's recipients, which OutlookFolderEvents matches.
+            if ((_rule.RuleType == RuleType.AfterDispatch && _scanfolder == 0) || _rule.RuleType == RuleType.FileAfterForward)
                 return;
 
             // For AfterDispatch rules, the addresses in FromAddress are treated as the recipients

@@ -210,7 +210,7 @@ namespace AutoMate.Tests
                 MAPIFolder replied = host.Inbox.Folders.Add("Replied");
                 MAPIFolder forwarded = host.Inbox.Folders.Add("Forwarded");
                 TestRules.Add(host, 3, (c, a) => { c.FromAddress = "anna.berg@example.com"; c.Source(host.Inbox); a.MoveTo(replied); });
-                TestRules.Add(host, 4, (c, a) => { c.Source(host.Inbox); a.MoveTo(forwarded); });
+                TestRules.Add(host, 4, (c, a) => { c.ToAddress = "abuse@example.com"; c.Source(host.Inbox); a.MoveTo(forwarded); });
 
                 MailItem falcon = host.Inbox.Find("Falcon");
                 host.Explorer.Select(falcon);
@@ -235,6 +235,27 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void NewMailFilesNothingByAForwardRule()
+        {
+            using (var host = Start())
+            {
+                MAPIFolder forwarded = host.Inbox.Folders.Add("Forwarded");
+                TestRules.Add(host, 4, (c, a) => { c.Source(host.Inbox); a.MoveTo(forwarded); });
+
+                host.Compose("tom.reed@example.com", "Lunch on Friday").Send();
+                MailItem falcon = host.Inbox.Find("Falcon");
+                host.Explorer.Select(falcon);
+                host.Pump();
+                falcon.Reply().Send();
+                host.Compose("tom.reed@example.com", "Lunch on Saturday").Send();
+                host.Pump(1000);
+
+                Assert.Equal(0, forwarded.Items.Count);
+                Assert.DoesNotContain("ProcessItemAdd", TimedJobTests.Log(host));
+            }
+        }
+
+        [Fact]
         public void MessageMovedIntoAWatchedFolderIsProcessedByItsRule()
         {
             using (var host = Start())
@@ -242,6 +263,31 @@ namespace AutoMate.Tests
                 MAPIFolder watched = host.Inbox.Folders.Add("Watched");
                 TestRules.Add(host, 6, (c, a) =>
                 {
+                    c.Source(watched);
+                    c.SourceFolderPath = host.Addin.GetFolderPath(watched);
+                    a.ModifyCategoryEnable = true;
+                    a.ModifyCategory = "Seen";
+                    a.ModifyCategoryType = 1;
+                });
+                host.Addin.updateFolderRules();
+
+                host.Inbox.Find("Contoso").Move(watched);
+                host.Pump(12500);
+
+                Assert.Equal("Seen", watched.Find("Contoso").Categories);
+            }
+        }
+
+        [Fact]
+        public void WithEnhancedProcessingAMessageMovedIntoAWatchedFolderIsProcessed()
+        {
+            using (var host = Start())
+            {
+                host.Addin.Options.EnhancedRuleProcessing = true;
+                MAPIFolder watched = host.Inbox.Folders.Add("Watched");
+                TestRules.Add(host, 6, (c, a) =>
+                {
+                    c.FromAddress = "newsletter@contoso-weekly.example";
                     c.Source(watched);
                     c.SourceFolderPath = host.Addin.GetFolderPath(watched);
                     a.ModifyCategoryEnable = true;

@@ -90,7 +90,7 @@ namespace AutoMate.Tests
             mail.Save();
         }
 
-        static string Log(AddinHost host)
+        internal static string Log(AddinHost host)
         {
             using (var s = new FileStream(Path.Combine(host.DataDir, "Auto-Mate.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var r = new StreamReader(s))
@@ -133,6 +133,20 @@ namespace AutoMate.Tests
 
                 Assert.NotNull(Mail(invoices, "Invoice INV-2024-0117"));
                 Assert.Null(Mail(host.Inbox, "Invoice"));
+            }
+        }
+
+        [Fact]
+        public void DailyRuleDoesNotRunOnTheHourlyPass()
+        {
+            using (AddinHost host = Start())
+            {
+                MAPIFolder invoices = host.Inbox.Folders.Add("Invoices");
+                AddRule(host, 0, (r, c, a) => { r.RuleRunMode = 2; c.Subject = "Invoice"; MoveTo(a, invoices); }); // once daily, at no time set
+
+                CronTick(host, true);
+
+                Assert.NotNull(Mail(host.Inbox, "Invoice"));
             }
         }
 
@@ -192,6 +206,24 @@ namespace AutoMate.Tests
 
                 Assert.NotNull(Mail(archive, "Contoso Weekly"));
                 Assert.Null(Mail(host.Inbox, "Contoso Weekly"));
+                Assert.Equal(3, host.Inbox.Items.OfType<MailItem>().Count());
+            }
+        }
+
+        [Fact]
+        public void HourlyPassFilesOnlyReadMessagesByAnAfterReadingRule()
+        {
+            using (AddinHost host = Start())
+            {
+                MAPIFolder done = host.Inbox.Folders.Add("Done");
+                MailItem invoice = Mail(host.Inbox, "Invoice");
+                invoice.UnRead = false;
+                invoice.Save();
+                AddRule(host, 5, (r, c, a) => { c.MsgAgeID = 100; MoveTo(a, done); }); // "After reading", read or unread as frmFileAfterRead saves it
+
+                CronTick(host, true);
+
+                Assert.NotNull(Mail(done, "Invoice"));
                 Assert.Equal(3, host.Inbox.Items.OfType<MailItem>().Count());
             }
         }
@@ -370,6 +402,21 @@ namespace AutoMate.Tests
 
                 Assert.NotNull(Mail(archive, "$500 gift card"));
                 Assert.NotNull(Mail(host.Inbox, "Contoso Weekly"));
+            }
+        }
+
+        [Fact]
+        public void QuarterHourPassReturnsSnoozedMailThatIsDue()
+        {
+            using (AddinHost host = Start())
+            {
+                MailItem falcon = Mail(host.Inbox, "Project Falcon");
+                falcon.UserProperties.Add("SnoozeTime", OlUserPropertyType.olDateTime, true, 6).Value = DateTime.Now.AddMinutes(-1);
+                falcon.Move(host.Addin.SnoozeFolder);
+
+                CronTick(host, false);
+
+                Assert.NotNull(Mail(host.Inbox, "Project Falcon"));
             }
         }
 

@@ -45,13 +45,14 @@ namespace DataModel
         }
 
         /// <summary>
-        /// RuleRunMode, as the rule editor's radio buttons store it (their Tag values 0, 2, 3, 4).
-        /// Snooze is the manual mode, which only a manual run selects.
+        /// RuleRunMode, as RuleSettings.RunMode numbers it. The rule editor stores 0, 2, 3 and 4;
+        /// once daily (2) is not listed here, ExecuteDailyRules runs it at its time. Snooze is the
+        /// manual mode, which only a manual run selects.
         /// </summary>
         public enum RuleRunModeOption
         {
             Immediately = 0,
-            ScheduledTime = 2,
+            ScheduledTime = 1,
             Snooze = 3,
             Every = 4
         }
