@@ -10,6 +10,9 @@ namespace AutoMate
             {
                 components.Dispose();
             }
+            // The context is owned by this form: it goes with the form, not on closing, which Mono
+            // raises before the Click of a button whose DialogResult is set (the second Replace).
+            if (disposing) _context.Dispose();
             base.Dispose(disposing);
         }
 
@@ -258,7 +261,6 @@ namespace AutoMate
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Replace Addresses";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DlgReplaceAddresses_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -23,13 +23,6 @@ namespace AutoMate
             _context = Entities.Create(_addin.CS);
         }
 
-        private void DlgReplaceAddresses_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // The context is owned by this form, so it is disposed here on every close path,
-            // including the Close button and the Cancel key.
-            _context.Dispose();
-        }
-
         private void btnReplace_Click(object sender, EventArgs e)
         {
             this.doReplace();

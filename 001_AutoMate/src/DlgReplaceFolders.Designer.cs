@@ -17,6 +17,8 @@ namespace AutoMate
       {
         components.Dispose();
       }
+      // Disposed with the form, not on closing (see DlgReplaceAddresses).
+      if (disposing) _context.Dispose();
       base.Dispose(disposing);
     }
 
@@ -191,7 +193,6 @@ namespace AutoMate
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Replace Folders";
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DlgReplaceFolders_FormClosing);
       this.ResumeLayout(false);
       this.PerformLayout();
     }

@@ -35,11 +35,6 @@ namespace AutoMate
       }
     }
 
-    private void DlgReplaceFolders_FormClosing(object sender, FormClosingEventArgs e)
-    {
-      _context.Dispose();
-    }
-
     private void btnReplace_Click(object sender, EventArgs e)
     {
       doReplace();

@@ -209,7 +209,7 @@ namespace AutoMate
             // The custom flag button depends on the display text of the status list. If the
             // entries "Mark Complete" or "Clear Flag" are renamed, the button will stay enabled
             // for them.
-            if (!chkSetFlag.Checked ||
+            if (!chkSetFlag.Checked || cmbSetFlagStatus.SelectedItem == null ||
                 GetSelectedText(cmbSetFlagStatus) == "Mark Complete" ||
                 GetSelectedText(cmbSetFlagStatus) == "Clear Flag")
             {

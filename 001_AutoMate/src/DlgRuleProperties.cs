@@ -61,8 +61,20 @@ namespace AutoMate
             // The designer builds the controls first. Both address lists are then created empty,
             // so code that runs later can add to them without checking for null.
             InitializeComponent();
+            FitListRows(this);
             _inboxes = new ArrayList();
             _sentitems = new ArrayList();
+        }
+
+        // The designers give the lists ItemHeight 13, which Windows ignores for a normal list and Mono
+        // keeps, too short for it to draw the text: each row gets the height Windows gives it.
+        private static void FitListRows(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox cb && cb.DrawMode == DrawMode.Normal) cb.ItemHeight = cb.Font.Height + 2;
+                FitListRows(c);
+            }
         }
 
         //normal constructor for rules product
