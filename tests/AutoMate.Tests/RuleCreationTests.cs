@@ -22,6 +22,9 @@ namespace AutoMate.Tests
 
         static void Press(object form, string name) => Get<Button>(form, name).PerformClick();
 
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+
         static MailItem Message(MAPIFolder folder, string subjectStart) =>
             folder.Items.Cast<object>().OfType<MailItem>().FirstOrDefault(m => m.Subject.StartsWith(subjectStart));
 
@@ -165,6 +168,8 @@ namespace AutoMate.Tests
                 Click(host, "rbbAddRule");
                 host.Pump(1000);
                 var editor = host.OpenForm<DlgRuleProperties>();
+                // Mono draws a list's rows at its ItemHeight, so each row must be taller than its text.
+                Assert.All(Controls(editor).OfType<ComboBox>().Where(c => c.DrawMode == DrawMode.Normal), c => Assert.True(c.ItemHeight > c.Font.Height, c.Name));
                 Tab(editor, "tabConditions");
                 Set(Get<TextBox>(editor, "txtSubject"), "INV-2024");
                 Tab(editor, "tabActions");

@@ -290,6 +290,39 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void HtmlMessagesGetTheTemplateReplyAboveTheOriginalAndTheAttachmentNoteInTheirBody()
+        {
+            using (AddinHost host = Start())
+            {
+                foreach (string subject in new[] { "Falcon", "Invoice" })
+                {
+                    MailItem item = host.Inbox.Find(subject);
+                    item.HTMLBody = "<html><head><title>x</title></head><body><p>Original <b>" + subject + "</b> text</p></body></html>";
+                    item.Save();
+                }
+                int template;
+                using (Entities db = host.Db())
+                {
+                    Template t = db.Templates.Add(new Template { TemplateName = "Noted", TemplateType = 0, Subject = "Noted", TextBody = "Noted.", HtmlBody = "<HTML><BODY><P>Noted, [First].</P></BODY></HTML>" });
+                    db.SaveChanges();
+                    template = t.TemplateID;
+                }
+                host.Addin.Options.AttachmentRemoveIndicator = true;
+                Run(host, Rule(host, (c, a) => { c.FromAddress = "anna.berg@example.com"; a.ReplyActionEnable = true; a.ReplyAction = 1; a.ReplyTemplateID = template; }), false, out _);
+                Run(host, Rule(host, (c, a) =>
+                {
+                    c.FromAddress = "billing@acme-hosting.example";
+                    a.AttachmentActionEnable = true;
+                    a.AttachmentAction = (int)AttachmentActionType.DETACH_DELETE;
+                }), false, out _);
+
+                string reply = host.Folder(OlDefaultFolders.olFolderSentMail).Find("Falcon").HTMLBody;
+                Assert.Matches("^<HTML><BODY><P>Noted, Anna.</P>.*Original Message.*<P>Original <B>Falcon</B> text</P></BODY></HTML>$", reply.Replace("\r\n", ""));
+                Assert.Matches("^<BODY><P>Original <B>Invoice</B> text</P><p>\\[Attachment deleted by Auto-Mate: .*INV-2024-0117.txt\\]<br>\\s*</BODY>$", host.Inbox.Find("Invoice").HTMLBody);
+            }
+        }
+
+        [Fact]
         public void ErrorPathsLeaveTheMessagesAndSayWhatIsWrong()
         {
             using (AddinHost host = Start())

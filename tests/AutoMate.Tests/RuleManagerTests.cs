@@ -105,14 +105,26 @@ namespace AutoMate.Tests
             using (var host = new AddinHost())
             {
                 Seed(host);
+                // The rule also flags the message, as the editor saves a Flag action.
+                using (Entities db = host.Db())
+                {
+                    int acme = db.Rules.Single(r => r.RuleName == "Acme invoices").RuleID;
+                    DataModel.Action flag = db.Actions.Single(a => a.RuleID == acme);
+                    flag.FlagStatusActionEnable = true;
+                    flag.FlagStatusAction = 2;
+                    flag.SetFlagTo = "Flag for Follow Up";
+                    db.SaveChanges();
+                }
                 frmRuleManager manager = OpenManager(host);
                 Assert.Equal(new[] { "Acme invoices", "Falcon project" }, Names(manager));
                 Assert.EndsWith("2 rules (2 active)", manager.Text);
 
-                string edited = null;
+                string edited = null, shown = null;
                 host.When<DlgRuleProperties>(dlg => Later(() =>
                 {
                     edited = Field<TextBox>(dlg, "txtRuleName").Text;
+                    shown = Field<ListView>(dlg, "lstFrom").Items.Cast<ListViewItem>().FirstOrDefault()?.Text + " " + Field<TextBox>(dlg, "txtSetCategory").Text
+                        + " " + Field<ComboBox>(dlg, "cmbSetFlagStatus").Text;
                     Field<TextBox>(dlg, "txtRuleName").Text = "Acme hosting invoices";
                     ((IButtonControl)Field<Control>(dlg, "btnAddUpdate")).PerformClick();
                 }));
@@ -120,6 +132,13 @@ namespace AutoMate.Tests
                 Press(host, manager, "btnProperties", 3000);
 
                 Assert.Equal("Acme invoices", edited);
+                Assert.Empty(host.Messages);
+                Assert.Equal("billing@acme-hosting.example Finance Flag for Follow Up", shown);
+                using (Entities db = host.Db())
+                {
+                    int acme = db.Rules.Single(r => r.RuleName == "Acme hosting invoices").RuleID;
+                    Assert.Equal("billing@acme-hosting.example", db.Conditions.Single(c => c.RuleID == acme).FromAddress);
+                }
                 // The editor refreshed the row, and the manager takes input again once it is gone.
                 Assert.Equal("Acme hosting invoices", Names(manager)[0]);
                 Assert.True(manager.Enabled && Rules(manager).Enabled);
@@ -363,6 +382,60 @@ namespace AutoMate.Tests
                     Assert.Equal("Billing", db.RuleGroups.Single(g => g.RuleGroupID == rule.RuleGroupID).RuleGroupName);
                     Assert.True(rule.QuickRun);
                     Assert.Equal(7, db.Counters.Single(c => c.CountersID == 1).Counter1);
+                }
+            }
+        }
+
+        /// <summary>Types the find and replace values and presses Replace, once per pair.</summary>
+        static void ReplaceEach(Form dlg, params (string Find, string Replace)[] pairs)
+        {
+            foreach (var (find, replace) in pairs)
+            {
+                Field<TextBox>(dlg, "txtFind").Text = find;
+                if (replace != null) Field<TextBox>(dlg, "txtReplace").Text = replace;
+                Field<Button>(dlg, "btnReplace").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void ReplaceAddressesAndFoldersReplaceOnEveryPress()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                host.Inbox.Folders.Add("Done");
+                string old = host.Inbox.FolderPath + "\\Old";
+                using (Entities db = host.Db())
+                {
+                    foreach (DataModel.Action a in db.Actions.Where(a => a.RuleID > 1))
+                        a.MoveFolderPath = old + a.RuleID;
+                    db.SaveChanges();
+                }
+                int[] ids;
+                using (Entities db = host.Db())
+                    ids = db.Rules.Where(r => r.RuleID > 1).Select(r => r.RuleID).ToArray();
+                frmRuleManager manager = OpenManager(host);
+                Select(manager, "Acme invoices");
+
+                host.When<DlgReplaceAddresses>(dlg => Later(() => ReplaceEach(dlg, ("billing@", "accounts@"), ("acme-hosting", "acme"))));
+                Press(host, manager, "btnReplaceAddresses", 3000);
+                host.When<Form>(f => f.Text == "Select Folder", f =>
+                {
+                    TreeView tree = f.Controls.OfType<TreeView>().Single();
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Done");
+                    f.DialogResult = DialogResult.OK;
+                });
+                host.When<DlgReplaceFolders>(dlg => Later(() =>
+                {
+                    Field<Button>(dlg, "btnReplaceFolder").PerformClick();
+                    ReplaceEach(dlg, (old + ids[0], null), (old + ids[1], null));
+                }));
+                Press(host, manager, "btnReplaceFolders", 3000);
+
+                using (Entities db = host.Db())
+                {
+                    Assert.Contains(db.Conditions.ToList(), c => c.FromAddress == "accounts@acme.example");
+                    Assert.All(db.Actions.Where(a => a.RuleID > 1).ToList(), a => Assert.EndsWith("\\Inbox\\Done", a.MoveFolderPath));
                 }
             }
         }
