@@ -2,8 +2,10 @@
 // the styled forms (plain WinForms forms here), MessageBoxEx (a WinForms message box) and
 // ToastNotification (a small window over the form that closes itself).
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -13,18 +15,18 @@ namespace DevComponents.DotNetBar
     {
         public bool EnableGlass { get; set; }
 
-        /// <summary>Shows the form as a dialog. The windows the dialog disabled are enabled again
-        /// when it returns, also when it was ended by hiding it (as these forms' buttons do): Mono
-        /// enables them only when the dialog raises FormClosed, which a hidden dialog does not.</summary>
-        public new DialogResult ShowDialog() { return ShowDialog(null); }
+        // Mono keeps the windows a dialog disabled here and enables them again only when it closes.
+        private static readonly FieldInfo DisabledByDialog = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        public new DialogResult ShowDialog(IWin32Window owner)
+        /// <summary>A dialog that ends by hiding itself (as these forms' buttons do) gives the windows
+        /// it disabled back, however it was shown.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            var others = Application.OpenForms.Cast<Form>().Where(f => f != this && f.Enabled).ToList();
-            try { return base.ShowDialog(owner); }
-            finally
+            base.OnVisibleChanged(e);
+            if (!Visible && Modal && DisabledByDialog?.GetValue(this) is ArrayList disabled)
             {
-                foreach (Form f in others.Where(f => !f.IsDisposed && !f.Enabled)) f.Enabled = true;
+                foreach (Form f in disabled) if (!f.IsDisposed) f.Enabled = true;
+                disabled.Clear();
             }
         }
     }
