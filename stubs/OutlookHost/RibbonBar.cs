@@ -29,6 +29,9 @@ namespace OutlookHost
             _after = after ?? (() => { });
         }
 
+        // Office's built-in tabs by IdMso: a tab with one is that tab, its own caption unused.
+        static readonly Dictionary<string, string> BuiltInTabs = new Dictionary<string, string> { { "TabMail", "Home" }, { "TabNewMailMessage", "Message" } };
+
         bool Shown(ADXRibbonCustomControl c) => c.Visible && (c.Ribbons == 0 || (c.Ribbons & _ribbon) != 0);
 
         /// <summary>The tabs of this ribbon, one page each with its groups.</summary>
@@ -37,7 +40,7 @@ namespace OutlookHost
             var tc = new TabControl { Dock = DockStyle.Top, Height = 100 };
             foreach (var tab in tabs.Where(Shown))
             {
-                var page = new TabPage(tab.Caption.Length > 0 ? tab.Caption : tab.IdMso);
+                var page = new TabPage(BuiltInTabs.TryGetValue(tab.IdMso, out var name) ? name : tab.Caption.Length > 0 ? tab.Caption : tab.IdMso);
                 var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (var group in tab.Controls.Where(c => c.Ribbons == 0 || (c.Ribbons & _ribbon) != 0))
                 {
@@ -145,9 +148,19 @@ namespace OutlookHost
                     : new ToolStripMenuItem(c.Caption) { Enabled = false, Font = new Font(SystemFonts.MenuFont, FontStyle.Bold) };
             var item = new ToolStripMenuItem(c.Caption, c.GetImage()) { Enabled = c.Enabled, ToolTipText = c.ScreenTip };
             if (c is ADXRibbonMenu || c is ADXRibbonSplitButton) Dropdown(item, c);
-            if (!(c is ADXRibbonMenu)) item.Click += (o, e) => Press(c);
+            if (!(c is ADXRibbonMenu)) item.Click += (o, e) => { CloseMenus(item); Press(c); };
             if (c is ADXRibbonButton b) item.Checked = b.Pressed;
             return item;
+        }
+
+        /// <summary>Closes the drop-down an entry is in, with the menus it opened from, before its
+        /// handler runs, as Office does: an open menu holds the pointer.</summary>
+        static void CloseMenus(ToolStripItem item)
+        {
+            var menu = item.Owner as ToolStripDropDown;
+            while (menu?.OwnerItem?.Owner is ToolStripDropDown outer) menu = outer;
+            menu?.Close(ToolStripDropDownCloseReason.ItemClicked);
+            Application.DoEvents();
         }
 
         void Press(ADXRibbonCustomControl c)
