@@ -209,31 +209,64 @@ namespace DevComponents.DotNetBar
         public bool ResizeItemsToFit { get; set; }
     }
 
-    /// <summary>A group of buttons in a ribbon panel with its title along the bottom.</summary>
+    /// <summary>A group of buttons in a ribbon panel with its title along the bottom. When the panel is
+    /// short of room it collapses into one button with its title that drops its items down.</summary>
     public class RibbonBar : ItemControl
     {
         private readonly Label _title = new Label { Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16, ForeColor = SystemColors.GrayText };
+        private readonly Button _overflow = new Button { Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat, Visible = false };
+        private bool _collapsed;
+        private int _fullWidth;
 
         public RibbonBar()
         {
             Strip.LargeButtons = true;
             Strip.AutoScroll = false;
             Controls.Add(_title);
+            _overflow.FlatAppearance.BorderSize = 0;
+            _overflow.Click += (s, e) => Root.ShowPopup(_overflow, new Point(0, _overflow.Height));
+            Controls.Add(_overflow);
             Padding = new Padding(2, 2, 2, 0);
         }
 
-        public override string Text { get { return base.Text; } set { base.Text = value; _title.Text = TextMarkup.Plain(value); } }
+        public override string Text { get { return base.Text; } set { base.Text = value; _title.Text = TextMarkup.Plain(value); _overflow.Text = _title.Text + " \u25BE"; } }
         public bool AutoOverflowEnabled { get; set; }
         public ElementStyle BackgroundMouseOverStyle { get; set; } = new ElementStyle();
         public ElementStyle TitleStyle { get; set; } = new ElementStyle();
         public ElementStyle TitleStyleMouseOver { get; set; } = new ElementStyle();
         public bool ResizeItemsToFit { get; set; }
 
+        /// <summary>Width with its buttons shown: the designer's, or more when they need it.</summary>
+        internal int FullWidth => Math.Max(_fullWidth, Strip.GetPreferredSize(new Size(0, Height)).Width + Padding.Horizontal);
+
+        /// <summary>Width collapsed into its drop-down button.</summary>
+        internal int CollapsedWidth => TextRenderer.MeasureText(_overflow.Text, Font).Width + 16 + Padding.Horizontal;
+
+        internal bool Collapsed
+        {
+            get { return _collapsed; }
+            set
+            {
+                if (value == _collapsed) return;
+                int full = FullWidth;
+                _collapsed = value;
+                Strip.Visible = _title.Visible = !value;
+                _overflow.Visible = value;
+                Width = value ? CollapsedWidth : full;
+            }
+        }
+
+        protected override void OnResize(EventArgs eventargs)
+        {
+            if (!_collapsed) _fullWidth = Width;
+            base.OnResize(eventargs);
+        }
+
         /// <summary>Grows to fit its buttons when they need more room than the designer gave.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
             var want = Strip.GetPreferredSize(new Size(0, Height)).Width + Padding.Horizontal;
-            if (Dock == DockStyle.Left && want > Width) Width = want;
+            if (Dock == DockStyle.Left && !_collapsed && want > Width) Width = want;
             base.OnLayout(levent);
         }
 

@@ -137,7 +137,8 @@ namespace DevComponents.DotNetBar
             int pad = 2 * (Padding.Horizontal / 2 + 4);
             if (TextImageRelation == TextImageRelation.ImageAboveText)
                 return new Size(Math.Max(text.Width, image.Width) + pad, text.Height + image.Height + pad);
-            return new Size(text.Width + image.Width + (text.Width > 0 && image.Width > 0 ? 4 : 0) + pad, Math.Max(text.Height, image.Height) + pad);
+            // Side by side a button is as low as DotNetBar's small ones, three to a ribbon bar's column.
+            return new Size(text.Width + image.Width + (text.Width > 0 && image.Width > 0 ? 4 : 0) + pad, Math.Max(text.Height, image.Height) + pad / 2);
         }
 
         protected override void OnClick(EventArgs e)

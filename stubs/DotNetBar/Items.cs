@@ -264,7 +264,13 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; set; } = new ElementStyle();
         public ElementStyle TitleStyle { get; set; } = new ElementStyle();
         public ElementStyle TitleMouseOverStyle { get; set; } = new ElementStyle();
-        public eOrientation LayoutOrientation { get; set; }
+        private eOrientation _orientation;
+        /// <summary>Row or column; setting it after the container was added lays its container out again.</summary>
+        public eOrientation LayoutOrientation
+        {
+            get { return _orientation; }
+            set { _orientation = value; Parent?.SubItems.Refresh(); }
+        }
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public int ItemSpacing { get; set; }
         public Size MinimumSize { get; set; }
@@ -272,7 +278,7 @@ namespace DevComponents.DotNetBar
 
         internal override Control CreateView()
         {
-            return new ItemStrip(SubItems, LayoutOrientation == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight) { AutoSize = true, Margin = new Padding(0) };
+            return new ItemStrip(SubItems, _orientation == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight) { AutoSize = true, Margin = new Padding(0) };
         }
 
         internal override IEnumerable<ToolStripItem> CreateMenuItems() { return ItemViews.MenuItems(SubItems); }
@@ -305,6 +311,8 @@ namespace DevComponents.DotNetBar
         {
             if (Control == null) return null;
             Control.Parent?.Controls.Remove(Control);
+            // Mono draws a padded link's text a second padding lower, out of its bounds: the room goes around it.
+            if (Control is LinkLabel) { Control.Margin += Control.Padding; Control.Padding = Padding.Empty; }
             return Control;
         }
 

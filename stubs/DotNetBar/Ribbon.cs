@@ -38,13 +38,30 @@ namespace DevComponents.DotNetBar
         public ElementStyle Style { get; set; } = new ElementStyle();
     }
 
-    /// <summary>The panel of a ribbon tab; holds the tab's RibbonBars.</summary>
+    /// <summary>The panel of a ribbon tab; holds the tab's RibbonBars. When they don't fit, those that
+    /// allow it collapse, the last first, each into a drop-down button, as DotNetBar's do.</summary>
     public class RibbonPanel : Panel
     {
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public ElementStyle Style { get; set; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; set; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; set; } = new ElementStyle();
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            // Docked left, the first control is the rightmost.
+            var bars = Controls.OfType<RibbonBar>().Where(b => b.Dock == DockStyle.Left).ToList();
+            int over = bars.Sum(b => b.FullWidth) - (ClientSize.Width - Padding.Horizontal);
+            SuspendLayout();
+            foreach (var bar in bars)
+            {
+                bool collapse = over > 0 && bar.AutoOverflowEnabled;
+                if (collapse) over -= bar.FullWidth - bar.CollapsedWidth;
+                bar.Collapsed = collapse;
+            }
+            ResumeLayout(false);
+            base.OnLayout(levent);
+        }
     }
 
     /// <summary>Texts of the ribbon's own menus (kept as set).</summary>
@@ -100,7 +117,22 @@ namespace DevComponents.DotNetBar
         public Font KeyTipsFont { get; set; }
         public string LicenseKey { get; set; }
         public bool CanCustomize { get; set; }
-        public bool Expanded { get; set; } = true;
+
+        private bool _expanded = true;
+        private int _expandedHeight;
+        /// <summary>Whether the selected tab's panel shows: collapsed, the ribbon keeps only its tab strip.</summary>
+        public bool Expanded
+        {
+            get { return _expanded; }
+            set
+            {
+                if (_expanded == value) return;
+                _expanded = value;
+                if (value) Height = _expandedHeight;
+                else { _expandedHeight = Height; Height = _strip.Bottom + Padding.Bottom; }
+                ShowSelectedPanel();
+            }
+        }
 
         private Font _stripFont;
         /// <summary>Font of the tab strip; null goes back to the ribbon's font.</summary>
@@ -172,7 +204,7 @@ namespace DevComponents.DotNetBar
         private void ShowSelectedPanel()
         {
             foreach (Control c in Controls)
-                if (c is RibbonPanel p) p.Visible = _selected != null && _selected.Panel == p;
+                if (c is RibbonPanel p) p.Visible = _expanded && _selected != null && _selected.Panel == p;
             PerformLayout();
         }
 
