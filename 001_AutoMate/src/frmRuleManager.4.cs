@@ -27,6 +27,8 @@ namespace AutoMate
     /// </summary>
     private void btnChangeStyle_PopupShowing(object sender, System.EventArgs e)
     {
+      // The theme command and the colour picker save through their own contexts: read the options again.
+      _addin.InitializeOptions();
       // Set current theme selection mark
       this.btnStyleMetro.Checked = false;
       this.btnStyleOffice2010Blue.Checked = false;

@@ -125,7 +125,8 @@ namespace DevComponents.DotNetBar
             bool on = b != null && b.Checked;
             FlatAppearance.BorderSize = on ? 1 : 0;
             BackColor = on ? Color.FromArgb(255, 226, 160) : Color.Transparent;
-            if (b != null && !b.ForeColor.IsEmpty) ForeColor = b.ForeColor;
+            // The checked highlight is light on every style's strip.
+            ForeColor = b != null && !b.ForeColor.IsEmpty ? b.ForeColor : on ? Color.Black : Color.Empty;
             Tips.SetToolTip(this, string.IsNullOrEmpty(Item.Tooltip) && imageOnly ? text : Item.Tooltip);
         }
 

@@ -160,6 +160,24 @@ namespace DevComponents.DotNetBar
 
         public void RecalcLayout() { PerformLayout(); Invalidate(true); }
 
+        /// <summary>Shows StyleManager's style: its colours on the tab strip, the panels and the form.</summary>
+        internal void ApplyStyle()
+        {
+            var colors = StyleManager.Colors();
+            _strip.BackColor = _qatStrip.BackColor = colors[0];
+            _strip.ForeColor = _qatStrip.ForeColor = colors[2];
+            foreach (Control c in Controls)
+                if (c is RibbonPanel) c.BackColor = colors[1];
+            var form = FindForm();
+            if (form != null) form.BackColor = colors[1];
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ApplyStyle();
+        }
+
         /// <summary>Selects the first tab that is visible.</summary>
         public void SelectFirstVisibleRibbonTab()
         {

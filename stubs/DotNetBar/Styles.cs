@@ -1,10 +1,11 @@
 // Stand-in for DevComponents DotNetBar (a commercial WinForms control suite that can't be had here):
 // style objects, colour tables, tooltips, the style manager and commands. Styling values are kept
-// as set and change nothing that the add-in reads back; tooltips show as plain WinForms tooltips.
+// as set; the style manager's style colours the ribbons; tooltips show as plain WinForms tooltips.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -118,20 +119,66 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Application-wide style. Holds the style and tints the code sets and reads back.</summary>
+    /// <summary>Application-wide style: the style and tint the code sets and reads back, shown on the
+    /// open forms' ribbons and their forms as each changes.</summary>
     public class StyleManager : Component
     {
         public StyleManager() { }
         public StyleManager(IContainer container) { container?.Add(this); }
 
-        public static eStyle Style { get; set; } = eStyle.Office2007Blue;
-        public static Color ColorTint { get; set; } = Color.Empty;
-        public static Metro.ColorTables.MetroColorGeneratorParameters MetroColorGeneratorParameters { get; set; } = Metro.ColorTables.MetroColorGeneratorParameters.Default;
+        private static eStyle _style = eStyle.Office2007Blue;
+        private static Color _tint = Color.Empty;
+        private static Metro.ColorTables.MetroColorGeneratorParameters _metro = Metro.ColorTables.MetroColorGeneratorParameters.Default;
+
+        public static eStyle Style { get { return _style; } set { _style = value; Repaint(); } }
+        public static Color ColorTint { get { return _tint; } set { _tint = value; Repaint(); } }
+        public static Metro.ColorTables.MetroColorGeneratorParameters MetroColorGeneratorParameters { get { return _metro; } set { _metro = value; Repaint(); } }
 
         public static void ChangeStyle(eStyle style, Color blendColor)
         {
-            Style = style;
-            ColorTint = blendColor;
+            _style = style;
+            _tint = blendColor;
+            Repaint();
+        }
+
+        // Tab strip and canvas colours of each style's colour table; Metro makes them from its parameters.
+        private static readonly Dictionary<eStyle, Color[]> Tables = new Dictionary<eStyle, Color[]>
+        {
+            { eStyle.Office2007Blue, new[] { Color.FromArgb(191, 219, 255), Color.FromArgb(213, 228, 242) } },
+            { eStyle.Office2007Silver, new[] { Color.FromArgb(208, 212, 221), Color.FromArgb(235, 238, 242) } },
+            { eStyle.Office2007Black, new[] { Color.FromArgb(83, 83, 83), Color.FromArgb(200, 200, 200) } },
+            { eStyle.Office2007VistaGlass, new[] { Color.FromArgb(40, 52, 70), Color.FromArgb(220, 226, 234) } },
+            { eStyle.Office2010Silver, new[] { Color.FromArgb(233, 237, 241), Color.FromArgb(247, 248, 250) } },
+            { eStyle.Office2010Blue, new[] { Color.FromArgb(223, 231, 243), Color.FromArgb(235, 241, 249) } },
+            { eStyle.Office2010Black, new[] { Color.FromArgb(68, 68, 68), Color.FromArgb(210, 210, 210) } },
+            { eStyle.Windows7Blue, new[] { Color.FromArgb(218, 229, 243), Color.FromArgb(240, 245, 251) } },
+            { eStyle.VisualStudio2010Blue, new[] { Color.FromArgb(46, 62, 92), Color.FromArgb(207, 214, 229) } },
+            { eStyle.Office2016, new[] { Color.FromArgb(43, 87, 154), Color.FromArgb(243, 243, 243) } },
+        };
+
+        /// <summary>The style's tab strip, canvas and tab strip text colours, tinted by ColorTint.</summary>
+        internal static Color[] Colors()
+        {
+            Color strip, canvas;
+            if (_style == eStyle.Metro) { strip = _metro.BaseColor; canvas = _metro.CanvasColor; }
+            else
+            {
+                strip = Tables[_style][0];
+                canvas = Tables[_style][1];
+                if (!_tint.IsEmpty) { strip = Blend(strip, _tint, 0.5); canvas = Blend(canvas, _tint, 0.2); }
+            }
+            return new[] { strip, canvas, strip.GetBrightness() < 0.5f ? Color.White : Color.Black };
+        }
+
+        private static Color Blend(Color a, Color b, double t)
+        {
+            return Color.FromArgb((int)(a.R + (b.R - a.R) * t), (int)(a.G + (b.G - a.G) * t), (int)(a.B + (b.B - a.B) * t));
+        }
+
+        private static void Repaint()
+        {
+            foreach (Form f in Application.OpenForms)
+                foreach (var ribbon in f.Controls.OfType<RibbonControl>()) ribbon.ApplyStyle();
         }
 
         /// <summary>The designer's per-instance view of the static style.</summary>
