@@ -240,10 +240,12 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Lets the user choose a folder; null when cancelled.</summary>
         public MAPIFolder PickFolder() => HostDialogs.PickFolder(StoreList);
 
-        /// <summary>Delivers an item to the Inbox of its store: ItemAdd, NewMail.</summary>
+        /// <summary>Delivers an item to the Inbox of its store, through the store's account: ItemAdd, NewMail.</summary>
         internal void Deliver(OlItemBase item)
         {
             var inbox = item.Store.DefaultFolder(OlDefaultFolders.olFolderInbox);
+            // Arriving mail carries the account it came through (PidLidInternetAccountName).
+            item.Props[MailStore.NamedPropKey("{00062008-0000-0000-C000-000000000046}", 0x8580)] = new Account(item.Store).DisplayName;
             item.Folder = inbox;
             item.FilePath = null;
             item.WriteFile();

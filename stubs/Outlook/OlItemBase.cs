@@ -68,6 +68,7 @@ namespace Microsoft.Office.Interop.Outlook
         {
             var mime = MimeMessage.Load(path);
             var props = StoreFormat.TakeProps(mime);
+            if (!props.ContainsKey("MessageClass")) ReadInvitation(mime, props);
             var item = New(props.TryGetValue("MessageClass", out var c) ? c as string : null);
             item.Store = store;
             item.Folder = folder;
@@ -77,6 +78,33 @@ namespace Microsoft.Office.Interop.Outlook
             item.Fill(mime, props);
             item._fileStamp = File.GetLastWriteTimeUtc(path);
             return item;
+        }
+
+        /// <summary>An invitation as mail programs send it (a text/calendar part with METHOD:REQUEST) is a
+        /// meeting request; its event's start, end, location and UID are the meeting's.</summary>
+        static void ReadInvitation(MimeMessage mime, Dictionary<string, object> props)
+        {
+            var part = mime.BodyParts.OfType<TextPart>().FirstOrDefault(p => p.ContentType.IsMimeType("text", "calendar"));
+            if (part == null) return;
+            var lines = Regex.Replace(part.Text, @"\r?\n[ \t]", "").Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string Value(IEnumerable<string> section, string name) => section
+                .Select(l => Regex.Match(l, "^" + name + "(;[^:]*)?:(.*)$", RegexOptions.IgnoreCase))
+                .FirstOrDefault(m => m.Success)?.Groups[2].Value.Trim();
+            if (!string.Equals(Value(lines, "METHOD"), "REQUEST", StringComparison.OrdinalIgnoreCase)) return;
+            props["MessageClass"] = "IPM.Schedule.Meeting.Request";
+            var vevent = lines.SkipWhile(l => !l.Equals("BEGIN:VEVENT", StringComparison.OrdinalIgnoreCase))
+                .TakeWhile(l => !l.Equals("END:VEVENT", StringComparison.OrdinalIgnoreCase)).ToList();
+            foreach (var (name, key) in new[] { ("DTSTART", "Start"), ("DTEND", "End") })
+            {
+                // 20250115T100000Z is UTC, without the Z local time; a date alone is midnight.
+                var v = Value(vevent, name);
+                if (v != null && DateTime.TryParseExact(v.TrimEnd('Z', 'z'), new[] { "yyyyMMdd'T'HHmmss", "yyyyMMdd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var t))
+                    props[key] = v.EndsWith("Z", StringComparison.OrdinalIgnoreCase) ? DateTime.SpecifyKind(t, DateTimeKind.Utc) : t.ToUniversalTime();
+            }
+            var location = Value(vevent, "LOCATION");
+            if (!string.IsNullOrEmpty(location)) props["Location"] = location.Replace("\\,", ",").Replace("\\;", ";");
+            var uid = Value(vevent, "UID");
+            if (!string.IsNullOrEmpty(uid)) props["GlobalObjectID"] = uid;
         }
 
         /// <summary>A new, unsaved item of the store; Save puts it into the default folder of its kind.</summary>
@@ -619,6 +647,9 @@ namespace Microsoft.Office.Interop.Outlook
         /// a copy to the Inbox when the store's user is among the recipients.</summary>
         public void Send()
         {
+            // Outlook sends nothing while a name does not resolve; the item stays as it is.
+            if (RecipientList.Any(r => !r.Resolve()))
+                throw new System.Runtime.InteropServices.COMException("Outlook does not recognize one or more names.");
             if (!Raise("Send")) return;
             if (!Application.OnItemSend(this)) return;
             var account = SendUsingAccount;

@@ -58,7 +58,7 @@ namespace OutlookHost
             if (_compose)
             {
                 var bar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
-                bar.Items.Add("Send", null, (o, e) => { Apply(); RibbonBar.Guard(_item.Send); CheckOpen(); changed(); });
+                bar.Items.Add("Send", null, (o, e) => { Apply(); RibbonBar.Guard(Send); CheckOpen(); changed(); });
                 Controls.Add(bar);
             }
             else
@@ -83,6 +83,13 @@ namespace OutlookHost
             if (_cc.Text != _item.CC) _item.CC = _cc.Text;
             _item.Subject = _subject.Text;
             _item.Body = _body.Text;
+        }
+
+        /// <summary>A refused send is told, as Outlook does; the message stays open.</summary>
+        void Send()
+        {
+            try { _item.Send(); }
+            catch (System.Runtime.InteropServices.COMException e) { MessageBox.Show(this, e.Message, "Microsoft Outlook", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         void Reload()

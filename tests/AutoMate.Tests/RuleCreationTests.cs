@@ -449,7 +449,8 @@ namespace AutoMate.Tests
             {
                 string eml = System.IO.Path.Combine(host.StoreDir, "..", "meeting.eml");
                 System.IO.File.WriteAllText(eml, "From: Anna Berg <anna.berg@example.com>\r\nTo: Pat Taylor <pat.taylor@example.com>\r\n" +
-                    "Subject: Project Falcon review\r\nX-Store-MessageClass: IPM.Schedule.Meeting.Request\r\n\r\nLet us review the milestones.\r\n");
+                    "Subject: Project Falcon review\r\nContent-Type: text/calendar; method=REQUEST\r\n\r\nBEGIN:VCALENDAR\r\nMETHOD:REQUEST\r\n" +
+                    "BEGIN:VEVENT\r\nUID:falcon-review\r\nDTSTART:20300107T100000Z\r\nDTEND:20300107T110000Z\r\nEND:VEVENT\r\nEND:VCALENDAR\r\n");
                 host.App.Deliver(eml);
                 Select(host, "Project Falcon review");
                 var tested = new System.Collections.Generic.List<string>();
@@ -468,6 +469,13 @@ namespace AutoMate.Tests
                     Assert.Equal((int)OlMeetingResponse.olMeetingAccepted, tw.action.RespondAction);
                 }
                 Assert.Equal(new[] { "Project Falcon review" }, tested);
+
+                // The next invitation is accepted as it arrives: the meeting is in the calendar, the answer sent.
+                host.Addin.Options.ScanDelay = 1;
+                host.App.Deliver(eml);
+                host.Pump(4000);
+                Assert.Single(host.Folder(OlDefaultFolders.olFolderCalendar).Items.Cast<object>().OfType<AppointmentItem>());
+                Assert.Contains("Accepted: Project Falcon review", host.Folder(OlDefaultFolders.olFolderSentMail).Items.Cast<object>().OfType<MeetingItem>().Select(m => m.Subject));
             }
         }
         [Fact]

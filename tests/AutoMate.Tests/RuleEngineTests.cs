@@ -150,8 +150,11 @@ namespace AutoMate.Tests
                 string file = Path.Combine(host.DataDir, "old.eml");
                 File.WriteAllText(file, "X-Store-Received: 2024-03-05T06:00:00.000Z\r\n" + old.Replace("for March", "for February"));
                 host.App.Deliver(file);
+                string account = host.App.Session.Accounts[1].DisplayName;
                 Check(host, new (string, Action<Condition>, string)[]
                 {
+                    ("arrived through the account", c => c.AccountName = account, "anna invoice invoice news prize"),
+                    ("through another account", c => c.AccountName = "someone@else.example", ""),
                     ("high importance", c => c.Importance = Listed("Importance", "High"), "anna"),
                     ("read", c => c.Status = 1, "anna"),
                     ("unread", c => c.Status = 0, "invoice invoice news prize"),
