@@ -163,6 +163,8 @@ namespace FastReport.Preview
                     Width = width,
                     Height = Math.Min(600, 46 + 24 * Math.Max(1, table.Rows.Count)),
                 };
+                // A grid bound while hidden (a backstage tab) has sized its columns to the headers alone.
+                grid.DataBindingComplete += (s, e) => grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 _pages.Controls.Add(grid);
             }
             _pages.ResumeLayout(true);
