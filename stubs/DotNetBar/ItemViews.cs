@@ -125,7 +125,8 @@ namespace DevComponents.DotNetBar
             bool on = b != null && b.Checked;
             FlatAppearance.BorderSize = on ? 1 : 0;
             BackColor = on ? Color.FromArgb(255, 226, 160) : Color.Transparent;
-            if (b != null && !b.ForeColor.IsEmpty) ForeColor = b.ForeColor;
+            // The checked highlight is light on every style's strip.
+            ForeColor = b != null && !b.ForeColor.IsEmpty ? b.ForeColor : on ? Color.Black : Color.Empty;
             Tips.SetToolTip(this, string.IsNullOrEmpty(Item.Tooltip) && imageOnly ? text : Item.Tooltip);
         }
 
@@ -137,7 +138,8 @@ namespace DevComponents.DotNetBar
             int pad = 2 * (Padding.Horizontal / 2 + 4);
             if (TextImageRelation == TextImageRelation.ImageAboveText)
                 return new Size(Math.Max(text.Width, image.Width) + pad, text.Height + image.Height + pad);
-            return new Size(text.Width + image.Width + (text.Width > 0 && image.Width > 0 ? 4 : 0) + pad, Math.Max(text.Height, image.Height) + pad);
+            // Side by side a button is as low as DotNetBar's small ones, three to a ribbon bar's column.
+            return new Size(text.Width + image.Width + (text.Width > 0 && image.Width > 0 ? 4 : 0) + pad, Math.Max(text.Height, image.Height) + pad / 2);
         }
 
         protected override void OnClick(EventArgs e)
