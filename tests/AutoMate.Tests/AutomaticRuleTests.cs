@@ -255,35 +255,15 @@ namespace AutoMate.Tests
             }
         }
 
-        [Fact]
-        public void MessageMovedIntoAWatchedFolderIsProcessedByItsRule()
+        // With enhanced rule processing the folder's rules are found by the sender (processOnAddRules).
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MessageMovedIntoAWatchedFolderIsProcessedByItsRule(bool enhanced)
         {
             using (var host = Start())
             {
-                MAPIFolder watched = host.Inbox.Folders.Add("Watched");
-                TestRules.Add(host, 6, (c, a) =>
-                {
-                    c.Source(watched);
-                    c.SourceFolderPath = host.Addin.GetFolderPath(watched);
-                    a.ModifyCategoryEnable = true;
-                    a.ModifyCategory = "Seen";
-                    a.ModifyCategoryType = 1;
-                });
-                host.Addin.updateFolderRules();
-
-                host.Inbox.Find("Contoso").Move(watched);
-                host.Pump(12500);
-
-                Assert.Equal("Seen", watched.Find("Contoso").Categories);
-            }
-        }
-
-        [Fact]
-        public void WithEnhancedProcessingAMessageMovedIntoAWatchedFolderIsProcessed()
-        {
-            using (var host = Start())
-            {
-                host.Addin.Options.EnhancedRuleProcessing = true;
+                host.Addin.Options.EnhancedRuleProcessing = enhanced;
                 MAPIFolder watched = host.Inbox.Folders.Add("Watched");
                 TestRules.Add(host, 6, (c, a) =>
                 {
