@@ -1,7 +1,7 @@
 // Stand-in for FastReport .NET (a commercial reporting library that can't be had here): a report
 // loads its .frx template (XML), takes the data the code registers, and "prepares" it into a title
 // and one table per data band; ShowPrepared shows that in the report's PreviewControl or in a
-// preview window.
+// preview window, whose Print button prints it.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -129,19 +129,31 @@ namespace FastReport.Preview
     public class PreviewControl : UserControl
     {
         private readonly FlowLayoutPanel _pages = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
+        private readonly ToolStrip _toolbar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+        private PreviewButtons _buttons;
+        private PreparedReport _report;
 
         public PreviewControl()
         {
             Controls.Add(_pages);
+            _toolbar.Items.Add("Print", null, (s, e) => Print());
+            Controls.Add(_toolbar);
+            Buttons = PreviewButtons.All;
         }
 
-        public PreviewButtons Buttons { get; set; } = PreviewButtons.All;
+        /// <summary>Of the buttons, only Print is there: it prints the shown report.</summary>
+        public PreviewButtons Buttons
+        {
+            get { return _buttons; }
+            set { _buttons = value; _toolbar.Visible = (value & PreviewButtons.Print) != 0; }
+        }
         public Point PageOffset { get; set; }
 
         public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (_pages != null) _pages.BackColor = value; } }
 
         internal void Show(PreparedReport report)
         {
+            _report = report;
             _pages.SuspendLayout();
             foreach (Control c in _pages.Controls.Cast<Control>().ToList()) c.Dispose();
             _pages.Padding = new Padding(PageOffset.X, PageOffset.Y, 0, 0);
@@ -168,6 +180,34 @@ namespace FastReport.Preview
                 _pages.Controls.Add(grid);
             }
             _pages.ResumeLayout(true);
+        }
+
+        /// <summary>Prints the report's title and each table's rows in columns on the default printer.</summary>
+        private void Print()
+        {
+            if (_report == null) return;
+            var lines = new List<string> { _report.Title, "" };
+            foreach (var table in _report.Tables)
+            {
+                var rows = new[] { table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray() }
+                    .Concat(table.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(Convert.ToString).ToArray())).ToList();
+                int[] widths = Enumerable.Range(0, table.Columns.Count).Select(i => rows.Max(r => r[i].Length) + 2).ToArray();
+                lines.AddRange(rows.Select(r => string.Concat(r.Select((v, i) => v.PadRight(widths[i]))).TrimEnd()));
+                lines.Add("");
+            }
+            try
+            {
+                using (var document = new System.Drawing.Printing.PrintDocument { DocumentName = _report.Title })
+                using (var font = new Font(FontFamily.GenericMonospace, 8F))
+                {
+                    document.PrintPage += (s, e) => Stubs.LinePrinter.PrintPage(lines, font, e);
+                    document.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Cannot print: " + ex.Message, _report.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

@@ -559,26 +559,7 @@ namespace Microsoft.Office.Interop.Outlook
             using (var document = new System.Drawing.Printing.PrintDocument { DocumentName = Subject })
             using (var font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 10F))
             {
-                document.PrintPage += (s, e) =>
-                {
-                    // The page in points (Mono draws printed text in points whatever the page unit).
-                    e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
-                    var margins = new System.Drawing.RectangleF(e.MarginBounds.Left * 0.72F, e.MarginBounds.Top * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
-                    float y = margins.Top;
-                    float height = e.Graphics.MeasureString("Ag", font).Height;
-                    while (lines.Count > 0 && y + height <= margins.Bottom)
-                    {
-                        // A line wider than the page breaks at the last space that fits (mid-word when none does).
-                        string line = lines[0];
-                        int cut = line.Length;
-                        while (cut > 1 && e.Graphics.MeasureString(line.Substring(0, cut), font).Width > margins.Width)
-                            cut = line.LastIndexOf(' ', cut - 1) > 0 ? line.LastIndexOf(' ', cut - 1) : cut - 1;
-                        e.Graphics.DrawString(line.Substring(0, cut), font, System.Drawing.Brushes.Black, margins.Left, y);
-                        if (cut < line.Length) lines[0] = line.Substring(cut).TrimStart(); else lines.RemoveAt(0);
-                        y += height;
-                    }
-                    e.HasMorePages = lines.Count > 0;
-                };
+                document.PrintPage += (s, e) => Stubs.LinePrinter.PrintPage(lines, font, e);
                 document.Print();
             }
         }

@@ -90,7 +90,7 @@ namespace RulesReport
     internal class ReportForm : Form
     {
         private readonly List<string> _lines;
-        private int _nextline;
+        private List<string> _pending;
 
         public ReportForm(List<string> lines)
         {
@@ -133,7 +133,7 @@ namespace RulesReport
             using (PrintDialog dialog = new PrintDialog())
             {
                 document.DocumentName = Text;
-                document.BeginPrint += (s, a) => _nextline = 0;
+                document.BeginPrint += (s, a) => _pending = new List<string>(_lines);
                 document.PrintPage += document_PrintPage;
                 dialog.Document = document;
                 dialog.UseEXDialog = true;
@@ -151,23 +151,13 @@ namespace RulesReport
             }
         }
 
-        /// <summary>Prints as many lines as fit on the page and asks for another page for the rest.</summary>
+        /// <summary>Prints as many lines as fit on the page, wrapped within the margins, and asks for another page for the rest.</summary>
         private void document_PrintPage(object sender, PrintPageEventArgs e)
         {
             using (Font font = new Font(FontFamily.GenericMonospace, 8F))
             {
-                // The page in points (Mono draws printed text in points whatever the page unit).
-                e.Graphics.PageUnit = GraphicsUnit.Point;
-                RectangleF margins = new RectangleF(e.MarginBounds.Left * 0.72F, e.MarginBounds.Top * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
-                float y = margins.Top;
-                float height = font.GetHeight(e.Graphics);
-                while (_nextline < _lines.Count && y + height <= margins.Bottom)
-                {
-                    e.Graphics.DrawString(_lines[_nextline++], font, Brushes.Black, margins.Left, y);
-                    y += height;
-                }
+                Stubs.LinePrinter.PrintPage(_pending, font, e);
             }
-            e.HasMorePages = _nextline < _lines.Count;
         }
     }
 }
