@@ -2,9 +2,9 @@
 // had here): the body's HTML is edited as text. BodyHtml is the document around what the box holds;
 // InnerText is that HTML without its tags, and setting it puts the encoded text in the body.
 using System.Net;
-using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 
 namespace Pavonis.Html.Editor
 {
