@@ -565,7 +565,8 @@ namespace AutoMate
                     DataModel.Action action = ctx.Actions.SingleOrDefault(a => a.RuleID == id);
 
                     Outlook.MailItem mailItem = OutlookApp.ActiveExplorer().Selection[1] as Outlook.MailItem;
-                    prefix = mailItem.EntryID;
+                    if (mailItem != null)
+                        prefix = mailItem.EntryID;
 
                     if ((action.ExportActionEnable) && (action.ExportFolder.Length == 0))
                     {
