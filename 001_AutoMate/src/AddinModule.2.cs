@@ -622,6 +622,7 @@ namespace AutoMate
 
             Microsoft.Office.Interop.Outlook._Inspector thisInspector = null;
             Microsoft.Office.Interop.Outlook.MailItem item = null;
+            bool connected = false;
 
             try
             {
@@ -650,6 +651,7 @@ namespace AutoMate
                                 }
                                 _itemEvents.ConnectTo(item, true);
                                 _lastverbsource = AddinModule.VerbSource.sourceInspector;
+                                connected = true;
                             }
                             if ((item.Parent as Microsoft.Office.Interop.Outlook.MAPIFolder).FullFolderPath == _inboxFolder.FullFolderPath)
                             {
@@ -670,9 +672,8 @@ namespace AutoMate
             }
             finally
             {
-                // The item is released even after ConnectTo. Whether the connection needs its own
-                // reference depends on ItemEvents.
-                if (item != null)
+                // The item is released unless it was connected, because _itemEvents then holds it.
+                if (item != null && !connected)
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
             }
         }
