@@ -401,7 +401,7 @@ namespace AutoMate
                 }
             }
 
-            int numaffected = 0;
+            int numaffected = -1;
             // This flag is set here and never cleared in this method.
             _rulesexecuting = true;
 
@@ -502,10 +502,14 @@ namespace AutoMate
 
             ProcessRuleAlerts(engine);
 
-            // This throws if the folder had no FolderTiming row, because timings stays null, so a
-            // first scan of a folder needs that row to exist already. The stored time is local,
-            // while it is read back above with DateTime.Parse and then converted to UTC.
-            timings.SyncDate = String.Format("{0:u}", DateTime.Now);
+            // A folder with no FolderTiming row gets one here, so a first scan records its time.
+            // The stored time is UTC, as DateTime.Parse and ToUniversalTime read it back above.
+            if (timings == null)
+            {
+                timings = new FolderTiming { EntryID = _inboxFolder.EntryID, StoreID = _inboxFolder.StoreID };
+                entities.FolderTimings.Add(timings);
+            }
+            timings.SyncDate = String.Format("{0:u}", DateTime.UtcNow);
 
             entities.SaveChanges();
 
@@ -628,7 +632,12 @@ namespace AutoMate
             }
 
             // The same null FolderTiming case applies here as on the receive path.
-            timings.SyncDate = String.Format("{0:u}", DateTime.Now);
+            if (timings == null)
+            {
+                timings = new FolderTiming { EntryID = _sentitemsFolder.EntryID, StoreID = _sentitemsFolder.StoreID };
+                entities.FolderTimings.Add(timings);
+            }
+            timings.SyncDate = String.Format("{0:u}", DateTime.UtcNow);
 
             entities.SaveChanges();
 
@@ -690,7 +699,7 @@ namespace AutoMate
                 return;
             }
 
-            int numaffected = 0;
+            int numaffected = -1;
 
             DataModel.Entities entities = Entities.Create(_cs);
             RuleEngine engine = new RuleEngine(entities);
@@ -775,7 +784,12 @@ namespace AutoMate
 
             ProcessRuleAlerts(engine);
 
-            timings.SyncDate = String.Format("{0:u}", DateTime.Now);
+            if (timings == null)
+            {
+                timings = new FolderTiming { EntryID = entryid, StoreID = storeid };
+                entities.FolderTimings.Add(timings);
+            }
+            timings.SyncDate = String.Format("{0:u}", DateTime.UtcNow);
 
             entities.SaveChanges();
 

@@ -133,6 +133,14 @@ namespace AutoMate.Tests
                 MAPIFolder invoices = host.Inbox.Folders.Add("Invoices");
                 MAPIFolder sent = host.Folder(OlDefaultFolders.olFolderSentMail);
                 TestRules.Add(host, 0, (c, a) => { c.FromAddress = "billing@acme-hosting.example"; c.Source(host.Inbox); a.MoveTo(invoices); });
+                // A phrase rule is tried for every sender; the newest mail, whose sender has none
+                // of its phrases, does not end the pass before the invoice.
+                int prizes = TestRules.Add(host, 0, (c, a) => { c.FromAddress = "ph:lucky-prizes"; c.Source(host.Inbox); a.FlagStatusActionEnable = true; a.FlagStatusAction = 2; });
+                using (var db = host.Db())
+                {
+                    db.RuleToPhrases.Add(new DataModel.RuleToPhrase { RuleID = prizes, Phrase = "lucky-prizes" });
+                    db.SaveChanges();
+                }
                 TestRules.Add(host, 1, (c, a) =>
                 {
                     c.ToAddress = "billing@acme-hosting.example";
@@ -143,6 +151,7 @@ namespace AutoMate.Tests
                 });
 
                 host.Deliver("invoice", "Invoice INV-2024-0211 for April");
+                host.Deliver("newsletter", "Contoso Weekly #113");
                 host.Pump(3000);
                 host.Compose("billing@acme-hosting.example", "Question about INV-2024-0211").Send();
                 host.Pump(3000);
