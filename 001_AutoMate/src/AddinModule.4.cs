@@ -263,8 +263,8 @@ namespace AutoMate
                         // add rule to queue
                         if (_queue != null)
                         {
-                            // If the queue does not exist yet, rules are logged and dropped. Note
-                            // that the Count check below still reads _queue.
+                            // If the queue does not exist yet, rules are logged and dropped. The
+                            // Count check below also tolerates a missing queue.
                             _queue.Enqueue(new RuleInfo(rule.RuleID, rule.RuleType, ruleset.ScanFolderType, "", null, null, ""));
                         }
                         else
@@ -277,7 +277,7 @@ namespace AutoMate
 
 
             // start the delay timer
-            if (_queue.Count() > 0)
+            if (_queue != null && _queue.Count() > 0)
             {
                 if (manualrun == true)
                 {
@@ -401,7 +401,7 @@ namespace AutoMate
             if (manualrun == false && _options.ThrottleEnable == true)
             {
                 // get rule count by throttle size
-                QueueSize = (QueueSize / _options.ThrottleLevel);
+                QueueSize = Math.Max(1, QueueSize / _options.ThrottleLevel);
                 _logger.Debug("ExecuteRules: Batch Size 2 =" + QueueSize);
             }
             else
@@ -476,28 +476,16 @@ namespace AutoMate
 
 
                     // set export folder
-                    if (ruleinfo.ExportFolder != null)
-                    {
-                        engine.ExportFolder = ruleinfo.ExportFolder;
-                    }
+                    engine.ExportFolder = ruleinfo.ExportFolder;
 
                     // set move folder
-                    if (ruleinfo.MoveFolder != null)
-                    {
-                        engine.MoveFolder = ruleinfo.MoveFolder;
-                    }
+                    engine.MoveFolder = ruleinfo.MoveFolder;
 
                     // set copy folder
-                    if (ruleinfo.CopyFolder != null)
-                    {
-                        engine.CopyFolder = ruleinfo.CopyFolder;
-                    }
+                    engine.CopyFolder = ruleinfo.CopyFolder;
 
                     // set entryid
-                    if (ruleinfo.EntryID.Length > 0)
-                    {
-                        engine.EntryID = ruleinfo.EntryID;
-                    }
+                    engine.EntryID = ruleinfo.EntryID;
 
                     // what sort of rule is it?
                     engine.ScanFolder = ruleinfo.ScanFolderType;

@@ -94,11 +94,16 @@ namespace AutoMate.Tests
             return host;
         }
 
-        [Fact]
-        public void MailDeliveredToTheInboxIsFiledFlaggedAndCategorisedByItsRule()
+        // Throttled, a pass runs the rule count divided by the level, and at least one rule.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MailDeliveredToTheInboxIsFiledFlaggedAndCategorisedByItsRule(bool throttle)
         {
             using (var host = Start())
             {
+                host.Addin.Options.ThrottleEnable = throttle;
+                host.Addin.Options.ThrottleLevel = 4;
                 MAPIFolder invoices = host.Inbox.Folders.Add("Invoices");
                 TestRules.Add(host, 0, (c, a) =>
                 {
