@@ -829,7 +829,8 @@ namespace AutoMate
                 up.Start();
                 // The wait is capped at 10 seconds. Exit code 2 means an update is available, and
                 // 1 is logged as a failed check. Any other code returns false.
-                up.WaitForExit(10000);
+                if (!up.WaitForExit(10000))
+                    return retVal;
                 if (up.ExitCode == 2)
                 {
                     retVal = true;
