@@ -214,17 +214,17 @@ namespace AutoMate
             cmbL2Naming2.Items.Add(new CBWrapperOpt("Recipient Display Name", "Smith, John", 8448));
             cmbL2Naming2.Items.Add(new CBWrapperOpt("User Defined Text 2", "User Text 2", 9216));
 
-            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 1 Value", "111", 4352));
-            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 2 Value", "222", 4608));
-            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 3 Value", "333", 4864));
-            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 4 Value", "444", 5120));
-            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 5 Value", "555", 5376));
+            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 1 Value", "111", 4608));
+            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 2 Value", "222", 4864));
+            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 3 Value", "333", 5120));
+            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 4 Value", "444", 5376));
+            cmbNaming2.Items.Add(new CBWrapperOpt("Counter 5 Value", "555", 5632));
 
-            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 1 Value", "111", 4352));
-            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 2 Value", "222", 4608));
-            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 3 Value", "333", 4864));
-            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 4 Value", "444", 5120));
-            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 5 Value", "555", 5376));
+            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 1 Value", "111", 4608));
+            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 2 Value", "222", 4864));
+            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 3 Value", "333", 5120));
+            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 4 Value", "444", 5376));
+            cmbL2Naming2.Items.Add(new CBWrapperOpt("Counter 5 Value", "555", 5632));
 
             using (Entities dc = Entities.Create(_addin.CS))
             {
