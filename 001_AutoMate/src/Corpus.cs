@@ -49,7 +49,8 @@ namespace AutoMate
      
 		public void LoadFromFile(string filepath)
 		{
-			LoadFromReader(new StreamReader(filepath));
+			using (StreamReader reader = new StreamReader(filepath))
+				LoadFromReader(reader);
 		}
 		#endregion
 
