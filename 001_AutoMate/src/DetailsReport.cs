@@ -148,6 +148,8 @@ namespace AutoMate
                 rb.AddText("\r\n");
                 
 		    }while(_rules.MoveNext());
+			// Put the cursor back on the first rule so a document made again lists every rule.
+			_rules.Rewind();
 			// Close the linear layout to finish the report
 			rb.FinishLinearLayout();
 		}// end function make_document
