@@ -91,8 +91,12 @@ namespace AutoMate
                 item.Selected = false;
             }
 
-            string entryname = "address-" + _placeholdercount.ToString() + "@somedomain.com";
-            _placeholdercount = _placeholdercount + 1;
+            string entryname;
+            do
+            {
+                entryname = "address-" + _placeholdercount.ToString() + "@somedomain.com";
+                _placeholdercount = _placeholdercount + 1;
+            } while (_context.AddressListEntries.Any(a => a.Address == entryname && a.AddressListID == _listid));
 
             ListViewItem i = new ListViewItem(new string[] { entryname, "SMTP" });
             lstAddresses.Items.Add(i);
@@ -116,8 +120,12 @@ namespace AutoMate
 
         private void btnDomain_Click(object sender, EventArgs e)
         {
-            string entryname = "@somedomain" + _placeholdercount.ToString() + ".com";
-            _placeholdercount = _placeholdercount + 1;
+            string entryname;
+            do
+            {
+                entryname = "@somedomain" + _placeholdercount.ToString() + ".com";
+                _placeholdercount = _placeholdercount + 1;
+            } while (_context.AddressListEntries.Any(a => a.Address == entryname && a.AddressListID == _listid));
 
             ListViewItem i = new ListViewItem(new string[] { entryname, "SMTP" });
 
