@@ -377,8 +377,7 @@ namespace AutoMate
 					this.cmbSetting.DropDownStyle = ComboBoxStyle.DropDownList;
 					// The add-address cases compare against this exact text and store an empty
 					// address when they see it, so both spellings must stay identical.
-					_curprop.Setting = "[Clear All Addresses]";
-					cmbSetting.Items.Add(_curprop.Setting);
+					cmbSetting.Items.Add("[Clear All Addresses]");
 					this.btnSelect.Enabled = true;
 					break;
 
@@ -954,6 +953,12 @@ namespace AutoMate
 			if (cmbSetting.Text.Length == 0)
 			{
 				MessageBoxEx.Show("Please select a Setting");
+				return;
+			}
+
+			if (propexisits(_curprop.PropertyType))
+			{
+				MessageBoxEx.Show("This item already exists: " + _curprop.PropertyName);
 				return;
 			}
 
