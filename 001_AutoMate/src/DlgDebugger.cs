@@ -14,6 +14,8 @@ namespace AutoMate
     public class DlgDebugger : OfficeForm
     {
         private int _ruleid;
+        private bool _debugRunning;
+        private bool _closeRequested;
         private AddinModule _addin;
         private Microsoft.Office.Interop.Outlook.NameSpace _namespace;
         private Entities _context;
@@ -68,6 +70,19 @@ namespace AutoMate
         }
 
         /// <summary>
+        /// Keeps the dialog open while a debug run is still using the context and namespace; it
+        /// closes when the run ends.
+        /// </summary>
+        private void DlgDebugger_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this._debugRunning)
+            {
+                e.Cancel = true;
+                this._closeRequested = true;
+            }
+        }
+
+        /// <summary>
         /// Lets go of what the rule-id constructor opened. The context is disposed, and the
         /// namespace's COM reference is released so the dialog does not keep an Outlook object
         /// alive after it closes.
@@ -113,6 +128,7 @@ namespace AutoMate
             int num2 = 0;
             ListViewItem item = null;
             this.Cursor = Cursors.WaitCursor;
+            this._debugRunning = true;
             RuleEngine engine = new RuleEngine(this._context);
             Rule rule = this._context.Rules.SingleOrDefault<Rule>(r => r.RuleID == this._ruleid);
             Rule.TableWrapper tableWrapper = Rule.GetRuleDependancies(this._context, this._ruleid);
@@ -448,7 +464,12 @@ namespace AutoMate
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
+            this._debugRunning = false;
             this.Cursor = Cursors.Default;
+            if (this._closeRequested)
+            {
+                this.Close();
+            }
         }
 
         /// <summary>
@@ -562,6 +583,7 @@ namespace AutoMate
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Rule Debugger";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DlgDebugger_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DlgDebugger_FormClosed);
             this.Load += new System.EventHandler(this.DlgDebugger_Load);
             this.Shown += new System.EventHandler(this.DlgDebugger_Shown);
