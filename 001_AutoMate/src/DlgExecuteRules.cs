@@ -126,7 +126,7 @@ namespace AutoMate
             // the next run again looks back five days.
             if (ft != null)
             {
-                ft.SyncDate = String.Format("{0:u}", DateTime.Now);
+                ft.SyncDate = String.Format("{0:u}", DateTime.UtcNow);
             }
             _context.SaveChanges();
 
