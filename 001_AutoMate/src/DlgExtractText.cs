@@ -53,6 +53,11 @@ namespace AutoMate
 
         private void DlgExtractText_Load(object sender, EventArgs e)
         {
+            if (_extract == null)
+            {
+                this.Close();
+                return;
+            }
             BindFields();
         }
         /// <summary>
