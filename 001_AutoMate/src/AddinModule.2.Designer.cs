@@ -350,8 +350,7 @@ namespace AutoMate
         private void rbtBackup_OnClick(object sender, IRibbonControl control, bool pressed)
         {
             folderDialog.Description = "Please select a destination folder to backup your rules to:";
-            folderDialog.ShowDialog();
-            if ((folderDialog.SelectedPath.Length > 0))
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
             {
                 File.Copy(Path.Combine(InstallDir, "auto-mate.vdb6"), Path.Combine(folderDialog.SelectedPath, "auto-mate.vdb6"), true);
                 MessageBoxEx.Show("Rules saved", "Auto-Mate: Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -571,9 +570,7 @@ namespace AutoMate
                     if ((action.ExportActionEnable) && (action.ExportFolder.Length == 0))
                     {
                         folderDialog.Description = "Please select a destination folder to export messages";
-                        folderDialog.ShowDialog();
-
-                        if ((folderDialog.SelectedPath.Length > 0))
+                        if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
                             exportFolder = folderDialog.SelectedPath;
                     }
 

@@ -498,9 +498,8 @@ namespace AutoMate
 					break;
 
 				case PropWrapper.SelectorType.pwFileSystemFolder:
-					this.folderDialog.ShowDialog();
-					// Only a non-empty path is taken as a selection.
-					if (this.folderDialog.SelectedPath.Length > 0)
+					// Only a confirmed, non-empty path is taken as a selection.
+					if (this.folderDialog.ShowDialog() == DialogResult.OK && this.folderDialog.SelectedPath.Length > 0)
 					{
 						_curprop.Setting = this.folderDialog.SelectedPath;
 						cmbSetting.Items.Add(_curprop.Setting);

@@ -684,10 +684,7 @@ namespace AutoMate
         }
         private void btnBackupFolder_Click(object sender, EventArgs e)
         {
-            folderDialog.ShowDialog();
-            // The dialog result is not checked. After a cancel, SelectedPath still holds the last
-            // chosen folder, so that folder is applied again.
-            if (folderDialog.SelectedPath.Length > 0)
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
             {
                 txtBackupFolder.Text = folderDialog.SelectedPath;
                 // Pushes the folder into the bound backup record right away, so the OK validation
@@ -831,8 +828,7 @@ namespace AutoMate
         private void btnDatabasePath_Click(object sender, EventArgs e)
         {
             // Assigning Text raises TextChanged, which marks the database path as changed.
-            folderDialog.ShowDialog();
-            if (folderDialog.SelectedPath.Length > 0)
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
             {
                 txtDatabasePath.Text = folderDialog.SelectedPath;
                 _dbpath = folderDialog.SelectedPath;

@@ -115,8 +115,7 @@ namespace AutoMate
         private void btnDetachFolder_Click(object sender, EventArgs e)
         {
             folderDialog.Description = "Please select a folder to save the attachments to";
-            folderDialog.ShowDialog();
-            if (folderDialog.SelectedPath.Length > 0)
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
                 txtDetachFolder.Text = folderDialog.SelectedPath;
         }
 
