@@ -64,12 +64,13 @@ namespace AutoMate
 			var currentDir = fi.Directory.FullName;
 			try
 			{
-				// Any copy failure is swallowed, so the existing database stays in place and the
+				// On a copy failure the user is told, the existing database stays in place and the
 				// reload below still runs.
 				File.Copy(Path.Combine(currentDir,"JunkMail.db"), Path.Combine(_addin.InstallDir, "JunkMail.db"),true);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("Cannot restore the original JunkMail database. Filter training was not reset.\r\n\r\n" + ex.Message, "Auto-Mate: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			_spamsetting = _context.SpamFilterSettings.SingleOrDefault(s => s.ID == 1);
 			// When the row is missing, the message is shown but the bindings below are still added
