@@ -301,7 +301,26 @@ namespace AutoMate
                 // Passing false runs the rule's actions for real, unlike the preview calls, which
                 // pass true. The preview is refreshed afterwards so the list shows what the rule
                 // would still act on.
-                re.Execute(rule, false);
+                switch (rule.RuleType)
+                {
+                    case (int)DataModel.Rule.RuleTypes.RULE_TYPE_RECEIVED: //inbox
+                        re.ScanFolder = RuleEngine.ScanFolderType.reScanFolderInbox;
+                        re.Execute(rule, false);
+                        break;
+                    case (int)DataModel.Rule.RuleTypes.RULE_TYPE_SENT: //sent items
+                        re.ScanFolder = RuleEngine.ScanFolderType.reScanFolderSentItems;
+                        re.Execute(rule, false);
+                        break;
+                    case (int)DataModel.Rule.RuleTypes.RULE_TYPE_BOTH: //both
+                        re.ScanFolder = RuleEngine.ScanFolderType.reScanFolderInbox;
+                        re.Execute(rule, false);
+                        re.ScanFolder = RuleEngine.ScanFolderType.reScanFolderSentItems;
+                        re.Execute(rule, false);
+                        break;
+                    default:
+                        re.Execute(rule, false);
+                        break;
+                }
             }
             db.Dispose();
 
