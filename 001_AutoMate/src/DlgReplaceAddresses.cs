@@ -59,37 +59,37 @@ namespace AutoMate
                 {
                     // A field is rewritten only if its box is ticked and it still contains the
                     // text, so an unticked field is left as it is even on a loaded row.
-                    if(this.chkFrom.Checked && cond.FromAddress.Contains(this.txtFind.Text))
+                    if(this.chkFrom.Checked && cond.FromAddress != null && cond.FromAddress.Contains(this.txtFind.Text))
                     {
                         cond.FromAddress = cond.FromAddress.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkTo.Checked && cond.ToAddress.Contains(this.txtFind.Text))
+                    if(this.chkTo.Checked && cond.ToAddress != null && cond.ToAddress.Contains(this.txtFind.Text))
                     {
                         cond.ToAddress = cond.ToAddress.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkCc.Checked && cond.CcAddress.Contains(this.txtFind.Text))
+                    if(this.chkCc.Checked && cond.CcAddress != null && cond.CcAddress.Contains(this.txtFind.Text))
                     {
                         cond.CcAddress = cond.CcAddress.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkBcc.Checked && cond.BccAddress.Contains(this.txtFind.Text))
+                    if(this.chkBcc.Checked && cond.BccAddress != null && cond.BccAddress.Contains(this.txtFind.Text))
                     {
                         cond.BccAddress = cond.BccAddress.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkExFrom.Checked && cond.ExceptIfFrom.Contains(this.txtFind.Text))
+                    if(this.chkExFrom.Checked && cond.ExceptIfFrom != null && cond.ExceptIfFrom.Contains(this.txtFind.Text))
                     {
                         cond.ExceptIfFrom = cond.ExceptIfFrom.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkExTo.Checked && cond.ExceptIfTo.Contains(this.txtFind.Text))
+                    if(this.chkExTo.Checked && cond.ExceptIfTo != null && cond.ExceptIfTo.Contains(this.txtFind.Text))
                     {
                         cond.ExceptIfTo = cond.ExceptIfTo.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkExCc.Checked && cond.ExceptIfCc.Contains(this.txtFind.Text))
+                    if(this.chkExCc.Checked && cond.ExceptIfCc != null && cond.ExceptIfCc.Contains(this.txtFind.Text))
                     {
                         cond.ExceptIfCc = cond.ExceptIfCc.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
@@ -110,12 +110,12 @@ namespace AutoMate
             {
                 foreach (DataModel.Action act in actions)
                 {
-                    if(this.chkForward.Checked && act.ForwardAddress.Contains(this.txtFind.Text))
+                    if(this.chkForward.Checked && act.ForwardAddress != null && act.ForwardAddress.Contains(this.txtFind.Text))
                     {
                         act.ForwardAddress = act.ForwardAddress.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
                     }
-                    if(this.chkSendTo.Checked && act.SendMessageTo.Contains(this.txtFind.Text))
+                    if(this.chkSendTo.Checked && act.SendMessageTo != null && act.SendMessageTo.Contains(this.txtFind.Text))
                     {
                         act.SendMessageTo = act.SendMessageTo.Replace(this.txtFind.Text, this.txtReplace.Text);
                         replacements++;
