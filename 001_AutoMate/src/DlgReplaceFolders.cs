@@ -43,6 +43,11 @@ namespace AutoMate
 
     private void doReplace()
     {
+      if (_replaceFolder == null)
+      {
+        return;
+      }
+
       var rules =
         from r in _context.RuleSummaries
         join a in _context.Actions on r.RuleID equals a.RuleID
@@ -74,7 +79,7 @@ namespace AutoMate
             }
           }
 
-          if (chkCopyFolder.Checked && action.CopyFolderPath.Contains(txtFind.Text))
+          if (chkCopyFolder.Checked && action.CopyFolderPath != null && action.CopyFolderPath.Contains(txtFind.Text))
           {
             action.CopyFolderPath = txtReplace.Text;
             action.EntryIDCopy = _replaceFolder.EntryID;
