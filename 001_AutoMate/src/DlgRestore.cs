@@ -466,6 +466,7 @@ namespace AutoMate
 			// The second heading is reset to "Group" on every pass, because the v6 branch renames
 			// it to "Category" and the user can come back to this page and pick another version.
 			this.lstRules.Columns[1].Text = "Group";
+			this.lstRules.Items.Clear();
 			// These comparisons must match the strings added to cmbVersion in the constructor
 			// exactly. Text that matches none of them advances without loading anything.
 			if( this.cmbVersion.Text == "Ver 3.x" )
@@ -1066,7 +1067,10 @@ namespace AutoMate
 						{
 							newrule.ModifySubject = rule.ModifySubject;
 						}
-						newrule.ModifySubject = rule.ModifySubject;
+						else
+						{
+							newrule.ModifySubject = rule.ModifySubject;
+						}
 						newrule.ForwardEnable = rule.ForwardEnable;
 						newrule.ForwardAddress = rule.ForwardAddress;
 						newrule.ReplyActionEnable = rule.ReplyActionEnable;
