@@ -1719,10 +1719,11 @@ namespace AutoMate
 					// Puts back the check state that lstRules_Click recorded before the
 					// double-click, so opening the properties dialog does not change the item's
 					// checkbox.
+					bool unsaved = mnuFileSave.Enabled;
 					lstRules.Items[pos].Checked = _checkstate;
 
-					mnuFileSave.Enabled=false;
-					btnSave.Enabled=false;
+					mnuFileSave.Enabled=unsaved;
+					btnSave.Enabled=unsaved;
 
 					dlg.Dispose();
 				}
@@ -2588,7 +2589,17 @@ namespace AutoMate
 			{
 				// Reload list to sort items in groups
 				TreeNode t = tvwMain.SelectedNode;
-				loadRules(System.Convert.ToInt32(t.Tag), this.mnuViewShowInGroups.Checked, this._sortcolumn);
+				if ( t.Name == "SEARCH" )
+				{
+					if ( _searchResults != null )
+					{
+						loadSearchRules(_searchResults, this.mnuViewShowInGroups.Checked, this._sortcolumn);
+					}
+				}
+				else
+				{
+					loadRules(System.Convert.ToInt32(t.Tag), this.mnuViewShowInGroups.Checked, this._sortcolumn);
+				}
 			}
 
 			// Perform the sort with these new sort options.
@@ -2981,6 +2992,18 @@ namespace AutoMate
 				}
 			}
 
+			// Check states shown in the search results are written back as well.
+			if (_searchNode != null && tvwMain.SelectedNode == _searchNode)
+			{
+				for (int i=0;i<this.lstRules.Items.Count;i++)
+				{
+					rules = new Rules();
+					rules.LoadByPrimaryKey((long)lstRules.Items[i].Tag);
+					rules.Active=lstRules.Items[i].Checked;
+					rules.Save();
+				}
+			}
+
 			updateRuleCounts();
 
 			_addin.updateRFStatus();
@@ -3356,6 +3379,15 @@ namespace AutoMate
 
 			// Are we cutting or copying
 			ClipObject.ClipActionType clipaction = clipobj.ClipType;
+			// If focus is on search give focus back to selected group
+			if (tvwMain.SelectedNode.Name == "SEARCH")
+			{
+				tvwMain.SelectedNode = _selnode;
+			}
+			if (tvwMain.SelectedNode.Name.StartsWith("GRP") == false)
+			{
+				return;
+			}
 			int grpid = System.Convert.ToInt32(tvwMain.SelectedNode.Tag);
 			bool foldersChanged=false;
 
@@ -4036,7 +4068,8 @@ namespace AutoMate
 				objData = (DragAndDropListView.DragItemData)e.Data.GetData(typeof(DragAndDropListView.DragItemData).ToString());
 
 				// update the rules with the new group
-				for (int i=objData.DragItems.Count-1;i>=0;i--)
+				bool validTarget = (n != null && n.Name.StartsWith("GRP"));
+				for (int i=objData.DragItems.Count-1;validTarget && i>=0;i--)
 				{
 					ListViewItem item = (ListViewItem)objData.DragItems[i];
 					int ruleid=System.Convert.ToInt32(item.Tag);
@@ -4048,15 +4081,21 @@ namespace AutoMate
 				}
 
 				// Resets the highlight left by tvwMain_DragOverListItem.
-				_hoverNode.BackColor = Color.White;
-				_hoverNode.ForeColor = Color.Black;
+				if (_hoverNode != null)
+				{
+					_hoverNode.BackColor = Color.White;
+					_hoverNode.ForeColor = Color.Black;
+				}
 				if( _hoverNode != null)
 				{    
 					_hoverNode=null;
 				}
 				tvwMain.Invalidate();
 
-				tvwMain.SelectedNode = n;
+				if (validTarget)
+				{
+					tvwMain.SelectedNode = n;
+				}
 			}
 			else if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode",false) == true)
 			{
