@@ -168,9 +168,8 @@ namespace AutoMate
         // Read values from the form and update the rule record
         private bool updateRule()
         {
-            // Any exception in the block below is shown and logged, and the method still returns
-            // true. The caller therefore cannot tell a failed save from a successful one; only the
-            // validation and warning paths return false.
+            // Any exception in the block below is shown and logged, and the method returns
+            // false, as the validation and warning paths also do.
             try
             {
                 _condition.FromType = GetSelectedValue(cmbFrom);
@@ -236,7 +235,7 @@ namespace AutoMate
 
                 // Each exception pair is fed by one checkbox and one link whose wording picks the
                 // sense. A changed link caption silently selects the "not" flag. While checked,
-                // only one flag of the pair is set and the other keeps its earlier value.
+                // one flag of the pair is set and the other is cleared.
                 if (chkExceptInAB.Checked == false)
                 {
                     _condition.ExceptIfInAddressbook = false;
@@ -247,10 +246,12 @@ namespace AutoMate
                     if (lnkAddressbook.Text == "Except if the message sender is in my Addressbook")
                     {
                         _condition.ExceptIfInAddressbook = true;
+                        _condition.ExceptIfNotInAddressbook = false;
                     }
                     else
                     {
                         _condition.ExceptIfNotInAddressbook = true;
+                        _condition.ExceptIfInAddressbook = false;
                     }
                 }
 
@@ -264,10 +265,12 @@ namespace AutoMate
                     if (lnkSafeSender1.Text == "Except if the message sender is in my Safe Senders list")
                     {
                         _condition.ExceptIfInSafeSenders = true;
+                        _condition.ExceptIfNotInSafeSenders = false;
                     }
                     else
                     {
                         _condition.ExceptIfNotInSafeSenders = true;
+                        _condition.ExceptIfInSafeSenders = false;
                     }
                 }
 
@@ -281,10 +284,12 @@ namespace AutoMate
                     if (lnkBlockedSender1.Text == "Except if the message sender is in my Blocked Senders list")
                     {
                         _condition.ExceptIfInBlockedSenders = true;
+                        _condition.ExceptIfNotInBlockedSenders = false;
                     }
                     else
                     {
                         _condition.ExceptIfNotInBlockedSenders = true;
+                        _condition.ExceptIfInBlockedSenders = false;
                     }
                 }
 
@@ -298,10 +303,12 @@ namespace AutoMate
                     if (lnkSafeSender2.Text == "Except if the message sender's domain is in my Safe Senders list")
                     {
                         _condition.ExceptIfDomainInSafeSenders = true;
+                        _condition.ExceptIfDomainNotInSafeSenders = false;
                     }
                     else
                     {
                         _condition.ExceptIfDomainNotInSafeSenders = true;
+                        _condition.ExceptIfDomainInSafeSenders = false;
                     }
                 }
 
@@ -315,10 +322,12 @@ namespace AutoMate
                     if (lnkBlockedSender2.Text == "Except if the message sender's domain is in my Blocked Senders list")
                     {
                         _condition.ExceptIfDomainInBlockedSenders = true;
+                        _condition.ExceptIfDomainNotInBlockedSenders = false;
                     }
                     else
                     {
                         _condition.ExceptIfDomainNotInBlockedSenders = true;
+                        _condition.ExceptIfDomainInBlockedSenders = false;
                     }
                 }
 
@@ -506,6 +515,7 @@ namespace AutoMate
                 DevComponents.DotNetBar.MessageBoxEx.Show(msg, "Auto-Mate: Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 _addin.Logger.Error(msg);
                 _addin.Logger.Fatal(ex.StackTrace);
+                return false;
             }
             return true;
         }
@@ -1177,12 +1187,12 @@ namespace AutoMate
                 // further down.
                 if (item.LastError.Length > 0) { return; }
 
-                // The explorer is released here and again at the end of the method when a
-                // selection exists, so on this path ReleaseComObject runs twice on the same
-                // reference.
+                // The explorer is released here and the reference cleared, so the release at the
+                // end of the method is skipped on this path.
                 if (olApp != null)
                 {
                     Marshal.ReleaseComObject(olApp);
+                    olApp = null;
                 }
 
                 // Values outside 0 to 3 match no case and leave the rule name unchanged. Case 0
