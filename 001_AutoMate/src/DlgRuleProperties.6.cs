@@ -87,7 +87,7 @@ namespace AutoMate
 
                     // Send and send-or-receive rules get the confirm prompt and auto-Bcc controls.
                     // Receive rules leave them disabled, as the reset block set them.
-                    if (_ruletype == RuleSettings.RuleType.reTypeOnSend)
+                    if (_ruletype != RuleSettings.RuleType.reTypeOnReceive)
                     {
                         chkConfirmPrompt.Enabled = true;
                         txtConfirmPrompt.Enabled = true;
@@ -97,7 +97,7 @@ namespace AutoMate
                         btnAutoBccAB.Enabled = true;
                         btnAutoBccDelete.Enabled = true;
                     }
-                    else if (_ruletype == RuleSettings.RuleType.reTypeOnSendOrReceive)
+                    if (_ruletype == RuleSettings.RuleType.reTypeOnSendOrReceive)
                     {
                         chkConfirmPrompt.Enabled = true;
                         txtConfirmPrompt.Enabled = true;
@@ -142,8 +142,8 @@ namespace AutoMate
                     }
                     else
                     {
-                        // Only the receive type reaches this branch, so the From label and the To
-                        // and Cc filters are restored. The other types may have disabled them
+                        // The send and receive types reach this branch, so the From label and the
+                        // To and Cc filters are restored. The other types may have disabled them
                         // earlier.
                         lblFromTo.Text = "From:";
 
