@@ -344,12 +344,12 @@ namespace AutoMate
 
             if (_action.CopyAction && OutlookFolderExists(_action.EntryIDCopy, _action.StoreIDCopy))
                 copyExists = true;
-            else  //no copy folder, so no need to check
+            else if (!_action.CopyAction)  //no copy folder, so no need to check
                 copyExists = true;
 
             if (_action.MoveAction && OutlookFolderExists(_action.EntryIDMove, _action.StoreIDMove))
                 moveExists = true;
-            else  //no move folder, so no need to check
+            else if (!_action.MoveAction)  //no move folder, so no need to check
                 moveExists = true;
 
             return !((srcExists) && (copyExists) && (moveExists));  //if folders don't exist, rule is no good
