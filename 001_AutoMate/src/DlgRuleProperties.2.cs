@@ -369,10 +369,7 @@ namespace AutoMate
 
         private void btnExportFolder_Click(object sender, EventArgs e)
         {
-            folderDialog.ShowDialog();
-            // SelectedPath is checked instead of the dialog result, so a Cancel that keeps an
-            // earlier path still applies that path.
-            if (folderDialog.SelectedPath.Length > 0)
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
             {
                 _exportfolder = folderDialog.SelectedPath;
                 txtExportFolder.Text = folderDialog.SelectedPath;
@@ -399,8 +396,7 @@ namespace AutoMate
 
         private void btnAttachmentFolder_Click(object sender, EventArgs e)
         {
-            folderDialog.ShowDialog();
-            if (folderDialog.SelectedPath.Length > 0)
+            if (folderDialog.ShowDialog() == DialogResult.OK && folderDialog.SelectedPath.Length > 0)
             {
                 txtDetachFolder.Text = folderDialog.SelectedPath;
                 txtDetachFolder.DataBindings[0].WriteValue();

@@ -409,7 +409,7 @@ namespace AutoMate
         {
             // The same folderDialog is shared by the export and attachment pickers. An empty
             // SelectedPath leaves the text box unchanged.
-            folderDialog.ShowDialog();
+            if (folderDialog.ShowDialog() != DialogResult.OK) return;
 
             if (folderDialog.SelectedPath.Length > 0)
             {
@@ -423,7 +423,7 @@ namespace AutoMate
 
         private void btnAttachmentFolder_Click(object sender, System.EventArgs e)
         {
-            folderDialog.ShowDialog();
+            if (folderDialog.ShowDialog() != DialogResult.OK) return;
 
             if (folderDialog.SelectedPath.Length > 0)
             {
