@@ -138,7 +138,7 @@ namespace AutoMate
 
             // Moving backwards also stops at a row whose RuleType is 99, and in that case the form
             // is not rebound. Moving forwards has no such check.
-            if (success && rdr.RuleType != 99)
+            if (success && (rdr.RowCount == 0 || rdr.RuleType != 99))
             {
                 if (rdr.RowCount > 0)
                 {
@@ -647,7 +647,9 @@ namespace AutoMate
                 return;
 
 
-            // This needs at least one selected item. With none, indexing SelectedItems throws.
+            // This needs at least one selected item. With none, nothing is renamed.
+            if (lst.SelectedItems.Count == 0)
+                return;
             lst.SelectedItems[0].BeginEdit();
 
 
@@ -670,7 +672,8 @@ namespace AutoMate
             // Cut copies the selection to the clipboard as one semicolon-separated string before
             // removing those items, so the text can be pasted back.
             string semiable = ContactChooser.GetSemiList(lst.SelectedItems);
-            Clipboard.SetText(semiable);
+            if (!string.IsNullOrEmpty(semiable))
+                Clipboard.SetText(semiable);
 
             foreach (ListViewItem item in lst.SelectedItems)
             {
@@ -696,7 +699,8 @@ namespace AutoMate
 
             string semiable = ContactChooser.GetSemiList(lst.SelectedItems);
 
-            Clipboard.SetText(semiable);
+            if (!string.IsNullOrEmpty(semiable))
+                Clipboard.SetText(semiable);
         }
 
         private void mnuPaste_Click(object sender, System.EventArgs e)
