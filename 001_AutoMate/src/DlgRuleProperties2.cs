@@ -571,11 +571,12 @@ namespace AutoMate
 		}
 
 		/// <summary>
-		/// Closing always marks the dialog as cancelled, whatever the result.
+		/// Closing marks the dialog as cancelled unless it was closed with an OK result.
 		/// </summary>
 		private void DlgRuleProperties_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			_cancelled = true;
+			if (this.DialogResult != DialogResult.OK)
+				_cancelled = true;
 
             // Each COM reference is released only if it was obtained. If the form closes before
             // the startup timer fires, these fields are still null and are skipped.
