@@ -76,8 +76,13 @@ namespace AutoMate
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The unboxing cast throws if nothing is selected. That happens when ProviderID did
-            // not match any row and the user made no choice.
+            // Nothing is selected when ProviderID did not match any row and the user made no
+            // choice, so the user is asked to pick a provider first.
+            if (cmbProvider.SelectedValue == null)
+            {
+                MessageBox.Show(this, "Please select a mobile provider.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             _providerid = (int)cmbProvider.SelectedValue;
             _message = txtMessage.Text;
             DialogResult = DialogResult.OK;
