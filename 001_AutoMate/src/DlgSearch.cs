@@ -69,6 +69,14 @@ namespace AutoMate
             _rules = new Rules();
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            // Each showing starts as cancelled until Find completes.
+            if (Visible)
+                Cancelled = true;
+            base.OnVisibleChanged(e);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Tells the caller to ignore SearchResults.
