@@ -264,7 +264,7 @@ namespace AutoMate
 		/// <summary>
 		/// Rebuilds the Finish page list from the current choices. In time mode it makes a single
 		/// rule whose Tag is a RuleFolderItem, which finish casts back. In person mode it makes one
-		/// row per checked contact, tagged with AgeID.
+		/// row per checked contact, tagged with its RuleFolderItem.
 		/// </summary>
 		private void preview()
 		{
@@ -274,6 +274,7 @@ namespace AutoMate
 
 			if (rbTime.Checked)
 			{
+				if (_parent == null) return;
 				int moveToValue = Util.GetSelectedValue(cmbOlderThan);
 				// Despite its name, this is the naming option's create mode from cmbNaming, and it
 				// is passed as the folder create mode.
@@ -298,7 +299,7 @@ namespace AutoMate
 					// finish uses the same rule when it writes FromAddress.
 					fromValue = i.AddrType == "EX" ? i.FolderName : i.SMTP;
 					lvwItem = new ListViewItem(new string[] { i.RuleName, i.FolderName, fromValue });
-					lvwItem.Tag = i.AgeID;
+					lvwItem.Tag = i;
 					lvwItem.ImageIndex = chkFromTo.Checked ? 2 : 0;
 					lvwItem.Checked = true;
 					lstRulesFolders.Items.Add(lvwItem);
@@ -390,8 +391,9 @@ namespace AutoMate
 			else if (rbPerson.Checked)
 			{
 
-				foreach (RuleFolderItem item in lstPeople.CheckedItems)
+				foreach (ListViewItem item2 in lstRulesFolders.CheckedItems)
 				{
+					RuleFolderItem item = (RuleFolderItem)item2.Tag;
 					try
 					{
 						// Indexing Folders by a name that is not there throws a COMException, so
