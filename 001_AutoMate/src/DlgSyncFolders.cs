@@ -168,6 +168,7 @@ namespace AutoMate
                     {
 
                         int sourceproblem = 0, moveproblem = 0;
+                        string sourcedisplay = rx.condition.SourceFolderPath;
 
                         // check source folder
                         try
@@ -195,10 +196,8 @@ namespace AutoMate
                             rule.RuleType == (int)RuleSettings.RuleType.reMoveOnSendOrReceive ||
                             rule.RuleType == (int)RuleSettings.RuleType.reCopyOnReceipt) && rx.condition.SourceFolderPath.Length == 0)
                         {
-                            // This changes only the in-memory entity, for display. Nothing saves
-                            // it here, but a later SaveChanges on the shared context would persist
-                            // it.
-                            rx.condition.SourceFolderPath = "[not found]";
+                            // This changes only the displayed text. The entity is left untouched.
+                            sourcedisplay = "[not found]";
                             sourceproblem = 1;
                         }
                         if (rule.RuleType != (int)RuleSettings.RuleType.reMoveOnReceipt &&
@@ -210,7 +209,7 @@ namespace AutoMate
                             // Non-monitored rule types show a fixed label for their source, looked
                             // up by the rule type's numeric value. The table has 12 entries, so
                             // the enum values must stay within 0 to 11, or this throws.
-                            rx.condition.SourceFolderPath = _sourcetext[(int)rule.RuleType];
+                            sourcedisplay = _sourcetext[(int)rule.RuleType];
                         }
 
                         // check target folder                    
@@ -238,7 +237,7 @@ namespace AutoMate
                         // The column order must match the headers: name, source, move to, source
                         // parent, move to parent. Other handlers write SubItems 1 to 4 by these
                         // positions.
-                        string[] text = { rule.RuleName, rx.condition.SourceFolderPath, rx.action.MoveFolderPath, inbox.FolderPath, sent.FolderPath };
+                        string[] text = { rule.RuleName, sourcedisplay, rx.action.MoveFolderPath, inbox.FolderPath, sent.FolderPath };
                         // Image 0 is the check mark and image 1 marks a row with a problem.
                         item = new ListViewItem(text, sourceproblem == 1 || moveproblem == 1 ? 1 : 0);
                         // The wrapper carries the resolved root folders. Auto Correct later
