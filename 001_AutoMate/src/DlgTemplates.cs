@@ -278,6 +278,7 @@ namespace AutoMate
 					lblStatus.Text = "Deleting template...";
 					_context.Templates.Remove(_template);
 					_context.SaveChanges();
+					_templateid = 0;
 					loadTemplates();
 					setAutoStatus("Deleting template...done");
 				}
