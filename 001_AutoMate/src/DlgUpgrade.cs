@@ -244,10 +244,9 @@ namespace AutoMate {
                             rules.ModifySubject = rules5.ModifySubject + "<SUBJECT>";
                         } else if (rules5.ModifySubjectType == 2) {
                             rules.ModifySubject = "<SUBJECT>" + rules5.ModifySubject;
-                        } else if (rules5.ModifySubjectType == 3) {
+                        } else {
                             rules.ModifySubject = rules5.ModifySubject;
                         }
-                        rules.ModifySubject        = rules5.ModifySubject;
                         rules.ForwardEnable        = rules5.ForwardEnable;
                         rules.ForwardAddress       = rules5.ForwardAddress;
                         rules.ReplyActionEnable    = rules5.ReplyActionEnable;
@@ -578,7 +577,7 @@ namespace AutoMate {
             // Marks a completed import, then hides the dialog so the caller can read the flags.
             _useoutlookrules = false;
             _cancelled = false;
-            this.Visible = false;
+            this.Invoke(new MethodInvoker(delegate { this.Visible = false; }));
         }
 
         /// <summary>
@@ -735,7 +734,7 @@ namespace AutoMate {
 
             // Only Cancelled is set here; UseOutlookRules keeps its current value.
             _cancelled = false;
-            this.Visible = false;
+            this.Invoke(new MethodInvoker(delegate { this.Visible = false; }));
         }
 
         /// <summary>
@@ -1000,6 +999,7 @@ namespace AutoMate {
                         RuleGroup4 rulegroupv41 = new RuleGroup4();
                         rulegroupv41.ConnectionString = "Data Source=" + this._path4 + ";New=False;Compress=True;Synchronous=Off";
                         rulegroupv41.LoadByPrimaryKey(rulesv41.RuleGroupID);
+                        if (rulegroupv41.RowCount == 0) continue;
 
                         // find corresponding rule group just under this name
                         RuleGroup rulegroup = new RuleGroup();
@@ -1066,7 +1066,9 @@ namespace AutoMate {
 
                         // find out which reply this attachment is atached to
                         Replies4 reply1 = new Replies4();
+                        reply1.ConnectionString = "Data Source=" + this._path4 + ";New=False;Compress=True;Synchronous=Off";
                         reply1.LoadByPrimaryKey(attachments1.TemplateID);
+                        if (reply1.RowCount == 0) continue;
 
                         // find the corresponding reply just under this name
                         Templates reply0 = new Templates();
@@ -1091,7 +1093,7 @@ namespace AutoMate {
 
             _useoutlookrules = false;
             _cancelled = false;
-            this.Visible = false;
+            this.Invoke(new MethodInvoker(delegate { this.Visible = false; }));
         }
 
         /// <summary>
