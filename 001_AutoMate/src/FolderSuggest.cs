@@ -52,7 +52,7 @@ namespace AutoMate
                         var result = _context.SuggestFolders.Where(s => s.FolderName.ToLower().Contains(namepart));
                         if (result != null && result.Count() != 0)
                         {
-                            foreach (var match in result)
+                            foreach (var match in result.ToList())
                             {
                                 MAPIFolder folder = null;
                                 try
@@ -83,8 +83,8 @@ namespace AutoMate
                                     else
                                     {
                                         // A folder that can't be resolved is treated as stale and
-                                        // its entry is removed. Changes are saved per row, inside
-                                        // the query enumeration.
+                                        // its entry is removed. Changes are saved per row, after
+                                        // the query results are loaded.
                                         _context.SuggestFolders.Remove(match);
                                         _context.SaveChanges();
                                     }
@@ -109,7 +109,7 @@ namespace AutoMate
             var r = _context.SuggestFolders.Where(f => f.Domain.ToLower().Contains(domain.ToLower()));
             if (r != null && r.Count() > 0)
             {
-                foreach (var match in r)
+                foreach (var match in r.ToList())
                 {
                     MAPIFolder folder = null;
                     try
@@ -179,8 +179,8 @@ namespace AutoMate
                 {
                     ArrayList domains = new ArrayList();
                     // Domain is stored as a space-separated list, for example "a.com b.org". The
-                    // Split call assumes Domain is not null.
-                    string[] parts = match.Domain.Split(' ');
+                    // Split call treats a null Domain as empty.
+                    string[] parts = (match.Domain ?? string.Empty).Split(' ');
                     if (parts != null && parts.Length > 0)
                         domains.AddRange(parts);
 
