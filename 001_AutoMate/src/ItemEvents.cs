@@ -183,7 +183,7 @@ namespace AutoMate
             Recipient _bcc = null;
             try
             {
-                OutlookItem _item = new OutlookItem(_addin.OutlookApp.ActiveInspector().CurrentItem);
+                OutlookItem _item = new OutlookItem(this.ItemObj);
                 if (_item == null) return;
 
                 RuleEngine _ruleProcessor = new RuleEngine(_ents);

@@ -177,6 +177,8 @@ namespace AddinExpress.MSO
 
         public ADXAddinModule Module { get; }
         public bool IsConnected => _item != null;
+        /// <summary>The item the events are connected to.</summary>
+        public object ItemObj => _item;
 
         public void ConnectTo(object item, bool eventClassReleasesComObject)
         {
