@@ -150,7 +150,7 @@ namespace AutoMate
             switch (_itemType)
             {
                 case OlItemType.olMailItem:
-                    Marshal.ReleaseComObject(_mItem);
+                    if (_mItem != null) Marshal.ReleaseComObject(_mItem);
                     break;
                 case OlItemType.olPostItem:
                     Marshal.ReleaseComObject(_pItem);
@@ -2051,7 +2051,7 @@ namespace AutoMate
                 case OlItemType.olMeetingItem:
                     return _mtItem.Reply();
                 case OlItemType.olSharingItem:
-                    return ((_MeetingItem)_sItem).Reply();
+                    return _sItem.Reply();
             }
             return null;
         }
@@ -2065,7 +2065,7 @@ namespace AutoMate
                 case OlItemType.olMeetingItem:
                     return _mtItem.ReplyAll();
                 case OlItemType.olSharingItem:
-                    return ((_MeetingItem)_sItem).ReplyAll();
+                    return _sItem.ReplyAll();
             }
             return null;
         }
@@ -2084,7 +2084,7 @@ namespace AutoMate
                 case OlItemType.olMeetingItem:
                     return _mtItem.Forward();
                 case OlItemType.olSharingItem:
-                    return ((_MeetingItem)_sItem).Forward();
+                    return _sItem.Forward();
             }
             return null;
         }
@@ -2564,7 +2564,7 @@ namespace AutoMate
         public string GetFromDomain()
         {
             string retvalue = string.Empty;
-            if (this.SenderEmailType == "EX")
+            if (this.SenderEmailType == "EX" || string.IsNullOrEmpty(this.FromAddress))
             {
                 retvalue = "_Internal";
             }
