@@ -136,9 +136,8 @@ namespace AutoMate
 
 
 
-            // This runs before the clause 3 branch, so "has no subject" only takes effect when the
-            // Subject text is not empty, even though that text is never used there.
-            if (_tw.condition.Subject.Length == 0)
+            // Empty Subject text means no filter, except for clause 3, which does not use that text.
+            if (_tw.condition.SubjectClause != 3 && _tw.condition.Subject.Length == 0)
                 return;
 
            RestrictionNot
@@ -329,8 +328,8 @@ namespace AutoMate
             if (_tw.condition.MessageClause == 5)
                 return;
 
-            // As with subject, clause 3 is reached only when the Message text is not empty.
-            if (_tw.condition.Message.Length == 0)
+            // Empty Message text means no filter, except for clause 3, which does not use that text.
+            if (_tw.condition.MessageClause != 3 && _tw.condition.Message.Length == 0)
                 return;
 
 
@@ -348,7 +347,7 @@ namespace AutoMate
             RestrictionProperty
                 restrProperty = null;
 
-            // A message counts as empty when the normalized subject is absent or PR_BODY equals
+            // A message counts as empty when PR_BODY is absent or PR_BODY equals
             // the empty string.
             if (_tw.condition.MessageClause == 3)
             { //Empty Message
@@ -360,7 +359,7 @@ namespace AutoMate
                 _restrObjects.Add(restrNot);
 
                 restrExist = (RestrictionExist)restrNot.SetKind(RestrictionKind.RES_EXIST);
-                restrExist.ulPropTag = 236781598; //PR_NORMALIZED_SUBJECT
+                restrExist.ulPropTag = 268435486; //PR_BODY
                 _restrObjects.Add(restrExist);
 
                 restrProperty = (RestrictionProperty)restrOr.Add(RestrictionKind.RES_PROPERTY);
