@@ -280,7 +280,7 @@ namespace AutoMate
                 // GetIDsFromNames returns only the ID part, so the boolean type is ORed into the
                 // low word to form a full property tag.
                 ulPropTagNR = ulPropTagNR | 0x000B;
-                restrExist = (Redemption.RestrictionExist)restrAND2a.Add(RestrictionKind.RES_EXIST);
+                restrExist = (Redemption.RestrictionExist)restrAND2b.Add(RestrictionKind.RES_EXIST);
                 _restrObjects.Add(restrExist);
                 restrExist.ulPropTag = ulPropTagNR;
 

@@ -163,6 +163,7 @@ namespace AutoMate.Tests
                     ("any flag set", c => c.FlagStatus = Listed("FlagStatus", "Any Set"), "prize"),
                     ("no flag set", c => c.FlagStatus = Listed("FlagStatus", "None Set"), "anna invoice invoice news"),
                     ("with attachments", c => c.AttachmentStatus = Listed("Attachments", "1 or more"), "invoice invoice"),
+                    ("without attachments", c => c.AttachmentStatus = Listed("Attachments", "None"), "anna news prize"),
                     ("larger than 1 KB", c => { c.MessageSizeEnable = true; c.MessageSizeLeast = 1; }, ""),
                     ("older than a week", c => c.MsgAgeID = 7, "invoice"),
                     ("newer than a week", c => c.MsgAgeNewerID = 7, All),
