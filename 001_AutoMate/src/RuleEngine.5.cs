@@ -741,6 +741,28 @@ namespace AutoMate
                         ++triggerskip;
                     }
                 }
+
+                // Except domain not in blocked senders
+                if (_tw.condition.ExceptIfDomainNotInBlockedSenders == true)
+                {
+                    string domain = "@" + olitem.GetFromDomain();
+
+                    if (!isContactInBlockedSenders(domain))
+                    {
+                        ++triggerskip;
+                    }
+                }
+
+                // Except domain not in safe senders
+                if (_tw.condition.ExceptIfDomainNotInSafeSenders == true)
+                {
+                    string domain = "@" + olitem.GetFromDomain();
+
+                    if (!isContactInSafeSenders(domain))
+                    {
+                        ++triggerskip;
+                    }
+                }
             }
             #endregion Global Exception Filtering
 
