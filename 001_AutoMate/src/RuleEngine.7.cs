@@ -179,7 +179,8 @@ namespace AutoMate
 				// remove these categories
 				try
 				{
-					catlist.Remove(list2);
+					foreach (string s in list2.Split(delimiter))
+						catlist.Remove(s.Trim());
 				}
 				catch (Exception) { }
 			}
@@ -491,7 +492,7 @@ namespace AutoMate
 				}
 			}
 			//create single archive with all attachments
-			if (OriginalAttachmentCount == 1 & hasArchive)
+			if (hasArchive && Directory.GetFiles(tempFolder).Length == 0)
 			{
                 try
                 {
