@@ -782,13 +782,14 @@ namespace AutoMate
             }
             finally
             {
-                // Releases all restriction COM objects; the list is not cleared, so objects from
-                // earlier scans on this instance stay in it.
+                // Releases all restriction COM objects, then clears the list so the next scan on
+                // this instance starts empty.
                 foreach (Object obj in _restrObjects)
                 {
                     if (obj != null)
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 }
+                _restrObjects.Clear();
             }
             return bRetVal;
         }
