@@ -665,9 +665,9 @@ namespace AutoMate
             rr = (RestrictionOr)restrMain.Add(RestrictionKind.RES_OR);
             _restrObjects.Add(rr);
 
-            // Reads ToAddress directly and splits it with SplitSemiText, so "ph:" and "li:"
-            // entries are compared as literal text.
-            foreach (string s in Util.SplitSemiText(_tw.condition.ToAddress))
+            // Reads the same To list as FilterByTo and splits it with SplitSemiText, so "ph:" and
+            // "li:" entries are compared as literal text.
+            foreach (string s in Util.SplitSemiText(_rule.RuleType == RuleType.AfterDispatch ? _tw.condition.FromAddress : _tw.condition.ToAddress))
             {
                 rSub = (RestrictionSub)rr.Add(RestrictionKind.RES_SUBRESTRICTION);
                 _restrObjects.Add(rSub);
