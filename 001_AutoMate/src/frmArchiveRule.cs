@@ -154,13 +154,12 @@ namespace AutoMate
             // An empty list leaves the selection unset, and Create then shows a warning.
             if (this.cmbMoveFolder.Items.Count == 0) return;
 
-            FolderWrapper fw = new FolderWrapper();
+            FolderWrapper fw = (FolderWrapper)cmbMoveFolder.Items[0];
             foreach (FolderWrapper f in cmbMoveFolder.Items)
             {
                 if (f.Hits > fw.Hits)
                 {
                     fw = f;
-                    fw.Hits++;
                 }
                 cmbMoveFolder.SelectedItem = fw;
             }

@@ -148,16 +148,15 @@ namespace AutoMate
             if (cmbMoveFolder.Items.Count == 0)
                 return;            
 
-            // A fresh wrapper is the baseline, so an item is chosen only if its Hits beats the
-            // wrapper's starting value.
-            FolderWrapper maxitem = new FolderWrapper();            
+            // The first entry is the baseline, so another item is chosen only if its Hits beats
+            // the first entry's.
+            FolderWrapper maxitem = (FolderWrapper)cmbMoveFolder.Items[0];
 
             foreach (FolderWrapper item in cmbMoveFolder.Items)
             {
                 if (item.Hits > maxitem.Hits) 
                 {
                     maxitem = item;
-                    maxitem.Hits += 1;
                 }
                 cmbMoveFolder.SelectedItem = maxitem;
             }

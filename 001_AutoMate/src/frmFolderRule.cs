@@ -82,13 +82,12 @@ namespace AutoMate
                 return;
             }
 
-            var highhit = new FolderWrapper();
+            var highhit = (FolderWrapper)this.cmbMoveFolder.Items[0];
             foreach (FolderWrapper fw in this.cmbMoveFolder.Items)
             {
                 if (fw.Hits > highhit.Hits)
                 {
                     highhit = fw;
-                    highhit.Hits++;
                 }
                 this.cmbMoveFolder.SelectedItem = highhit;
             }
