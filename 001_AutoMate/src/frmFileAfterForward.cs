@@ -252,6 +252,12 @@ namespace AutoMate
                     return;
                 }
 
+                if (lstTo.Items.Count == 0)
+                {
+                    MessageBoxEx.Show("Please add at least one recipient before saving your changes.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 FolderWrapper folderitem = (FolderWrapper)cmbMoveFolder.SelectedItem;
                 // The domain hit history is updated before anything else is saved, so it counts
                 // even if a later step returns early.
@@ -272,7 +278,7 @@ namespace AutoMate
                 _rule = new Rule(true);
                 // The item is wrapped before the explorer is released, because the selection is
                 // reached through the explorer.
-                OutlookItem olitem = new OutlookItem(explorer.Selection[1]);
+                OutlookItem olitem = explorer.Selection.Count > 0 ? new OutlookItem(explorer.Selection[1]) : null;
 
                 if (explorer != null)
                     Marshal.ReleaseComObject(explorer);
