@@ -129,14 +129,13 @@ namespace AutoMate
             if (cmbMoveFolder.Items.Count == 0)
                 return;
 
-            FolderWrapper fw = new FolderWrapper();
+            FolderWrapper fw = (FolderWrapper)cmbMoveFolder.Items[0];
 
             foreach (FolderWrapper itm in cmbMoveFolder.Items)
             {
                 if (itm.Hits > fw.Hits)
                 {
                     fw = itm;
-                    fw.Hits++;
                 }
                 cmbMoveFolder.SelectedItem = fw;
             }
@@ -227,6 +226,12 @@ namespace AutoMate
                     return;
                 }
 
+                if (lstFrom.Items.Count == 0)
+                {
+                    MessageBoxEx.Show("Please add a sender before saving your changes.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 var fw = (FolderWrapper)cmbMoveFolder.SelectedItem;
                 _suggest.UpdateDomain(fw);
 
@@ -245,7 +250,7 @@ namespace AutoMate
 
                 //New rule (inbox) that moves to selected folder
                 _rule = new DataModel.Rule(true);
-                var olitem = new OutlookItem(Explorer.Selection[1]);
+                var olitem = (Explorer != null && Explorer.Selection.Count > 0) ? new OutlookItem(Explorer.Selection[1]) : null;
                 if (Explorer != null)
                     Marshal.ReleaseComObject(Explorer);
 
