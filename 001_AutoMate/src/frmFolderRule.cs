@@ -231,6 +231,11 @@ namespace AutoMate
                     DevComponents.DotNetBar.MessageBoxEx.Show("Please select a Destination Folder before saving your changes.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                if (!this.rbEveryone.Checked && this.lstFrom.Items.Count == 0)
+                {
+                    DevComponents.DotNetBar.MessageBoxEx.Show("Please add at least one sender before saving your changes.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 // The selected folder is handed to the suggester before the rule is built.
                 this._suggest.UpdateDomain(folderWrapper);
@@ -249,7 +254,10 @@ namespace AutoMate
                 {
                 }
                 this._rule = new Rule(true);
-                new OutlookItem(explore.Selection[1]);
+                if (explore != null && explore.Selection != null && explore.Selection.Count > 0)
+                {
+                    new OutlookItem(explore.Selection[1]);
+                }
              
                 if (explore != null)
                 {
