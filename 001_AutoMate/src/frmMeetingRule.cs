@@ -153,6 +153,8 @@ namespace AutoMate
             // full editor for the same rule.
             if (btnCreate.Text == "Create Rule")
             {
+                if (lstFrom.Items.Count == 0) return;
+
                 MAPIFolder inbox = _namespace.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
 
                 Explorer explorer = null;
@@ -168,7 +170,9 @@ namespace AutoMate
 
                 _rule = new Rule(true);
 
-                OutlookItem item = new OutlookItem(explorer.Selection[1]);
+                OutlookItem item = null;
+                if (explorer != null && explorer.Selection != null && explorer.Selection.Count > 0)
+                    item = new OutlookItem(explorer.Selection[1]);
                 if (explorer != null)   Marshal.ReleaseComObject(explorer);
                
                 // The default name uses only the first sender in the list, so the list needs at
