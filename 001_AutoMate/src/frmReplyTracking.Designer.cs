@@ -91,6 +91,11 @@ namespace AutoMate
         private void btnTrack_Click(object sender, EventArgs e)
         {
             // When on the dialog and the newly added message rule is saved, load the actions the table.
+            if (_targetmode == TargetMode.tmFromRuleManager && _olitem == null)
+            {
+                MessageBox.Show(this, "Please select a message to track.", this.Text);
+                return;
+            }
 
             // Step 1: Is this the first Save of the dialog?
             if (_rule == null)
@@ -211,7 +216,7 @@ namespace AutoMate
                 // remove the previous reply tracker template.
                 var t = _context.Templates.SingleOrDefault(temp => temp.TemplateID == _replytemplateid);
 
-                if (t != null && t.TemplateType == (int)DataModel.Template.TemplateTypes.ReplyTracker)
+                if (t != null && frm.TemplateId != _replytemplateid && t.TemplateType == (int)DataModel.Template.TemplateTypes.ReplyTracker)
                 {
                     _context.Templates.Remove(t);
                     _context.SaveChanges();
