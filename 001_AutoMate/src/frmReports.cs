@@ -273,7 +273,7 @@ namespace AutoMate
         {
           DataModel.Rule.TableWrapper rtw = DataModel.Rule.GetRuleDependancies(_context, r.RuleID);
           // several of the tables are optional, so have to make sure they exist
-          if (rtw.condition != null && rtw.action != null && rtw.counter != null && rtw.stats != null)
+          if (rtw.condition != null && rtw.action != null)
           {
             // SingleOrDefault throws InvalidOperationException if more than one group shares this
             // id.
@@ -284,7 +284,7 @@ namespace AutoMate
             string dupes = getDuplicateCriteria(r, rtw.condition);
             string clauses = getConditions(rtw.condition);
             string msgtypes = getMessageTypes(rtw.condition);
-            string counters = getCounters(rtw.counter);
+            string counters = (rtw.counter != null ? getCounters(rtw.counter) : string.Empty);
             string actions = getActions(rtw.action);
             string exceptions = getExceptions(rtw.condition);
             string schedule = getScheduling(r);
@@ -299,8 +299,8 @@ namespace AutoMate
               r.QuickRun,
               grp.RuleGroupName,
               r.SortID,
-              rtw.stats.LastActed,
-              rtw.stats.ExecutionTime,
+              (rtw.stats != null ? (object)rtw.stats.LastActed : DBNull.Value),
+              (rtw.stats != null ? (object)rtw.stats.ExecutionTime : DBNull.Value),
               r.ProcessNewerOnly,
               r.RecurseSubFolders,
               dates,
