@@ -256,7 +256,7 @@ namespace AutoMate
                         // produced. Disk cleanup with no stored path means the user picks a folder
                         // at run time.
                         if (rs.RuleType == (int)Util.RuleTypes.rtDiskCleanup
-                        && rs.MoveFolderPath.Length == 0)
+                        && string.IsNullOrEmpty(rs.MoveFolderPath))
                             moveto = "[user selected]";
                         else if (moveto.Length == 0)
                             moveto = "[none selected]";
@@ -502,7 +502,7 @@ namespace AutoMate
             lstRules.BeginUpdate();
             // The row is found by its current text, so rulename must be the name before any
             // rename. rule.RuleName is written into the row afterwards.
-            ListViewItem lvi = lstRules.FindItemWithText(rulename);
+            ListViewItem lvi = lstRules.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[colRuleName.Index].Text == rulename);
             if (lvi != null)
             {
                 string moveto = Util.AutoCreateFolderName(tw.action.MoveFolderPath,
