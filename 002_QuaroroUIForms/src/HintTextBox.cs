@@ -198,7 +198,7 @@ namespace Quaroro.UI.Forms
         [Browsable(false)]
         public string InternalText
         {
-            get { return _InternalText; }
+            get { return (this.Focused && !this.ReadOnly) ? this.Text : _InternalText; }
             set
             {
                 _InternalText = value;
@@ -296,7 +296,7 @@ namespace Quaroro.UI.Forms
         {
             // Empty means the hint is restored and _InternalText becomes an empty string, so later
             // checks treat it as no input.
-            if (string.IsNullOrEmpty(this.Text))
+            if (string.IsNullOrEmpty(this.Text) || (this.ReadOnly && string.IsNullOrEmpty(_InternalText) && this.Text == _Hint))
             {
                 this.Text = _Hint;
                 this.ForeColor = _HintColor;
