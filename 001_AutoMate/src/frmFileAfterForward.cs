@@ -148,16 +148,15 @@ namespace AutoMate
             if (cmbMoveFolder.Items.Count == 0)
                 return;            
 
-            // A fresh wrapper is the baseline, so an item is chosen only if its Hits beats the
-            // wrapper's starting value.
-            FolderWrapper maxitem = new FolderWrapper();            
+            // The first entry is the baseline, so another item is chosen only if its Hits beats
+            // the first entry's.
+            FolderWrapper maxitem = (FolderWrapper)cmbMoveFolder.Items[0];
 
             foreach (FolderWrapper item in cmbMoveFolder.Items)
             {
                 if (item.Hits > maxitem.Hits) 
                 {
                     maxitem = item;
-                    maxitem.Hits += 1;
                 }
                 cmbMoveFolder.SelectedItem = maxitem;
             }
@@ -253,6 +252,12 @@ namespace AutoMate
                     return;
                 }
 
+                if (lstTo.Items.Count == 0)
+                {
+                    MessageBoxEx.Show("Please add at least one recipient before saving your changes.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 FolderWrapper folderitem = (FolderWrapper)cmbMoveFolder.SelectedItem;
                 // The domain hit history is updated before anything else is saved, so it counts
                 // even if a later step returns early.
@@ -273,7 +278,7 @@ namespace AutoMate
                 _rule = new Rule(true);
                 // The item is wrapped before the explorer is released, because the selection is
                 // reached through the explorer.
-                OutlookItem olitem = new OutlookItem(explorer.Selection[1]);
+                OutlookItem olitem = explorer.Selection.Count > 0 ? new OutlookItem(explorer.Selection[1]) : null;
 
                 if (explorer != null)
                     Marshal.ReleaseComObject(explorer);
