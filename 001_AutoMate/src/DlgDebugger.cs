@@ -125,7 +125,7 @@ namespace AutoMate
         private void ExecuteDebug()
         {
             int matched = 0;
-            int num2 = 0;
+            int unfiltered = 0;
             ListViewItem item = null;
             this.Cursor = Cursors.WaitCursor;
             this._debugRunning = true;
@@ -314,153 +314,153 @@ namespace AutoMate
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
-            // Exception rows are counted differently from condition rows. num2 is the count with
+            // Exception rows are counted differently from condition rows. unfiltered is the count with
             // no single condition applied, and matched is the count under the exception. The row
             // shows their difference as the number of messages the exception would take out. For
             // example, 40 with no condition and 34 under the exception gives "Matched" with 6.
             // When the two counts are equal, the row shows "No Matches" with 0.
             if (tableWrapper.condition.ExceptIfFromEnable && (tableWrapper.condition.ExceptIfFrom.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptFrom);
-                item = new ListViewItem(new string[] { "Except if From Address", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if From Address", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfToEnable && (tableWrapper.condition.ExceptIfTo.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptTo);
-                item = new ListViewItem(new string[] { "Except if To Address", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if To Address", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfCcEnable && (tableWrapper.condition.ExceptIfCc.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptCc);
-                item = new ListViewItem(new string[] { "Except if Cc Address", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Cc Address", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfInAddressbook)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptInAddressBook);
-                item = new ListViewItem(new string[] { "Except if in Addressbook", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if in Addressbook", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfNotInAddressbook)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptNotInAddressBook);
-                item = new ListViewItem(new string[] { "Except if not in Addressbook", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if not in Addressbook", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfInBlockedSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptInBlockedSenders);
-                item = new ListViewItem(new string[] { "Except if in Blocked Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfNotInBlockedSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptNotInBlockedSenders);
-                item = new ListViewItem(new string[] { "Except if not in Blocked Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if not in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfInSafeSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptInSafeSenders);
-                item = new ListViewItem(new string[] { "Except if in in Safe Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if in in Safe Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfNotInSafeSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptNotInSafeSenders);
-                item = new ListViewItem(new string[] { "Except if not in Safe Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if not in Safe Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfDomainInBlockedSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainInSafeSenders);
-                item = new ListViewItem(new string[] { "Except if Domain in Blocked Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Domain in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfDomainNotInBlockedSenders)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainNotInSafeSenders);
-                item = new ListViewItem(new string[] { "Except if Domain not in Blocked Senders", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Domain not in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfSubjectEnable && (tableWrapper.condition.ExceptIfSubject.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptSubject);
-                item = new ListViewItem(new string[] { "Except if Subject", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Subject", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfMessageEnable && (tableWrapper.condition.ExceptIfMessage.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptMessage);
-                item = new ListViewItem(new string[] { "Except if Message", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Message", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfHeaderEnable && (tableWrapper.condition.ExceptIfHeader.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptHeader);
-                item = new ListViewItem(new string[] { "Except if Header", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Header", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfCategoryEnable && (tableWrapper.condition.ExceptIfCategory.Length > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptCategory);
-                item = new ListViewItem(new string[] { "Except if Category", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Category", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfImportanceEnable)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptImportance);
-                item = new ListViewItem(new string[] { "Except if Importance", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Importance", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfFlagStatusEnable && (tableWrapper.condition.ExceptIfFlagStatus > 0))
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptFlagStatus);
-                item = new ListViewItem(new string[] { "Except if Flag Status", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Flag Status", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
             if (tableWrapper.condition.ExceptIfStatus)
             {
-                num2 = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
+                unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
                 matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptStatus);
-                item = new ListViewItem(new string[] { "Except if Status", (num2 > matched) ? "Matched" : "No Matches", (num2 - matched).ToString() }, (num2 > matched) ? 0 : 1);
+                item = new ListViewItem(new string[] { "Except if Status", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
             }
