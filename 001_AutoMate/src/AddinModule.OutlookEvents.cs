@@ -513,8 +513,7 @@ namespace AutoMate
                     if (exp.CurrentFolder != null && exp.CurrentFolder.Name == "Outbox")
                         return;
 
-                    Selection selection = null;
-                    selection = exp.Selection;
+                    Selection selection = exp.Selection;
                     if (selection != null)
                     {
                         if (selection.Count == 1)

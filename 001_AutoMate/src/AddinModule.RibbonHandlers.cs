@@ -594,7 +594,6 @@ namespace AutoMate
                             frm.ShowDialog();
                             if ((frm.DialogResult == DialogResult.Cancel))
                                 return;
-                            copyFolder = new FolderLocator();
                             copyFolder = frm.SelectedFolder;
                         }
                     }

@@ -414,7 +414,7 @@ namespace AutoMate
             table.Item = _inboxFolder.Items;
             // If no timing row exists, this is the default window: for example, a scan at 10:00 on
             // day 6 reads items received after 10:00 on day 1.
-            DateTime syncdate = Convert.ToDateTime(DateTime.Now.AddDays(-5));
+            DateTime syncdate = DateTime.Now.AddDays(-5);
 
             FolderTiming timings = entities.FolderTimings.SingleOrDefault(x => x.EntryID == _inboxFolder.EntryID && x.StoreID == _inboxFolder.StoreID);
             if (timings != null)
@@ -572,7 +572,7 @@ namespace AutoMate
             Redemption.MAPITable table = RedemptionLoader.new_MAPITable();
             table.Item = _sentitemsFolder.Items;
 
-            DateTime syncdate = Convert.ToDateTime(DateTime.Now.AddDays(-5));
+            DateTime syncdate = DateTime.Now.AddDays(-5);
             FolderTiming timings = entities.FolderTimings.SingleOrDefault(x => x.EntryID == _sentitemsFolder.EntryID && x.StoreID == _sentitemsFolder.StoreID);
 
             if (timings != null)
@@ -710,7 +710,7 @@ namespace AutoMate
             Redemption.MAPITable table = RedemptionLoader.new_MAPITable();
             table.Item = folder.Items;
 
-            DateTime syncdate = Convert.ToDateTime(DateTime.Now.AddDays(-5));
+            DateTime syncdate = DateTime.Now.AddDays(-5);
             FolderTiming timings = entities.FolderTimings.SingleOrDefault(x => x.EntryID == entryid && x.StoreID == storeid);
 
             if (timings != null)

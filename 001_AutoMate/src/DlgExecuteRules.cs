@@ -60,7 +60,7 @@ namespace AutoMate
             MAPITable table = RedemptionLoader.new_MAPITable();
             table.Item = _addin.InboxFolder.Items;
             // With no stored timing for this inbox, the first run looks back five days.
-            DateTime sync_date = Convert.ToDateTime(DateTime.Now.AddDays(-5));
+            DateTime sync_date = DateTime.Now.AddDays(-5);
 
             FolderTiming ft = _context.FolderTimings.SingleOrDefault(x => x.EntryID == _addin.InboxFolder.EntryID && x.StoreID == _addin.InboxFolder.StoreID);
             if (ft != null)

@@ -153,7 +153,7 @@ namespace AutoMate
                 OutlookItem OutlookItem = new OutlookItem(olNs.GetItemFromID(id.EntryID, id.StoreID));
                 if (olNs != null)
                 {
-                    Marshal.ReleaseComObject((object)olNs);
+                    Marshal.ReleaseComObject(olNs);
                 }
 
                 OutlookItem.Display(false);
@@ -359,14 +359,14 @@ namespace AutoMate
                         OutlookItem.Dispose();
                     }
                     //release
-                    Marshal.ReleaseComObject((object)junkoptions);
+                    Marshal.ReleaseComObject(junkoptions);
                 }
                 //release
-                Marshal.ReleaseComObject((object)session);
+                Marshal.ReleaseComObject(session);
             }
             if (olNs != null)
             {
-                Marshal.ReleaseComObject((object)olNs);
+                Marshal.ReleaseComObject(olNs);
             }
 
             this.Cursor = Cursors.Default;
@@ -404,14 +404,14 @@ namespace AutoMate
                         OutlookItem.Dispose();
                     }
                     //release
-                    Marshal.ReleaseComObject((object)junkoptions);
+                    Marshal.ReleaseComObject(junkoptions);
                 }
                 //release
-                Marshal.ReleaseComObject((object)session);
+                Marshal.ReleaseComObject(session);
             }
             if (olNs != null)
             {
-                Marshal.ReleaseComObject((object)olNs);
+                Marshal.ReleaseComObject(olNs);
             }
             this.Cursor = Cursors.Default;
             DevComponents.DotNetBar.ToastNotification.Show(this, "Addresses added to Blocked Senders", 3000);
@@ -434,7 +434,7 @@ namespace AutoMate
             }
             if (olNs != null)
             {
-                Marshal.ReleaseComObject((object)olNs);
+                Marshal.ReleaseComObject(olNs);
             }
             this.Cursor = Cursors.Default;
             DevComponents.DotNetBar.ToastNotification.Show(this, "Junk Filter Training Complete", 3000);
@@ -457,7 +457,7 @@ namespace AutoMate
             }
             if (olNs != null)
             {
-                Marshal.ReleaseComObject((object)olNs);
+                Marshal.ReleaseComObject(olNs);
             }
             this.Cursor = Cursors.Default;
             DevComponents.DotNetBar.ToastNotification.Show(this, "Junk Filter Training Complete", 3000);
@@ -507,7 +507,7 @@ namespace AutoMate
                             // worked.
                             if (newContact != null)
                             {
-                                Marshal.ReleaseComObject((object)newContact);
+                                Marshal.ReleaseComObject(newContact);
                             }
 
                             OutlookItem.Dispose();
@@ -517,7 +517,7 @@ namespace AutoMate
             }
             if (contacts != null)
             {
-                Marshal.ReleaseComObject((object)contacts);
+                Marshal.ReleaseComObject(contacts);
             }
             // This toast is shown even when no contact was created.
             DevComponents.DotNetBar.ToastNotification.Show(this, "Contacts added sucessfully", 3000);

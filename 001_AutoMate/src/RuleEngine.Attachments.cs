@@ -418,7 +418,7 @@ namespace AutoMate
 						{
 							Application.DoEvents();
 						} while (_addin.Browser.ReadyState != WebBrowserReadyState.Complete);
-						string outhtml = _addin.Browser.Document.Body.OuterHtml.ToString();
+						string outhtml = _addin.Browser.Document.Body.OuterHtml;
 						outhtml = outhtml.Replace("</BODY>", "<p>" + htmlstr + "</BODY>");
 						olitem.MailItemOOM.HTMLBody = outhtml;
 					}

@@ -61,7 +61,7 @@ namespace AutoMate
                 // written when the flag is cleared and 1 when it is set.
                 if (_addin.OutlookMajorVersion > 11)
                 {
-                    olitem.SetMAPIField(0x0E2B0003, (object)0);
+                    olitem.SetMAPIField(0x0E2B0003, 0);
                 }
 
                 applied = true;
@@ -83,7 +83,7 @@ namespace AutoMate
                 if (_addin.OutlookMajorVersion > 11)
                 {
                     olitem.FlagIcon = OlFlagIcon.olRedFlagIcon;
-                    olitem.SetMAPIField(0x0E2B0003, (object)1);
+                    olitem.SetMAPIField(0x0E2B0003, 1);
                 }
 
                 // The due date is offset from the delivery time; for example, a value of 3 with
