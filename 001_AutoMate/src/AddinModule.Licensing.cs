@@ -299,6 +299,7 @@ namespace AutoMate
                     }
                     catch (Exception ex){
                         Logger.Error("updateFolderRules: Error - " + ex.Message);
+                        continue;
                     }
                     fevents = new FolderEvents(this, path, modulecheck.SrcEntryID, modulecheck.SrcStoreID);
                     try
@@ -402,7 +403,9 @@ namespace AutoMate
             {
                 Marshal.ReleaseComObject(parent);
             }
-            if (newfolder != null)
+            // newfolder is the parent released above, or the caller's own folder when no parent
+            // was reached; neither is released here.
+            if (newfolder != null && newfolder != parent && newfolder != folder)
             {
                 Marshal.ReleaseComObject(newfolder);
             }

@@ -764,8 +764,18 @@ namespace AutoMate
 							grule.condition.Category = (string)curprop.Setting;
 							break;
 
+						case DlgBulkEdit.BulkSetting.bsCategoryClause:
+							cbs = (CBWrapper)curprop.Setting;
+							grule.condition.CategoryClause = cbs.val;
+							break;
+
 						case DlgBulkEdit.BulkSetting.bsAttachmentSavePath:
 							grule.action.AttachmentFolder = (string)curprop.Setting;
+							break;
+
+						case DlgBulkEdit.BulkSetting.bsAttachmentAction:
+							cbs = (CBWrapper)curprop.Setting;
+							grule.action.AttachmentAction = cbs.val;
 							break;
 
 						case DlgBulkEdit.BulkSetting.bsActive:
@@ -808,9 +818,19 @@ namespace AutoMate
 							grule.action.DeleteAction = cbs.val == 0 ? false : true;
 							break;
 
+						case DlgBulkEdit.BulkSetting.bsDelete:
+							cbs = (CBWrapper)curprop.Setting;
+							grule.action.DeleteType = cbs.val;
+							break;
+
 						case DlgBulkEdit.BulkSetting.bsSetFlagEnable:
 							cbs = (CBWrapper)curprop.Setting;
 							grule.action.FlagStatusActionEnable = cbs.val == 0 ? false : true;
+							break;
+
+						case DlgBulkEdit.BulkSetting.bsSetFlagStatus:
+							cbs = (CBWrapper)curprop.Setting;
+							grule.action.FlagStatusAction = cbs.val;
 							break;
 
 						case DlgBulkEdit.BulkSetting.bsStopProcessing:

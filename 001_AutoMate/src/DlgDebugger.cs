@@ -395,7 +395,7 @@ namespace AutoMate
             if (tableWrapper.condition.ExceptIfDomainInBlockedSenders)
             {
                 unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
-                matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainInSafeSenders);
+                matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainInBlockedSenders);
                 item = new ListViewItem(new string[] { "Except if Domain in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();
@@ -403,7 +403,7 @@ namespace AutoMate
             if (tableWrapper.condition.ExceptIfDomainNotInBlockedSenders)
             {
                 unfiltered = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugNone);
-                matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainNotInSafeSenders);
+                matched = engine.DebugCondition(rule, RuleEngine.RuleDebugCondition.reDebugExceptDomainNotInBlockedSenders);
                 item = new ListViewItem(new string[] { "Except if Domain not in Blocked Senders", (unfiltered > matched) ? "Matched" : "No Matches", (unfiltered - matched).ToString() }, (unfiltered > matched) ? 0 : 1);
                 this.lstSteps.Items.Add(item);
                 Application.DoEvents();

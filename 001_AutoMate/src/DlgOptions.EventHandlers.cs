@@ -65,7 +65,7 @@ namespace AutoMate
             if (rbExportUnderscore.Checked)
                 return (int)enumSeparatorString.ssUnderscore;
             if (rbExportGreater.Checked)
-                return (int)enumSeparatorString.ssUnderscore;
+                return (int)enumSeparatorString.ssGreater;
 
             return (int)enumSeparatorString.ssInvalid;
         }

@@ -143,10 +143,9 @@ namespace AutoMate
                 tabControl1.SelectedTab = tabActions;
                 return;
             }
-            // Delete type 2 is checked even when the delete action is unchecked, because only the
-            // combo value is tested. This is the one validation that leaves the current tab
-            // unchanged.
-            if (GetSelectedValue(cmbDeleteType) == 2 && !isExchangeStore(_condition.SrcEntryID, _condition.SrcStoreID))
+            // Delete type 2 is checked only with the delete action ticked. This is the one
+            // validation that leaves the current tab unchanged.
+            if (_action.DeleteAction && GetSelectedValue(cmbDeleteType) == 2 && !isExchangeStore(_condition.SrcEntryID, _condition.SrcStoreID))
             {
                 MessageBoxEx.Show("Permanent Delete is only available for Exchange Folders.", "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -215,6 +214,7 @@ namespace AutoMate
                 if (apply == false)
                 {
                     _cancelled = false;
+                    this.DialogResult = DialogResult.OK;
                     this.Visible = false;
                 }
                 if (_foldereventsrefresh)

@@ -212,8 +212,9 @@ namespace AutoMate
         private void DlgRuleProperties_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Closing the form by any route, including the caption close button, marks the dialog
-            // as cancelled.
-            _cancelled = true;
+            // as cancelled unless Add/Update saved the rule and set an OK result.
+            if (this.DialogResult != DialogResult.OK)
+                _cancelled = true;
 
             //cleanup objects
             if (_deleteditemsFolder != null)

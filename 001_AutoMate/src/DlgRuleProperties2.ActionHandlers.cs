@@ -154,7 +154,7 @@ namespace AutoMate
             //
             // Ensure PERMANENT DELETE available for Exchange Folders only
             //
-            if (GetSelectedValue(cmbDeleteType) == 2)
+            if (_rule.DeleteAction == true && GetSelectedValue(cmbDeleteType) == 2)
             {
                 if (isExchangeStore(_rule.SrcEntryID, _rule.SrcStoreID) == false)
                 {

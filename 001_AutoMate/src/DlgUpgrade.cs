@@ -550,18 +550,22 @@ namespace AutoMate {
 
                         // find out which reply this attachment is atached to
                         Templates5 reply2 = new Templates5();
+                        reply2.ConnectionString = "Data Source=" + _path5 + ";New=False;Compress=True;Synchronous=Off";
                         reply2.LoadByPrimaryKey(attachments2.TemplateID);
 
-                        // find the corresponding reply just under this name
-                        Templates reply3 = new Templates();
-                        reply3.Where.TemplateName.Value = reply2.TemplateName;
-                        reply3.Where.TemplateName.Operator = WhereParameter.Operand.Equal;
-                        reply3.Query.Load();
+                        if (reply2.RowCount > 0) {
 
-                        // set the foreign key
-                        if (reply3.RowCount > 0) {
-                            attachments2.TemplateID = reply3.TemplateID;
-                            attachments2.Save();
+                            // find the corresponding reply just under this name
+                            Templates reply3 = new Templates();
+                            reply3.Where.TemplateName.Value = reply2.TemplateName;
+                            reply3.Where.TemplateName.Operator = WhereParameter.Operand.Equal;
+                            reply3.Query.Load();
+
+                            // set the foreign key
+                            if (reply3.RowCount > 0) {
+                                attachments2.TemplateID = reply3.TemplateID;
+                                attachments2.Save();
+                            }
                         }
 
                         this.Invoke(Updateprogress, new object[] { rows++ });

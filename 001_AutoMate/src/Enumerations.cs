@@ -16,14 +16,16 @@ namespace AutoMate
         }
 
         /// <summary>
-        /// Options.ExportSeparator and AttachmentSeparator: 0 none, 1 space, 2 dash, 3 underscore.
+        /// Options.ExportSeparator and AttachmentSeparator: 0 none, 1 space, 2 dash, 3 underscore,
+        /// and for export only 4 greater-than.
         /// </summary>
         public enum enumSeparatorString
         {
             ssInvalid = 0,
             ssSpace = 1,
             ssDash = 2,
-            ssUnderscore = 3
+            ssUnderscore = 3,
+            ssGreater = 4
         }
 
         /// <summary>

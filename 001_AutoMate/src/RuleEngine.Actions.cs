@@ -1049,6 +1049,17 @@ namespace AutoMate
                         ++triggerskip;
                     }
                 }
+
+                // Except domain not in blocked senders
+                if (_tw.condition.ExceptIfDomainNotInBlockedSenders == true && condition == RuleDebugCondition.reDebugExceptDomainNotInBlockedSenders)
+                {
+                    string domain = "@" + olitem.GetFromDomain();
+
+                    if (!isContactInBlockedSenders(domain))
+                    {
+                        ++triggerskip;
+                    }
+                }
             }
             #endregion Global Exception Filtering
 

@@ -852,7 +852,7 @@ namespace AutoMate
             // DateTime.Parse uses the current culture and throws FormatException on text it cannot
             // read, so ConversationTime must be in a form that parses.
             DateTime utcTime = DateTime.Parse(_tw.condition.ConversationTime);
-            utcTime.ToUniversalTime();
+            utcTime = utcTime.ToUniversalTime();
 
              RestrictionProperty
                 restrProperty = (RestrictionProperty)restrAnd.Add(RestrictionKind.RES_PROPERTY);

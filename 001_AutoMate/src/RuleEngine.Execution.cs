@@ -165,6 +165,10 @@ namespace AutoMate
                 }
                 if (condition == RuleDebugCondition.reDebugCc)
                 {
+                    FilterByCcOnly(restr);
+                }
+                if (condition == RuleDebugCondition.reDebugBcc)
+                {
                     FilterByBcc(restr);
                 }
                 if (condition == RuleDebugCondition.reDebugCategory)

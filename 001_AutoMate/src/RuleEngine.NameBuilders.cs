@@ -730,31 +730,31 @@ namespace AutoMate
                     }
                     break;
 
-                case 0x00001100:
+                case 0x00001200:
                     {
                         //reCreateSubfolders_Counter1
                         sSubFolder = sSubFolder + _counters.Counter1.ToString();
                     }
                     break;
-                case 0x00001200:
+                case 0x00001300:
                     {
                         //reCreateSubfolders_Counter2
                         sSubFolder = sSubFolder + _counters.Counter2.ToString();
                     }
                     break;
-                case 0x00001300:
+                case 0x00001400:
                     {
                         //reCreateSubfolders_Counter3
                         sSubFolder = sSubFolder + _counters.Counter3.ToString();
                     }
                     break;
-                case 0x00001400:
+                case 0x00001500:
                     {
                         //reCreateSubfolders_Counter4
                         sSubFolder = sSubFolder + _counters.Counter4.ToString();
                     }
                     break;
-                case 0x00001500:
+                case 0x00001600:
                     {
                         //reCreateSubfolders_Counter5
                         sSubFolder = sSubFolder + _counters.Counter5.ToString();
@@ -975,8 +975,10 @@ namespace AutoMate
                 _logger.Debug("RuleEngine: counters not matching...exiting");
                 skip = true;
             }
-            //Must be an OR condition and match if we have one (greater than 0)
-            else if (_tw.condition.PropertyMatchType == 1 && matched > 0)
+            //Must be an OR condition and match if we have one (greater than 0). A rule with no
+            //counter condition (every operator 0) is not held back.
+            else if (_tw.condition.PropertyMatchType == 1 && matched == 0 &&
+                (_tw.counter.Cntr1Operator + _tw.counter.Cntr2Operator + _tw.counter.Cntr3Operator + _tw.counter.Cntr4Operator + _tw.counter.Cntr5Operator) > 0)
             {
                 _logger.Debug("RuleEngine: counters not matching...exiting");
                 skip = true;
@@ -991,8 +993,8 @@ namespace AutoMate
         private bool isContactInAB(string address)
         {
             bool found = false;
-            // address must not be null. The value compared against the contact's fields below is
-            // the lowercased one, so a contact stored in mixed case does not count as found.
+            // address must not be null. The contact's fields below are compared with it ignoring
+            // case, so a contact stored in mixed case counts as found.
             address = address.ToLower();
             // Single quotes are doubled so that the value can sit inside the quoted SQL-style
             // filter string.
@@ -1007,7 +1009,9 @@ namespace AutoMate
             {
                 // The query matches on Email1Address only. The checks on Email2 and Email3 can
                 // only help when the contact found also has this address there.
-                if (item.Email1Address == address || item.Email2Address == address || item.Email3Address == address)
+                if (string.Equals(item.Email1Address, address, StringComparison.OrdinalIgnoreCase) ||
+                    string.Equals(item.Email2Address, address, StringComparison.OrdinalIgnoreCase) ||
+                    string.Equals(item.Email3Address, address, StringComparison.OrdinalIgnoreCase))
                 {
                     found = true;
                 }

@@ -279,6 +279,12 @@ namespace AutoMate.Tests
             {
                 host.Addin.Options.EnhancedRuleProcessing = enhanced;
                 MAPIFolder watched = host.Inbox.Folders.Add("Watched");
+                // A folder rule that has lost its condition row is passed over.
+                using (var db = host.Db())
+                {
+                    db.Rules.Add(new DataModel.Rule(true) { RuleName = "No condition", RuleType = 6 });
+                    db.SaveChanges();
+                }
                 TestRules.Add(host, 6, (c, a) =>
                 {
                     c.FromAddress = "newsletter@contoso-weekly.example";

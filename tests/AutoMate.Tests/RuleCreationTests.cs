@@ -180,6 +180,8 @@ namespace AutoMate.Tests
                 Set(Get<CheckBox>(editor, "chkMoveTo"), true);
                 PickFolder(host, "Invoices");
                 Press(editor, "btnMoveFolder");
+                // A delete type left on Permanent while Delete is not ticked is no delete action.
+                Get<ComboBox>(editor, "cmbDeleteType").SelectedIndex = 2;
                 Press(editor, "btnAddUpdate");
                 Assert.Empty(host.Messages);
                 Assert.False(editor.Visible);

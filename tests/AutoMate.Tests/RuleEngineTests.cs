@@ -91,6 +91,10 @@ namespace AutoMate.Tests
                     db.AddressListEntries.Add(new AddressListEntry { AddressListID = list.AddressListID, Address = "billing@acme-hosting.example" });
                     db.SaveChanges();
                 }
+                // The address book holds Anna's address as she typed it.
+                ContactItem anna = host.App.CreateItem(OlItemType.olContactItem);
+                anna.Email1Address = "Anna.Berg@Example.com";
+                anna.Save();
                 Check(host, new (string, Action<Condition>, string)[]
                 {
                     ("no condition", c => { }, All),
@@ -109,6 +113,7 @@ namespace AutoMate.Tests
                 {
                     ("except from", c => { c.ExceptIfFromEnable = true; c.ExceptIfFrom = "winner@lucky-prizes.example"; }, "anna invoice news"),
                     ("except cc", c => { c.ExceptIfCcEnable = true; c.ExceptIfCc = "tom.reed@example.com"; }, "invoice news prize"),
+                    ("except in the address book", c => c.ExceptIfInAddressbook = true, "invoice news prize"),
                 }, exceptions: true);
             }
         }
@@ -169,7 +174,24 @@ namespace AutoMate.Tests
                     ("newer than a week", c => c.MsgAgeNewerID = 7, All),
                     ("mail messages", c => { c.MessageTypes = (int)MessageTypeFilterEnum.MessageType; c.MessageTypeIds = "1"; }, "anna invoice invoice news prize"),
                     ("appointments", c => { c.MessageTypes = (int)MessageTypeFilterEnum.MessageType; c.MessageTypeIds = "2"; }, ""),
+                    ("any condition, no counter condition", c => { c.PropertyMatchType = 1; c.Importance = Listed("Importance", "High"); }, "anna"),
                 });
+                // Matching any condition, the rule runs when one of its counter conditions holds
+                // (counter 1 is 0) and not when none does.
+                foreach (var (value, expected) in new[] { (0, "anna"), (3, "") })
+                {
+                    int id = Rule(host, (c, a) => { c.PropertyMatchType = 1; c.Importance = Listed("Importance", "High"); });
+                    using (Entities db = host.Db())
+                    {
+                        RuleCounter counter = db.RuleCounters.Single(r => r.RuleID == id);
+                        counter.Cntr1Operator = 1;
+                        counter.Cntr1MatchValue = value;
+                        counter.Cntr2Operator = 1;
+                        counter.Cntr2MatchValue = 5;
+                        db.SaveChanges();
+                    }
+                    Assert.Equal(expected, Run(host, id, true, out _));
+                }
                 Check(host, new (string, Action<Condition>, string)[]
                 {
                     ("except high importance", c => { c.ExceptIfImportanceEnable = true; c.ExceptIfImportance = 2; }, "invoice invoice news prize"),
@@ -224,6 +246,8 @@ namespace AutoMate.Tests
                     TextExtract t = db.TextExtracts.Add(new TextExtract { ExtractName = "Invoice number", TargetField = 0, SearchText = "Invoice ", Occurrence = 1 });
                     db.SaveChanges();
                     extract = t.TextExtractID;
+                    db.Counters.Single(c => c.CountersID == 1).Counter1 = 7;
+                    db.SaveChanges();
                 }
                 // By sender name, then a second level by year and month.
                 Run(host, Rule(host, (c, a) => { c.FromAddress = "anna.berg@example.com"; a.MoveTo(clients); a.MoveFolderCreateMode = 1; a.MoveFolderCreateModeL2 = 5; }), false, out _);
@@ -233,7 +257,8 @@ namespace AutoMate.Tests
                 {
                     c.FromAddress = "billing@acme-hosting.example";
                     a.MoveTo(invoices);
-                    a.MoveFolderCreateMode = 0x22;
+                    // Then an underscore and counter 1, as the folder options list them.
+                    a.MoveFolderCreateMode = 0x22 | 0xB00000 | 0x1200;
                     a.ExtractTextEnable = true;
                     a.ExtractTextID = extract;
                 }), false, out _);
@@ -243,7 +268,7 @@ namespace AutoMate.Tests
                 Assert.NotNull(annas.Folders[DateTime.Now.ToString("yyyy-MM")].Items.Cast<MailItem>().Single(m => m.Subject.Contains("Falcon")));
                 Assert.NotNull(archive.Find("Contoso"));
                 Assert.NotNull(host.Inbox.Find("Contoso"));
-                Assert.NotNull(invoices.Folders["INV-2024-0117"].Items.Cast<MailItem>().Single());
+                Assert.NotNull(invoices.Folders["INV-2024-0117_7"].Items.Cast<MailItem>().Single());
                 Assert.NotNull(host.Folder(OlDefaultFolders.olFolderDeletedItems).Find("Congratulations"));
                 Assert.Equal(1, host.Inbox.Items.Count);
 

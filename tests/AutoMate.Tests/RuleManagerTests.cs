@@ -353,6 +353,66 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void ModifyOnTwoRulesWritesTheSettingsOfTheBulkEditToBoth()
+        {
+            using (var host = new AddinHost())
+            {
+                Seed(host);
+                frmRuleManager manager = OpenManager(host);
+                host.When<DlgBulkEdit>(dlg => Later(() =>
+                {
+                    var property = Field<ComboBox>(dlg, "cmbProperty");
+                    var setting = Field<ComboBox>(dlg, "cmbSetting");
+                    foreach (var (name, value) in new[] { ("Actions: Set Flag Enable", "True"), ("Actions: Set Flag Status", "Mark Complete") })
+                    {
+                        property.SelectedItem = property.Items.Cast<PropWrapper>().Single(p => p.PropertyName == name);
+                        setting.SelectedItem = setting.Items.Cast<object>().Single(i => i.ToString() == value);
+                        ((IButtonControl)Field<Control>(dlg, "btnAdd")).PerformClick();
+                    }
+                    ((IButtonControl)Field<Control>(dlg, "btnOK")).PerformClick();
+                }));
+                foreach (ListViewItem item in Rules(manager).Items)
+                    item.Selected = true;
+                Press(host, manager, "btnProperties", 3000);
+
+                using (Entities db = host.Db())
+                {
+                    var seeded = db.Rules.Where(r => r.RuleName == "Acme invoices" || r.RuleName == "Falcon project").Select(r => r.RuleID).ToList();
+                    int complete = (int)OlFlagStatus.olFlagComplete;
+                    Assert.Equal(new[] { complete, complete }, db.Actions.Where(a => seeded.Contains(a.RuleID)).Select(a => a.FlagStatusAction).ToArray());
+                }
+            }
+        }
+
+        [Fact]
+        public void DebugCountsTheMessagesEachConditionAndExceptionOfTheRuleConcerns()
+        {
+            using (var host = new AddinHost())
+            {
+                int id = AddRule(host, "Falcon project", "", "Projects");
+                using (Entities db = host.Db())
+                {
+                    Rule.TableWrapper tw = Rule.GetRuleDependancies(db, id);
+                    tw.condition.CcAddress = "tom.reed@example.com";
+                    tw.condition.ExceptIfDomainInBlockedSenders = true;
+                    tw.condition.ExceptIfDomainNotInBlockedSenders = true;
+                    db.SaveChanges();
+                }
+                Redemption.RDOJunkEmailOptions junk = host.Addin.ActiveRDOSession.JunkEmailOptions;
+                junk.BlockedSenders.Add("@lucky-prizes.example");
+                junk.Save();
+                frmRuleManager manager = OpenManager(host);
+                Select(manager, "Falcon project");
+                Press(host, manager, "btnDebug", 3000);
+
+                var rows = Field<ListView>(host.OpenForm<DlgDebugger>(), "lstSteps").Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => i.SubItems[2].Text);
+                Assert.Equal("1", rows["Cc Address"]);
+                Assert.Equal("1", rows["Except if Domain in Blocked Senders"]);
+                Assert.Equal("3", rows["Except if Domain not in Blocked Senders"]);
+            }
+        }
+
+        [Fact]
         public void ToolsStoreTheRuleCategoryQuickRunAndTheCounters()
         {
             using (var host = new AddinHost())

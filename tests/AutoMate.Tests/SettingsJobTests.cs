@@ -113,6 +113,7 @@ namespace AutoMate.Tests
                     On<Control>(d, "tabAdvanced", "txtCustomDays").Text = "45";
                     On<ComboBox>(d, "tabAdvanced", "cmbOlderTime").SelectedIndex = 1;
                     On<Button>(d, "tabAdvanced", "btnTimeAdd").PerformClick();
+                    On<RadioButton>(d, "tabExport", "rbExportGreater").Checked = true;
                     Field<Button>(d, "btnOK").PerformClick();
                 });
                 host.Click("rbtOptions");
@@ -139,13 +140,14 @@ namespace AutoMate.Tests
                         On<Control>(d, "TabJunkFilter", "txtCertainSpamCount").Text, On<ComboBox>(d, "tabAlerts", "cmbAlertLocation").SelectedItem,
                         On<CheckBox>(d, "tabBackup", "chkSat").Checked, On<ComboBox>(d, "tabBackup", "cmbBackupHour").Text,
                         string.Join(",", On<ListView>(d, "tabAdvanced", "lstCustomTimes").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text)),
+                        On<RadioButton>(d, "tabExport", "rbExportGreater").Checked,
                     };
                     Edit(On<Control>(d, "tabGeneral", "chkPause"), "Checked", false);
                     Field<Button>(d, "btnCancel").PerformClick();
                 });
                 host.Click("rmbOptions");
 
-                Assert.Equal(new object[] { true, 12, false, true, "Archive it", false, "12", eAlertPosition.BottomLeft, false, "05", "45 Days" }, shown);
+                Assert.Equal(new object[] { true, 12, false, true, "Archive it", false, "12", eAlertPosition.BottomLeft, false, "05", "45 Days", true }, shown);
                 using (Entities db = host.Db())
                 {
                     Assert.True(db.Options.Single(o => o.OptionID == 1).OnStartPause);
